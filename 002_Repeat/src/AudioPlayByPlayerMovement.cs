@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class AudioPlayByPlayerMovement : MonoBehaviour
+{
+    void Start()
+    {
+       
+    }
+
+   
+    void Update()
+    {
+       
+    }
+}

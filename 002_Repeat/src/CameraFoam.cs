@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class CameraFoam : MonoBehaviour
+{
+    public Animation anim;
+
+    public Transform left;
+    public Transform right;
+    float currentTime;
+
+    // Update is called once per frame
+    void Update()
+    {
+        float f;
+        if(FoamBehaviour.IsPlayerColliding(out f))
+        {
+            // we override the foam value
+            currentTime = f;
+            float val = f / 2;
+            anim.clip.SampleAnimation(anim.gameObject, val);
+        }
+        else
+        {
+            currentTime = FoamBehaviour.GetHighestInFoamTime();
+            anim.clip.SampleAnimation(anim.gameObject, currentTime / 2);
+        }
+
+        FMODUnity.RuntimeManager.StudioSystem.setParameterByName("FoamCovered", currentTime / 2); 
+        
+
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class CameraSettings : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}

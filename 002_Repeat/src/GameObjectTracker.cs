@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class GameObjectTracker : MonoBehaviour
+{
+    public GameObject targetObject;
+
+    private void Update()
+    {
+        transform.position = targetObject.transform.position;
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class L6VerticalFoamFollower : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class LightOnDisable : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class MoveOnAdditiveLoopingChange : MonoBehaviour {
+    public StaticObjectMovable movable;
+
+    void Start()
+    {
+        AdditiveLoopState.OnLoopAdded += movable.Move;
+    }
+}

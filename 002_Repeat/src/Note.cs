@@ -1,0 +1,6 @@
+using UnityEngine;
+public class Note : MonoBehaviour
+{
+    [SerializeField, TextArea]
+    string note;
+}

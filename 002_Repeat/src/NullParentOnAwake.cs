@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class NullParentOnAwake : MonoBehaviour
+{
+    void Awake()
+    {
+        transform.parent = null; 
+    }
+}

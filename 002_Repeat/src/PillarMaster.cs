@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class PillarMaster : MonoBehaviour
+{
+    public Animator anim;
+    public void Collapse()
+    {
+        anim.SetTrigger("Collapse");
+    }
+}

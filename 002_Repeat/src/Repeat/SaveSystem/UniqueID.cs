@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace Repeat.SaveSystem
+{
+	public class UniqueID : MonoBehaviour
+	{
+		public ID uniqueId = ID.Random();
+	}
+}

@@ -1,0 +1,80 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class Walls : MonoBehaviour
+{
+    public GameObject[] LeftRight;
+    public GameObject[] ForwardBack;
+    public GameObject[] UpDown;
+
+    List<GameObject> auxes;
+
+    void Start()
+    {
+        auxes = new List<GameObject>();
+    }
+
+    void Update()
+    {
+
+    }
+
+    public void Deactivate(SelectedLoop selected)
+    {
+        foreach (GameObject aux in auxes)
+        {
+            Destroy(aux);
+        }
+
+        switch (selected)
+        {
+            case SelectedLoop.ForwardBack:
+                ForwardBack[0].SetActive(false);
+                ForwardBack[1].SetActive(false);
+                break;
+            case SelectedLoop.LeftRight:
+                LeftRight[0].SetActive(false);
+                LeftRight[1].SetActive(false);
+                break;
+            case SelectedLoop.UpDown:
+                UpDown[0].SetActive(false);
+                UpDown[1].SetActive(false);
+                break;
+        }
+
+        CreateCorridor(selected);
+
+    }
+
+    public void Reactivate()
+    {
+        ForwardBack[0].SetActive(true);
+        ForwardBack[1].SetActive(true);
+
+        LeftRight[0].SetActive(true);
+        LeftRight[1].SetActive(true);
+
+        UpDown[0].SetActive(true);
+        UpDown[1].SetActive(true);
+    }
+
+    public void CreateCorridor(SelectedLoop selected)
+    {
+        auxes = new List<GameObject>();
+
+        for (int i = 0; i < 5; i++)
+        {
+            GameObject aux3 = Instantiate(gameObject);
+            aux3.transform.position += transform.right * 20 * i;
+            auxes.Add(aux3);
+        }
+
+        for (int i = 0; i < 5; i++)
+        {
+            GameObject aux4 = Instantiate(gameObject);
+            aux4.transform.position += transform.right * -20 * i;
+            auxes.Add(aux4);
+        }
+
+    }
+}

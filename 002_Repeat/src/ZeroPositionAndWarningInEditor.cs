@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ZeroPositionAndWarningInEditor : MonoBehaviour
+{
+    void OnDrawGizmosSelected()
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Escalator : MonoBehaviour
+{
+    // Update is called once per frame
+    void Update()
+    {
+       
+    }
+}
