@@ -33,7 +33,7 @@ namespace UnityEngine.SceneManagement
     public struct Scene : IEquatable<Scene>
     {
         internal int handle;
-        internal SceneManager.Data Data => SceneManager.all.FirstOrDefault(d => d.handle == handle);
+        internal SceneManager.Data Data { get { var h = handle; return SceneManager.all.FirstOrDefault(d => d.handle == h); } }
         public string path => Data?.path;
         public string name => path == null ? null : System.IO.Path.GetFileNameWithoutExtension(path);
         public bool isLoaded => Data != null && Data.loaded;

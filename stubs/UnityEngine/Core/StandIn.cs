@@ -50,7 +50,7 @@ namespace UnityEngine
             DataPath = dataPath ?? System.IO.Path.Combine(System.IO.Path.GetTempPath(), "standin-" + Environment.ProcessId);
             System.IO.Directory.CreateDirectory(DataPath);
             ResourcesRoot ??= FindResources();
-            Time.Reset(); SceneManager.Reset(); PlayerLoop.Reset(); PlayerPrefs.Reload(); Input.Reset();
+            Time.Reset(); SceneManager.Reset(); LowLevel.PlayerLoop.Reset(); PlayerPrefs.Reload(); Input.Reset();
             ResetPhysics(); ResetRendering(); ResetAudio(); ResetUI(); ResetInput(); ResetOther();
         }
 
@@ -94,7 +94,7 @@ namespace UnityEngine
         static void Frame()
         {
             Time.BeginFrame(FrameTime);
-            RunSystem(PlayerLoop.current);
+            RunSystem(LowLevel.PlayerLoop.current);
         }
 
         static void RunSystem(PlayerLoopSystem s)
