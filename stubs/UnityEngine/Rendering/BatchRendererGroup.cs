@@ -222,3 +222,6 @@ namespace UnityEngine.Rendering
         public RenderStateBlock(RenderStateMask mask) => this.mask = mask;
     }
 }
+
+// The loop renderer imports this namespace; nothing in it is called.
+namespace UnityEngine.Profiling { sealed class ProfilingNamespace { } }

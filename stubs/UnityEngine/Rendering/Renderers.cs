@@ -113,7 +113,7 @@ namespace UnityEngine
 
     public sealed class LineRenderer : Renderer
     {
-        readonly List<Vector3> points = new() { Vector3.zero, new Vector3(0, 0, 1) };
+        List<Vector3> points = new() { Vector3.zero, new Vector3(0, 0, 1) };
         public int positionCount { get => points.Count; set { while (points.Count < value) points.Add(default); points.RemoveRange(value, points.Count - value); } }
         public Vector3 GetPosition(int i) => points[i];
         public void SetPosition(int i, Vector3 p) => points[i] = p;
