@@ -1,0 +1,5 @@
+public enum HeadAudioState
+{
+    awake,
+    sleeping
+}
