@@ -10,7 +10,7 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// removed when managed code stripping drops types that nothing references.
 	/// </summary>
 	[Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// This method carries its own attribute, so the stripper keeps it even though it has no

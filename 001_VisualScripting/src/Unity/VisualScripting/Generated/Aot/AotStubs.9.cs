@@ -18,7 +18,7 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// ahead-of-time compiler produce.
 	/// </summary>
 	[UnityEngine.Scripting.Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// The type named in the method (ColorBlock) does not appear in the body. Every operand is
