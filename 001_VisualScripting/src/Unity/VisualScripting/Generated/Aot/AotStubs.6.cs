@@ -6,10 +6,9 @@ namespace Unity.VisualScripting.Generated.Aot
 {
 	/// <summary>
 	/// Nothing in this file calls these methods at run time. They exist so the build sees each
-	/// operator and each invoker closure as used. The attribute keeps the class itself from being
+	/// operator and each invoker closure as used. Preserve on the class (once, in another part) keeps it from being
 	/// removed when managed code stripping drops types that nothing references.
 	/// </summary>
-	[Preserve]
 	public partial class AotStubs
 	{
 		/// <summary>

@@ -17,7 +17,6 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// stripper would otherwise drop them. Each body matters only for the code it makes the
 	/// ahead-of-time compiler produce.
 	/// </summary>
-	[UnityEngine.Scripting.Preserve]
 	public partial class AotStubs
 	{
 		/// <summary>
