@@ -11,7 +11,7 @@ public class Audio_EngineControl : MonoBehaviour {
 
   // Update is called once per frame
   void Update() {
-    if (platform.GetCurrentState() == MovingPlatformState.Idle) {
+    if (platform.GetCurrentState() == MovingPlatform.State.Waiting) {
       emitter.EventInstance.setParameterByName("Idle", 0);
     } else {
       emitter.EventInstance.setParameterByName("Idle", 1);

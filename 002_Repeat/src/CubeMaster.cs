@@ -165,7 +165,7 @@ public class CubeMaster : MonoBehaviour
     }
     public void StateChanged(SelectedLoop direction, Vector3 directionVector)
     {
-        if (LoopState.CurrentLoopType == LoopRelationship.Opposite)
+        if (LoopState.CurrentLoopType == LoopType.Additive)
         {
             if (direction != SelectedLoop.None)
             {

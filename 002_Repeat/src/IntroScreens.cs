@@ -48,7 +48,7 @@ public class IntroScreens : MonoBehaviour
             containerGroup.interactable = false;
 
             mainMenu.interactable = true;
-            mainMenu.GetComponent<MainMenu>().Show(instant: true);
+            mainMenu.GetComponent<MainMenu>().Show(animate: false);
             UIHelper.CrossFadeCanvasGroup(mainMenu, 1.0f, 0.2f, UIHelper.Ease_InOutCubic);
         }
     }

@@ -29,7 +29,7 @@ public class LevelAudio : MonoBehaviour
 
     void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
     {
-        if (direction == SelectedLoop.Unlooped)
+        if (direction == SelectedLoop.None)
         {
             OnUnloop();
         } else

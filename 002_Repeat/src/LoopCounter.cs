@@ -21,7 +21,7 @@ public class LoopCounter : MonoBehaviour
 
     void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
     {
-        if (direction != SelectedLoop.none)
+        if (direction != SelectedLoop.None)
         {
             LoopEntered();
         }

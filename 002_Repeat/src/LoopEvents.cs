@@ -21,7 +21,7 @@ public class LoopEvents : MonoBehaviour
 
     private void LoopChanged(SelectedLoop direction, Vector3 directionVector) {
         if (LoopState.CurrentIsInLoop) {
-            if (filter == SelectedLoop.none || filter == WallCheck.selected) {
+            if (filter == SelectedLoop.None || filter == WallCheck.selected) {
                 onLoopEntered.Invoke();
                 return;
             } else {
@@ -29,7 +29,7 @@ public class LoopEvents : MonoBehaviour
                return;
             }
         } else {
-            if (filter == SelectedLoop.none || filter == WallCheck.selected) {
+            if (filter == SelectedLoop.None || filter == WallCheck.selected) {
                 onLoopExited.Invoke();
             }
         }

@@ -286,7 +286,7 @@ public class LoopRendererAdditive : MonoBehaviour
 
     private void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
     {
-        if (direction != SelectedLoop.NoLoop)
+        if (direction != SelectedLoop.None)
         {
             EnableInAxis(directionVector);
             

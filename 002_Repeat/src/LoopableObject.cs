@@ -99,7 +99,7 @@ public class LoopableObject : MonoBehaviour
 
     void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
     {
-        if (direction != SelectedLoop.none)
+        if (direction != SelectedLoop.None)
         {
             ReportLookAtStop();
         }

@@ -114,7 +114,7 @@ public class MainMenu : MonoBehaviour
         canvasGroupContainer.interactable = true;
         canvasGroupContainer.blocksRaycasts = true;
         isVisible = true;
-        if (InputMaster.currentControllerType != InputMaster.ControllerType.KeyboardMouse)
+        if (InputMaster.currentControllerType != ControllerType.keyboard)
         {
             buttonStart.Select();
         }
@@ -673,7 +673,7 @@ public class MainMenu : MonoBehaviour
 
     void UpdateDeviceTypeText()
     {
-        if (InputMaster.currentControllerType == InputMaster.ControllerType.KeyboardMouse)
+        if (InputMaster.currentControllerType == ControllerType.keyboard)
         {
             controlsSubMenu.controllerText.text = LocalizationMaster.GetTextForId("persistent_MenuControls_Keyboard and Mouse");
         }
@@ -736,7 +736,7 @@ public class MainMenu : MonoBehaviour
 
     void ControllerChanged()
     {
-        if(InputMaster.currentControllerType != InputMaster.ControllerType.KeyboardMouse)
+        if(InputMaster.currentControllerType != ControllerType.keyboard)
         {
             if (EventSystem.current.currentSelectedGameObject == null)
             {

@@ -12,7 +12,7 @@ public class NoNoZoneEffectRenderer : PostProcessEffectRenderer<NoNoZonePostProc
     {
         base.Init();
         shader = Shader.Find("Enclosed/NoNoZoneEffect");
-        loopRenderer = FindObjectOfType<LoopRenderer>();
+        loopRenderer = Object.FindObjectOfType<LoopRenderer>();
     }
 
     private LoopRenderer loopRenderer;

@@ -26,7 +26,7 @@ public class ParticleWallAnimation : MonoBehaviour
 
     void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
     {
-        if (direction == SelectedLoop.out_)
+        if (direction == SelectedLoop.None)
             OnLoopExit();
         else
             OnLoopEnter();

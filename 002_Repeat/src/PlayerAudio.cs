@@ -163,7 +163,7 @@ public class PlayerAudio : MonoBehaviour
             });
         states.OnBigCollision.AddListener(() =>
         {
-            if (HandsHeadMaster.CurrentHeadMode == HandsHeadMode.Hands)
+            if (HandsHeadMaster.CurrentHeadMode == HeadMode.atPlayer)
             {
                 if (Random.Range(0, 100) > bigHitChance)
                 {
@@ -213,7 +213,7 @@ public class PlayerAudio : MonoBehaviour
         
         states.OnBounced.AddListener(() =>
         {
-            if (HandsHeadMaster.CurrentHeadMode == HandsHeadMode.Hands)
+            if (HandsHeadMaster.CurrentHeadMode == HeadMode.atPlayer)
             {
                 if (Random.Range(0, 100) < headBounceEventChance)
                 {
@@ -362,7 +362,7 @@ public class PlayerAudio : MonoBehaviour
 
     private void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
     {
-        if (direction == SelectedLoop.open)
+        if (direction != SelectedLoop.None)
         {
             PlayHeadEvent(loopTransitionOpenEvent, true);
         }
@@ -513,7 +513,7 @@ public class PlayerAudio : MonoBehaviour
         if (headCoinEatingEventCooldownTime > headCoinEatingEventCooldown)
         {
             headCoinEatingEventCooldownTime = 0;
-            if (HandsHeadMaster.CurrentHeadMode == HandsHeadMode.Hands)
+            if (HandsHeadMaster.CurrentHeadMode == HeadMode.atPlayer)
             {
                 PlayHeadEventWithChance(headCoinEatingEvent, headCoinEatingEventChance);
             }

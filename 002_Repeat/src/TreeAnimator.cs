@@ -38,7 +38,7 @@ public class TreeAnimator : MonoBehaviour
         {
             switch (selected)
             {
-                case SelectedLoop.Media:
+                case SelectedLoop.None:
                     targetIntensityMultiplier = startIntensityMultiplier * 0.25f;
                     speed *= 0.5f;
                     break;

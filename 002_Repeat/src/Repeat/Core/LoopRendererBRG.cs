@@ -357,7 +357,7 @@ namespace Repeat.Core
 
 			if (registeredMeshes.ContainsKey(lodGroup.GetInstanceID()))
 			{
-				Debug.LogWarning($"Trying to register already registered LODGroup {lodGroup.gameObject.name}.");
+				UnityEngine.Debug.LogWarning($"Trying to register already registered LODGroup {lodGroup.gameObject.name}.");
 				return;
 			}
 
@@ -440,7 +440,7 @@ namespace Repeat.Core
 
 			if (registeredMeshes.ContainsKey(renderer.GetInstanceID()))
 			{
-				Debug.LogWarning($"Trying to register already registered SkinnedMeshRenderer {renderer.gameObject.name}.");
+				UnityEngine.Debug.LogWarning($"Trying to register already registered SkinnedMeshRenderer {renderer.gameObject.name}.");
 				return;
 			}
 
@@ -529,7 +529,7 @@ namespace Repeat.Core
 
 			if (registeredMeshes.ContainsKey(renderer.GetInstanceID()))
 			{
-				Debug.LogWarning($"Trying to register already registered MeshRenderer {renderer.gameObject.name}.");
+				UnityEngine.Debug.LogWarning($"Trying to register already registered MeshRenderer {renderer.gameObject.name}.");
 				return;
 			}
 
@@ -578,7 +578,7 @@ namespace Repeat.Core
 					&& renderer.lightmapIndex >= 0 && renderer.lightmapIndex < 65533)
 				{
 					material = GetLightmappedMaterial(material);
-					Debug.Log(
+					UnityEngine.Debug.Log(
 						$"Resolving lightmapped material for object {renderer.transform.name} with lightmap index {renderer.lightmapIndex}");
 				}
 
@@ -1201,7 +1201,7 @@ namespace Repeat.Core
 		void OnEnable()
 		{
 			instance = this;
-			Debug.Log("[LoopRendererBRG] Enable");
+			UnityEngine.Debug.Log("[LoopRendererBRG] Enable");
 
 			GenerateLightmapResources();
 			CreateLightmapMaterialsForRegisteredMeshes();
@@ -1251,13 +1251,13 @@ namespace Repeat.Core
 
 			GatherSceneAndRegisterMeshes();
 
-			Debug.LogFormat($"[LoopRendererBRG] Static: Mesh({staticMeshRenderers.Length}) LODGroup({staticLodGroups.Length})");
+			UnityEngine.Debug.LogFormat($"[LoopRendererBRG] Static: Mesh({staticMeshRenderers.Length}) LODGroup({staticLodGroups.Length})");
 			LightProbes.tetrahedralizationCompleted += OnTetrahedralizationCompleted;
 		}
 
 		void OnDisable()
 		{
-			Debug.Log("[LoopRendererBRG] Disable");
+			UnityEngine.Debug.Log("[LoopRendererBRG] Disable");
 
 			foreach (var pair in registeredMeshes)
 			{
@@ -1305,7 +1305,7 @@ namespace Repeat.Core
 		{
 			// collect all lightmaps:
 			var lightmaps = LightmapSettings.lightmaps;
-			Debug.Log($"Preparing lightmap resources for {lightmaps.Length} lightmaps.");
+			UnityEngine.Debug.Log($"Preparing lightmap resources for {lightmaps.Length} lightmaps.");
 
 			var colors = new Texture2D[lightmaps.Length];
 			var direction = new Texture2D[lightmaps.Length];
