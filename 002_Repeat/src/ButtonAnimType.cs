@@ -1,0 +1,1 @@
+public enum ButtonAnimType { once, toggle, hold }

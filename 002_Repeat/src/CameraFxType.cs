@@ -1,0 +1,1 @@
+public enum CameraFxType { none, death, overInflation }

@@ -1,0 +1,1 @@
+public enum ControllerType { keyboard, gamepad, playstation, xbox, nintendo }

@@ -1,0 +1,6 @@
+[System.Serializable]
+public class ControllerTypeToText
+{
+    public ControllerType type;
+    public string text;
+}

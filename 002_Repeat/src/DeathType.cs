@@ -1,0 +1,1 @@
+public enum DeathType { crystalSpiked, dogLaser, foamGlued }

@@ -1,0 +1,1 @@
+public enum FightType { annoying, direct, opposite, manual }

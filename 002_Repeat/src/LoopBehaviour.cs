@@ -1,0 +1,1 @@
+public enum LoopBehaviour { activeInLoop, inactiveInLoop }

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public class LoopToGravity
+{
+    public SelectedLoop loopDir;
+    public Vector3 gravityDir;
+}

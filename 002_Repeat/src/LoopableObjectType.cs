@@ -1,0 +1,1 @@
+public enum LoopableObjectType { scale, customObjects, multiplyObject }

@@ -1,0 +1,1 @@
+public enum MapDirection { none, north, east, south, west }

@@ -1,0 +1,7 @@
+public enum SelectedLoop
+{
+    None,
+    LeftRight,
+    UpDown,
+    ForwardBack
+}
