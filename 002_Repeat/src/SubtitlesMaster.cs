@@ -1,4 +1,0 @@
-public static class SubtitlesMaster
-{
-    public static CubeCanvasMaster canvasMaster;
-}
