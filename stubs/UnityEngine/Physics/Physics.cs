@@ -97,7 +97,7 @@ namespace UnityEngine
                     bool trigger = A.isTrigger || B.isTrigger, dynA = ra != null && ra.Dynamic, dynB = rb != null && rb.Dynamic;
                     if (!trigger && !dynA && !dynB) continue;
                     float offset = A.contactOffset + B.contactOffset;
-                    if (!shapes[i].Bounds(offset).Intersects(shapes[j].Bounds(0))) continue;
+                    if (!shapes[i].Bounds(offset).Intersects(shapes[j].Bounds(offset))) continue;
                     if (!PhysShape.Overlap(shapes[i], shapes[j], trigger ? 0 : offset, out var n, out var depth, out var point)) continue;
                     var key = Key(A, B);
                     if (trigger) { now[key] = new Contact { trigger = true }; continue; }
