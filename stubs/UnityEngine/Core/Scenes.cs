@@ -144,9 +144,9 @@ namespace UnityEngine.SceneManagement
             var s = new Scene { handle = d.handle };
             foreach (var r in s.GetRootGameObjects()) StandIn.DestroyNow(r);
             d.loaded = false;
-            all.Remove(d);
             if (active == s) active = Loaded.Any() ? new Scene { handle = Loaded.First().handle } : default;
             sceneUnloaded?.Invoke(s);
+            all.Remove(d);
         }
 
         internal static void Progress()
