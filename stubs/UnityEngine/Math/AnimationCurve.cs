@@ -22,7 +22,7 @@ namespace UnityEngine
     [Serializable]
     public class AnimationCurve : IEquatable<AnimationCurve>
     {
-        Keyframe[] m_Keys;
+        [SerializeField] Keyframe[] m_Keys;
         public WrapMode preWrapMode = WrapMode.ClampForever, postWrapMode = WrapMode.ClampForever;
         public AnimationCurve(params Keyframe[] keys) { this.keys = keys; }
         public AnimationCurve() { m_Keys = new Keyframe[0]; }

@@ -15,7 +15,7 @@ namespace UnityEngine
             Array.Copy(l, names, l.Length);
         }
 
-        int m_Mask;
+        [SerializeField] int m_Mask;
         public int value { get => m_Mask; set => m_Mask = value; }
         public static implicit operator int(LayerMask m) => m.m_Mask;
         public static implicit operator LayerMask(int i) => new LayerMask { m_Mask = i };

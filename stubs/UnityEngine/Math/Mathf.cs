@@ -63,8 +63,8 @@ namespace UnityEngine
         }
         public static bool Approximately(float a, float b) => Abs(b - a) < Max(1e-6f * Max(Abs(a), Abs(b)), Epsilon * 8f);
 
-        public static float SmoothDamp(float cur, float target, ref float vel, float smoothTime) => SmoothDamp(cur, target, ref vel, smoothTime, Infinity, DeltaTime);
-        public static float SmoothDamp(float cur, float target, ref float vel, float smoothTime, float maxSpeed) => SmoothDamp(cur, target, ref vel, smoothTime, maxSpeed, DeltaTime);
+        public static float SmoothDamp(float cur, float target, ref float vel, float smoothTime) => SmoothDamp(cur, target, ref vel, smoothTime, Infinity, Time.deltaTime);
+        public static float SmoothDamp(float cur, float target, ref float vel, float smoothTime, float maxSpeed) => SmoothDamp(cur, target, ref vel, smoothTime, maxSpeed, Time.deltaTime);
         public static float SmoothDamp(float cur, float target, ref float vel, float smoothTime, float maxSpeed, float dt)
         {
             smoothTime = Max(0.0001f, smoothTime);
@@ -78,17 +78,6 @@ namespace UnityEngine
             if (orig - cur > 0f == output > orig) { output = orig; vel = (output - orig) / dt; }
             return output;
         }
-        // Time.deltaTime of the stand-in core, read without a compile-time dependency on it.
-        static System.Reflection.PropertyInfo dtProp;
-        static float DeltaTime
-        {
-            get
-            {
-                dtProp ??= typeof(Mathf).Assembly.GetType("UnityEngine.Time")?.GetProperty("deltaTime");
-                return dtProp != null ? Convert.ToSingle(dtProp.GetValue(null)) : 0.02f;
-            }
-        }
-
         public static float PerlinNoise(float x, float y)
         {
             int xi = FloorToInt(x), yi = FloorToInt(y);
