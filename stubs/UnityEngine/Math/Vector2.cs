@@ -28,6 +28,7 @@ namespace UnityEngine
         public void Set(float x, float y) { this.x = x; this.y = y; }
 
         public static float SqrMagnitude(Vector2 v) => v.sqrMagnitude;
+        public float SqrMagnitude() => sqrMagnitude;
         public static float Dot(Vector2 a, Vector2 b) => a.x * b.x + a.y * b.y;
         public static float Distance(Vector2 a, Vector2 b) => (a - b).magnitude;
         public static Vector2 Scale(Vector2 a, Vector2 b) => new Vector2(a.x * b.x, a.y * b.y);
