@@ -6,6 +6,7 @@ namespace FMOD
 {
     public enum RESULT { OK, ERR_INVALID_HANDLE, ERR_INVALID_PARAM, ERR_EVENT_NOTFOUND }
 
+    [Serializable]
     public struct GUID : IEquatable<GUID>
     {
         public int Data1, Data2, Data3, Data4;

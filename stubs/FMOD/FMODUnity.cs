@@ -26,7 +26,6 @@ namespace FMODUnity
             var b = MD5.HashData(Encoding.UTF8.GetBytes(path));
             return new EventReference { Path = path, Guid = new GUID { Data1 = BitConverter.ToInt32(b, 0), Data2 = BitConverter.ToInt32(b, 4), Data3 = BitConverter.ToInt32(b, 8), Data4 = BitConverter.ToInt32(b, 12) } };
         }
-        public override string ToString() => Path;
     }
 
     public class RuntimeManager : MonoBehaviour
