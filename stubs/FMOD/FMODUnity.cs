@@ -57,8 +57,11 @@ namespace FMODUnity
         public bool OverrideAttenuation;
         public float OverrideMinDistance = -1, OverrideMaxDistance = -1;
 
-        [NonSerialized] EventInstance instance;
-        readonly Dictionary<string, float> cachedParams = new();
+        // runtime state, not copied by Instantiate (Unity doesn't serialize it)
+        sealed class Live { public EventInstance instance; public readonly Dictionary<string, float> cachedParams = new(); }
+        readonly Live live = new();
+        ref EventInstance instance => ref live.instance;
+        Dictionary<string, float> cachedParams => live.cachedParams;
 
         public EventInstance EventInstance => instance;
         public EventDescription EventDescription => EventReference.IsNull ? default : EventDescription.Of(EventReference.Guid, EventReference.Path);
