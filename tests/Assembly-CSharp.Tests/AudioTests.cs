@@ -1,0 +1,203 @@
+using System;
+using FMOD.Studio;
+using FMODUnity;
+using UnityEngine;
+using Xunit;
+
+public class AudioTests
+{
+    static StudioEventEmitter Emitter(string path, GameObject on = null)
+    {
+        var e = (on ?? new GameObject(path)).AddComponent<StudioEventEmitter>();
+        e.EventReference = EventReference.Find(path);
+        return e;
+    }
+
+    static float Param(StudioEventEmitter e, string name)
+    {
+        Assert.Equal(FMOD.RESULT.OK, e.EventInstance.getParameterByName(name, out float v));
+        return v;
+    }
+
+    [Fact]
+    public void InstancePlaysFromStartUntilStopKeepsWhatIsSetAndCallsBackOnlyWhenFired()
+    {
+        Game.Fresh();
+        var i = RuntimeManager.CreateInstance("event:/music");
+        i.getPlaybackState(out var s);
+        Assert.Equal(PLAYBACK_STATE.STOPPED, s);
+        i.start();
+        i.setPaused(true);
+        i.setParameterByName("Progress", 2);
+        i.getPlaybackState(out s);
+        i.getPaused(out bool paused);
+        i.getParameterByName("Progress", out float progress);
+        Assert.Equal((PLAYBACK_STATE.PLAYING, true, 2f), (s, paused, progress));
+        Assert.NotEqual(FMOD.RESULT.OK, i.getParameterByName("Unset", out _));
+
+        string marker = null;
+        i.setCallback((type, ptr, props) =>
+        {
+            marker = (string)((TIMELINE_MARKER_PROPERTIES)System.Runtime.InteropServices.Marshal.PtrToStructure(props, typeof(TIMELINE_MARKER_PROPERTIES))).name;
+            return FMOD.RESULT.OK;
+        }, EVENT_CALLBACK_TYPE.TIMELINE_MARKER);
+        i.FireBeat(1);
+        Assert.Null(marker);
+        i.FireMarker("voiceStart");
+        Assert.Equal("voiceStart", marker);
+
+        i.stop(STOP_MODE.ALLOWFADEOUT);
+        i.getPlaybackState(out s);
+        Assert.Equal(PLAYBACK_STATE.STOPPED, s);
+        i.release();
+        Assert.False(i.isValid());
+
+        RuntimeManager.StudioSystem.setParameterByName("MasterVolume", 0.25f);
+        RuntimeManager.StudioSystem.getParameterByName("MasterVolume", out float volume);
+        Assert.Equal(0.25f, volume);
+    }
+
+    [Fact]
+    public void EmitterPlaysAndStopsOnItsGameEventsAndOnlyWithAnEvent()
+    {
+        Game.Fresh();
+        var e = Emitter("event:/amb");
+        e.PlayEvent = EmitterGameEvent.ObjectStart;
+        e.StopEvent = EmitterGameEvent.ObjectDestroy;
+        var none = new GameObject("none").AddComponent<StudioEventEmitter>();
+        none.PlayEvent = EmitterGameEvent.ObjectStart;
+        StandIn.Step();
+        Assert.True(e.IsPlaying());
+        Assert.False(none.IsPlaying());
+        var instance = e.EventInstance;
+        UnityEngine.Object.Destroy(e.gameObject);
+        StandIn.Step();
+        Assert.False(instance.isValid());
+    }
+
+    [Fact]
+    public void EmitterParameterSetterFadesTheEmittersParameter()
+    {
+        Game.Fresh();
+        var e = Emitter("event:/amb");
+        var setter = e.gameObject.AddComponent<FMOD_EmitterParameterSetter>();
+        StandIn.Step();
+        e.Play();
+        setter.SetParameterValueInstant("Crossfade", 0.2f);
+        Assert.Equal(0.2f, Param(e, "Crossfade"));
+        setter.FadeParameterValue("Crossfade", 1f, 0.5f);
+        StandIn.RunFor(0.25f);
+        Assert.InRange(Param(e, "Crossfade"), 0.3f, 0.9f);
+        StandIn.RunFor(0.5f);
+        Assert.InRange(Param(e, "Crossfade"), 0.95f, 1f);
+    }
+
+    [Fact]
+    public void CurveParameterSetterDrivesTheGlobalParameterToTheCurvesEnd()
+    {
+        Game.Fresh();
+        var c = new GameObject("curve").AddComponent<CurveParameterSetter>();
+        c.isGlobal = true;
+        c.playOnStart = true;
+        c.parameterName = "Wind";
+        c.parameterCurve = AnimationCurve.Linear(0, 0, 1, 3);
+        StandIn.RunFor(0.5f);
+        RuntimeManager.StudioSystem.getParameterByName("Wind", out float mid);
+        StandIn.RunFor(1f);
+        RuntimeManager.StudioSystem.getParameterByName("Wind", out float end);
+        Assert.InRange(mid, 1f, 2f);
+        Assert.Equal(3f, end);
+    }
+
+    [Fact]
+    public void EmitterStartAtRandomPositionPlaysItsEmitter()
+    {
+        Game.Fresh();
+        var e = Emitter("event:/hum");
+        e.gameObject.AddComponent<EmitterStartAtRandomPosition>();
+        StandIn.Step();
+        Assert.True(e.IsPlaying());
+    }
+
+    [Fact]
+    public void BagRopeSoundsWhileTheBagMovesThenClicks()
+    {
+        Game.Fresh();
+        var bag = new GameObject("bag").AddComponent<BagFollowerAudio>();
+        bag.extendRopeEmitter = Emitter("event:/rope");
+        bag.clickClackEmitter = Emitter("event:/click");
+        StandIn.Step(2);
+        for (int f = 0; f < 5; f++) { bag.transform.position += Vector3.down; StandIn.Step(); }
+        Assert.True(bag.extendRopeEmitter.IsPlaying());
+        Assert.True(Param(bag.extendRopeEmitter, "ropeExtendSpeed") < -2f);
+        StandIn.Step(3);
+        Assert.False(bag.extendRopeEmitter.IsPlaying());
+        Assert.True(bag.clickClackEmitter.IsPlaying());
+    }
+
+    [Fact]
+    public void ElevatorAndButtonSoundsFollowTheirReports()
+    {
+        Game.Fresh();
+        var el = new GameObject("elevator").AddComponent<ElevatorAudio>();
+        el.elevatorScreechEmitter = Emitter("event:/screech");
+        el.elevatorDropEmitter = Emitter("event:/drop");
+        el.ReportStart();
+        Assert.True(el.elevatorScreechEmitter.IsPlaying());
+        el.ReportFall();
+        Assert.False(el.elevatorScreechEmitter.IsPlaying());
+        Assert.True(el.elevatorDropEmitter.IsPlaying());
+
+        var b = new GameObject("button").AddComponent<ButtonAudio>();
+        b.holdEmitter = Emitter("event:/hold");
+        b.PlayHold();
+        Assert.True(b.holdEmitter.IsPlaying());
+        b.StopHold();
+        Assert.False(b.holdEmitter.IsPlaying());
+    }
+
+    [Fact]
+    public void StillDogBarksAfterItsCooldownOnly()
+    {
+        Game.Fresh();
+        var dog = new GameObject("dog").AddComponent<L6DoggoAudioController>();
+        dog.barkEmitter = Emitter("event:/bark");
+        dog.barkCooldown = 1f;
+        StandIn.RunFor(0.5f);
+        Assert.False(dog.barkEmitter.IsPlaying());
+        StandIn.RunFor(1f);
+        Assert.True(dog.barkEmitter.IsPlaying());
+    }
+
+    [Fact]
+    public void BounceOffSetsItsVolumeAndGoesWhenItsSoundStops()
+    {
+        Game.Fresh();
+        var b = new GameObject("bounce").AddComponent<PlayerAudioBounceOff>();
+        b.emitter = Emitter("event:/bounce", b.gameObject);
+        b.velocityToVolume = AnimationCurve.Linear(0, 0, 10, 1);
+        // internal: PlayerAudio calls it on a bounce
+        typeof(PlayerAudioBounceOff).GetMethod("SetVelocityAndPlay", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(b, new object[] { new Vector3(0, 5, 0) });
+        Assert.Equal(0.5f, Param(b.emitter, "BounceOffVolume"), 3);
+        StandIn.Step(2);
+        Assert.True(b != null);
+        b.emitter.Stop();
+        StandIn.Step(2);
+        Assert.True(b == null);
+    }
+
+    [Fact]
+    public void HotfixSwapsToTheCrashSoundAfterItsFrames()
+    {
+        Game.Fresh();
+        var h = new GameObject("hotfix").AddComponent<Demo_HotfixShortcut>();
+        h.frameCount = 3;
+        h.crashEmitter = Emitter("event:/crash");
+        h.crashEmitter.gameObject.SetActive(false);
+        StandIn.Step(3);
+        Assert.True(h.gameObject.activeSelf);
+        StandIn.Step();
+        Assert.False(h.gameObject.activeSelf);
+        Assert.True(h.crashEmitter.gameObject.activeSelf);
+    }
+}
