@@ -32,10 +32,20 @@ namespace UnityEngine.InputSystem
             }
             var c = InputSystem.FindControl(target) ?? throw new ArgumentException("No device for " + target);
             c.Set(v);
+            Legacy(c, v);
             foreach (var a in InputAction.live.ToArray())
                 for (int i = 0; i < a.bindings.Count; i++)
                     if (Binds(a.bindings[i].effectivePath, c)) a.Actuate(v, c, i);
             if (c is ButtonControl b && b.isPressed) InputActionRebindingExtensions.RebindingOperation.running?.Offer(c);
+        }
+
+        // Legacy UnityEngine.Input sees the same keyboard keys, mouse buttons and pointer position.
+        static void Legacy(InputControl c, Vector2 v)
+        {
+            if (c.device is Mouse && c.name == "position") { Input.mousePosition = v; return; }
+            var name = c.device is Mouse ? c.name switch { "leftButton" => "Mouse0", "rightButton" => "Mouse1", "middleButton" => "Mouse2", _ => null }
+                : c.device is Keyboard ? c.name switch { "enter" => "Return", _ => c.name.Length == 1 && char.IsDigit(c.name[0]) ? "Alpha" + c.name : c.name } : null;
+            if (name != null && Enum.TryParse<KeyCode>(name, true, out var key)) Input.SetKey(key, v.magnitude >= pressPoint);
         }
 
         static bool Binds(string path, InputControl c)

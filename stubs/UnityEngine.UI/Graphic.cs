@@ -10,7 +10,6 @@ namespace UnityEngine.UI
     {
         [SerializeField] Color m_Color = Color.white;
         [field: SerializeField] public bool raycastTarget { get; set; } = true;
-        [field: SerializeField] public Material material { get; set; }
         public virtual Color color { get => m_Color; set => m_Color = value; }
 
         public CanvasRenderer canvasRenderer
@@ -36,8 +35,9 @@ namespace UnityEngine.UI
         }
         static IEnumerator Tween(CanvasRenderer r, Color from, Color to, float duration, bool unscaled)
         {
-            for (float t = 0; t < duration; yield return null)
+            for (float t = 0; t < duration;)
             {
+                yield return null;
                 t += unscaled ? Time.unscaledDeltaTime : Time.deltaTime;
                 r.SetColor(Color.Lerp(from, to, t / duration));
             }
