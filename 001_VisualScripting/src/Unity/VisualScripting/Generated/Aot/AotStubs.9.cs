@@ -17,8 +17,7 @@ namespace Unity.VisualScripting.Generated.Aot
 	/// stripper would otherwise drop them. Each body matters only for the code it makes the
 	/// ahead-of-time compiler produce.
 	/// </summary>
-	[UnityEngine.Scripting.Preserve]
-	public class AotStubs
+	public partial class AotStubs
 	{
 		/// <summary>
 		/// The type named in the method (ColorBlock) does not appear in the body. Every operand is
