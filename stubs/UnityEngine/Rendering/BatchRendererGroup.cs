@@ -59,8 +59,16 @@ namespace UnityEngine.Rendering
         public float orthoSize { get; set; }
     }
 
+    // The camera or light being culled.
+    public struct BatchPackedCullingViewID
+    {
+        internal int instanceID;
+        public int GetInstanceID() => instanceID;
+    }
+
     public struct BatchCullingContext
     {
+        public BatchPackedCullingViewID viewID;
         public NativeArray<Plane> cullingPlanes;
         public NativeArray<CullingSplit> cullingSplits;
         public LODParameters lodParameters;
@@ -164,6 +172,7 @@ namespace UnityEngine.Rendering
             var ctx = new BatchCullingContext
             {
                 cullingPlanes = planes, cullingSplits = splits, viewType = BatchCullingViewType.Camera, projectionType = BatchCullingProjectionType.Perspective,
+                viewID = new BatchPackedCullingViewID { instanceID = camera.GetInstanceID() },
                 localToWorldMatrix = camera.transform.localToWorldMatrix, cullingLayerMask = (uint)camera.cullingMask,
                 lodParameters = new LODParameters { cameraPosition = camera.transform.position, fieldOfView = camera.fieldOfView },
             };
@@ -172,6 +181,7 @@ namespace UnityEngine.Rendering
             for (int r = 0; r < dc.drawRangeCount; r++)
             {
                 var range = dc.drawRanges[r];
+                if ((camera.cullingMask & (1 << range.filterSettings.layer)) == 0) continue;
                 for (uint c = range.drawCommandsBegin; c < range.drawCommandsBegin + range.drawCommandsCount; c++)
                 {
                     var cmd = dc.drawCommands[c];

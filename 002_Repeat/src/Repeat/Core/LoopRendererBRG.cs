@@ -37,6 +37,7 @@ namespace Repeat.Core
 			HasSkinning = 1 << 9,
 			HasLightMap = 1 << 10,
 			DeferLightmapMaterial = 1 << 11,
+			BatchIsInvisible = Hidden, // registered hidden; NotifyBatchVisibility(id, true) shows it
 		}
 
 		public struct VisibleInstance
