@@ -1,0 +1,10 @@
+using System.Threading.Tasks;
+
+namespace Repeat.SaveSystem
+{
+	public interface IReceivesSaveGameEvents
+	{
+		Task Load(SaveEntry entry);
+		Task<SaveResult> Save();
+	}
+}

@@ -1,0 +1,8 @@
+namespace Repeat.SaveSystem
+{
+	public struct SaveResult
+	{
+		public SaveEntry entry;
+		public bool written;
+	}
+}

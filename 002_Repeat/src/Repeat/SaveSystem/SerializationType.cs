@@ -1,0 +1,10 @@
+namespace Repeat.SaveSystem
+{
+	public enum SerializationType
+	{
+		Destroy,
+		PlayerData,
+		Scene,
+		Transform
+	}
+}
