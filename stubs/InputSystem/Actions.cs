@@ -2,7 +2,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
 
@@ -221,7 +220,7 @@ namespace UnityEngine.InputSystem
             {
                 ["action"] = x.a.ToString(), ["id"] = BindingId(x.a, x.i), ["path"] = x.a.bindingList[x.i].overridePath, ["interactions"] = "", ["processors"] = ""
             });
-            return JsonSerializer.Serialize(new Dictionary<string, object> { ["bindings"] = list.ToList() });
+            return JsonSerializer.Serialize(new Dictionary<string, object> { ["bindings"] = list.ToList() }, new JsonSerializerOptions { Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping });
         }
         public void LoadBindingOverridesFromJson(string json, bool removeExisting = true)
         {
