@@ -1,8 +1,11 @@
 using System.Linq;
 using UnityEngine;
 using UnityEngine.InputSystem;
+using UnityEngine.EventSystems;
 using UnityEngine.InputSystem.DualShock;
+using UnityEngine.InputSystem.UI;
 using UnityEngine.Localization.Settings;
+using UnityEngine.UI;
 using Xunit;
 
 public class InputTests
@@ -86,5 +89,31 @@ public class InputTests
         Assert.Equal("Back", LocalizationMaster.GetTextForId("persistent_Menu_Back"));
         LocalizationMaster.SetLocale(0);
         Assert.Same(LocalizationSettings.AvailableLocales.Locales[0], LocalizationSettings.SelectedLocale);
+    }
+
+    [Fact]
+    public void MenuNavigationSelectsAndSubmitClicks()
+    {
+        Game.Fresh();
+        var ui = new InputActionMap("UI");
+        var es = new GameObject("EventSystem", typeof(EventSystem)).AddComponent<InputSystemUIInputModule>();
+        es.move = InputActionReference.Create(ui.AddAction("Navigate", InputActionType.Value, "<Gamepad>/leftStick"));
+        es.submit = InputActionReference.Create(ui.AddAction("Submit", InputActionType.Button, "<Gamepad>/buttonSouth"));
+        es.enabled = false; es.enabled = true;
+        var top = new GameObject("Top").AddComponent<Button>();
+        var bottom = new GameObject("Bottom").AddComponent<Button>();
+        var sub = new GameObject("Sub");
+        bottom.gameObject.AddComponent<MapButtonSelection>().subButtons.Add(sub);
+        top.navigation = new Navigation { mode = Navigation.Mode.Explicit, selectOnDown = bottom };
+        StandIn.Step();
+        int clicks = 0;
+        bottom.onClick.AddListener(() => clicks++);
+
+        top.Select();
+        InputStandIn.Move("<Gamepad>/leftStick", Vector2.down);
+        Assert.Same(bottom.gameObject, EventSystem.current.currentSelectedGameObject);
+        Assert.True(sub.activeSelf);
+        InputStandIn.Press("<Gamepad>/buttonSouth");
+        Assert.Equal(1, clicks);
     }
 }
