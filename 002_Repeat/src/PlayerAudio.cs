@@ -562,7 +562,7 @@ public class PlayerAudio : MonoBehaviour
             return;
         }
         float normalY = controller.transform.InverseTransformPoint(col.contacts[0].point).y;
-        if (controller.StateFlags.HasFlag(PlayerController.Flags.Grounded))
+        if (controller.flags.HasFlag(PlayerController.Flags.Grounded))
         {
             if (normalY > -1)
             {
