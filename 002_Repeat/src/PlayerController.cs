@@ -352,7 +352,9 @@ public class PlayerController : MonoBehaviour
 
         // Walking: steer the velocity across the up axis towards the input.
         bool controllable = GameMaster.playerIsControllable;
-        Vector2 input = controllable ? Vector2.ClampMagnitude(new Vector2(InputMaster.horizontal, InputMaster.vertical), 1f) : Vector2.zero;
+        Vector2 input = controllable ? new Vector2(InputMaster.horizontal, InputMaster.vertical) : Vector2.zero;
+        if (input.sqrMagnitude > 1f)
+            input.Normalize();
         Vector3 forward = Vector3.ProjectOnPlane(orientation.forward, up).normalized;
         Vector3 right = Vector3.ProjectOnPlane(orientation.right, up).normalized;
         Vector3 desired = forward * input.y * (input.y >= 0f ? movementSettings.ForwardSpeed : movementSettings.BackwardSpeed)
