@@ -42,7 +42,6 @@ namespace UnityEngine
             if (active == value) return;
             var before = StandIn.Behaviours(this).Select(b => (b, b.isActiveAndEnabled)).ToList();
             active = value;
-            if (value) StandIn.AwakeTree(this);
             foreach (var (b, was) in before) StandIn.EnableChanged(b, was);
         }
 

@@ -126,6 +126,12 @@ namespace UnityEngine
         }
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object Load(string path) => Load<Object>(path);
+        public static T[] LoadAll<T>(string path) where T : Object
+        {
+            var dir = StandIn.ResourcesRoot == null ? null : Path.Combine(StandIn.ResourcesRoot, path);
+            if (dir == null || !Directory.Exists(dir)) return new T[0];
+            return Directory.GetFiles(dir, "*.json").OrderBy(f => f).Select(f => Load<T>(Path.Combine(path, Path.GetFileNameWithoutExtension(f)))).ToArray();
+        }
     }
 
     public enum KeyCode

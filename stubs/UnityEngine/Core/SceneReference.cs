@@ -13,4 +13,8 @@ public class SceneReference
     public override string ToString() => scenePath;
 }
 
-namespace UnitySceneReference { }
+namespace UnitySceneReference
+{
+    /// <summary>The asset's namespace: a `using` of it needs a type in it.</summary>
+    public static class SceneReferenceInfo { }
+}
