@@ -296,7 +296,7 @@ public class PlayerController : MonoBehaviour
     {
         jumpRequested |= InputMaster.jump && !jumpHeld;
         jumpHeld = InputMaster.jump;
-        if (!paused && GameMaster.playerIsControllable && vehicleParent == null)
+        if (!paused && GameMaster.playerIsControllable)
         {
             float y = InputMaster.InvertYAxis ? -InputMaster.verticalLook : InputMaster.verticalLook;
             mouseLook.LookRotation(InputMaster.horizontalLook * Time.deltaTime, y * Time.deltaTime);
