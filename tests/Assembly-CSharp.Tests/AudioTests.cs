@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using FMOD.Studio;
 using FMODUnity;
 using UnityEngine;
@@ -17,6 +18,72 @@ public class AudioTests
     {
         Assert.Equal(FMOD.RESULT.OK, e.EventInstance.getParameterByName(name, out float v));
         return v;
+    }
+
+    static float Global(string name)
+    {
+        Assert.Equal(FMOD.RESULT.OK, RuntimeManager.StudioSystem.getParameterByName(name, out float v));
+        return v;
+    }
+
+    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+
+    [Fact]
+    public void CallbackListenerRaisesItsEventOnEachMarker()
+    {
+        Game.Fresh();
+        var e = Emitter("event:/reactor");
+        var l = e.gameObject.AddComponent<EventEmitterCallbackListener>();
+        string got = null;
+        l.onCallbackReached.AddListener(s => got = s);
+        e.Play();
+        l.StartListening();
+        e.EventInstance.FireBeat(2);
+        Assert.Null(got);
+        e.EventInstance.FireMarker("Beat");
+        Assert.Equal("Beat", got);
+    }
+
+    [Fact]
+    public void EnteringAnAudioTriggerPlaysItsEventOnce()
+    {
+        Game.Fresh();
+        var t = new GameObject("trigger");
+        t.AddComponent<BoxCollider>();
+        var pt = t.AddComponent<PlayerTrigger>();
+        var at = t.AddComponent<AudioTrigger>();
+        var e = Emitter("event:/gust");
+        at.emitterConditions.Add(new AudioTrigger.EmitterConditions { emitter = e, startOnTriggerEnter = true });
+        var player = new GameObject("player") { tag = "Player" };
+        player.transform.position = new Vector3(0, 0, 5);
+        player.AddComponent<SphereCollider>();
+        player.AddComponent<Rigidbody>().isKinematic = true;
+        StandIn.Step();
+        Assert.False(e.IsPlaying());
+        player.transform.position = Vector3.zero;
+        StandIn.RunFor(0.1f);
+        Assert.True(e.IsPlaying());
+        e.Stop();
+        player.transform.position = new Vector3(0, 0, 5);
+        StandIn.RunFor(0.1f);
+        player.transform.position = Vector3.zero;
+        StandIn.RunFor(0.1f);
+        Assert.False(e.IsPlaying());
+    }
+
+    [Fact]
+    public void BeatOverlayStartsItsMusicAfterFourSecondsAndKeepsTheBar()
+    {
+        Game.Fresh();
+        var h = new GameObject("beats").AddComponent<MarkerCallbackHandler>();
+        StandIn.RunFor(3.9f);
+        Assert.False(Field<EventInstance>(h, "musicInstance").isValid());
+        StandIn.RunFor(0.2f);
+        var music = Field<EventInstance>(h, "musicInstance");
+        music.getPlaybackState(out var state);
+        Assert.Equal(PLAYBACK_STATE.PLAYING, state);
+        music.FireBeat(7);
+        Assert.Equal(7, Field<int>(Field<object>(h, "timelineInfo"), "currentMusicBar"));
     }
 
     [Fact]
