@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace FMOD
 {
-    public enum RESULT { OK, ERR_INVALID_HANDLE, ERR_INVALID_PARAM, ERR_EVENT_NOTFOUND }
+    public enum RESULT { OK, ERR_INVALID_HANDLE, ERR_EVENT_NOTFOUND }
 
     [Serializable]
     public struct GUID : IEquatable<GUID>
@@ -20,7 +20,7 @@ namespace FMOD
 
     public struct VECTOR { public float x, y, z; }
 
-    public struct ATTRIBUTES_3D { public VECTOR position, velocity, forward, up; }
+    public struct ATTRIBUTES_3D { public VECTOR position; }
 
     [StructLayout(LayoutKind.Sequential)]
     public struct StringWrapper

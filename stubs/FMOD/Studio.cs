@@ -14,10 +14,10 @@ namespace FMOD.Studio
     public delegate RESULT EVENT_CALLBACK(EVENT_CALLBACK_TYPE type, IntPtr @event, IntPtr parameters);
 
     [StructLayout(LayoutKind.Sequential)]
-    public struct TIMELINE_MARKER_PROPERTIES { public StringWrapper name; public int position; }
+    public struct TIMELINE_MARKER_PROPERTIES { public StringWrapper name; }
 
     [StructLayout(LayoutKind.Sequential)]
-    public struct TIMELINE_BEAT_PROPERTIES { public int bar, beat, position; public float tempo; public int timesignatureupper, timesignaturelower; }
+    public struct TIMELINE_BEAT_PROPERTIES { public int bar; }
 
     public struct System
     {
@@ -97,13 +97,13 @@ namespace FMOD.Studio
         }
 
         // Stand-in only: FMOD reaching a timeline marker or beat of this instance: the kept callback runs if its mask takes the type.
-        public RESULT FireMarker(string name, int position = 0)
+        public RESULT FireMarker(string name)
         {
             var p = Marshal.StringToCoTaskMemUTF8(name);
-            try { return Fire(EVENT_CALLBACK_TYPE.TIMELINE_MARKER, new TIMELINE_MARKER_PROPERTIES { name = new StringWrapper(p), position = position }); }
+            try { return Fire(EVENT_CALLBACK_TYPE.TIMELINE_MARKER, new TIMELINE_MARKER_PROPERTIES { name = new StringWrapper(p) }); }
             finally { Marshal.FreeCoTaskMem(p); }
         }
-        public RESULT FireBeat(int bar, int beat = 1) => Fire(EVENT_CALLBACK_TYPE.TIMELINE_BEAT, new TIMELINE_BEAT_PROPERTIES { bar = bar, beat = beat });
+        public RESULT FireBeat(int bar) => Fire(EVENT_CALLBACK_TYPE.TIMELINE_BEAT, new TIMELINE_BEAT_PROPERTIES { bar = bar });
         RESULT Fire<T>(EVENT_CALLBACK_TYPE type, T properties) where T : struct
         {
             var s = S;
