@@ -16,6 +16,9 @@ public abstract class ButtonControllable : MonoBehaviour
         Debug.Log("SetupButtonControllable " +transform.name);
         
         ButtonObject[] buttons = FindObjectsOfType<ButtonObject>();
+        foreach (var button in buttons)
+            if (button.buttonId == buttonId)
+                button.OnButtonPressed.AddListener(ButtonPressed);
     }
 
     public abstract void ButtonPressed();

@@ -13,6 +13,7 @@ public class ButtonObject : MonoBehaviour
     PlayerController playerController;
     public LayerMask raycastLayerMask;
     public float buttonRange = 2f;
+    public ButtonId buttonId;
 
     public UnityEvent OnButtonPressed;
     [HideInInspector] public UnityEvent OnButtonUnpressed;
@@ -26,6 +27,7 @@ public class ButtonObject : MonoBehaviour
     public CableCoilMaster attachedCoilCable;
 
     bool disabled;
+    bool pressed;
 
     private void OnEnable()
     {
@@ -38,6 +40,34 @@ public class ButtonObject : MonoBehaviour
         player = GameObject.FindWithTag("Player");
         playerController = player.GetComponent<PlayerController>();
         SetButtonMesh();
+        InputMaster.onUsePressed.AddListener(UsePressed);
+    }
+
+    void Update()
+    {
+        if (pressed && !InputMaster.use)
+        {
+            pressed = false;
+            OnButtonUnpressed.Invoke();
+        }
+    }
+
+    void UsePressed()
+    {
+        if (disabled || !Physics.Raycast(playerController.cam.position, playerController.cam.forward, out RaycastHit hit, buttonRange, raycastLayerMask) || !hit.transform.IsChildOf(transform))
+            return;
+
+        pressed = disabled = true;
+        OnButtonPressed.Invoke();
+        if (attachedCoilCable != null)
+            attachedCoilCable.StartTrail();
+        Invoke(nameof(DelayedPress), delayedPressTime);
+    }
+
+    void DelayedPress()
+    {
+        disabled = false;
+        OnDelayedButtonPress.Invoke();
     }
 
     

@@ -1,0 +1,6 @@
+public struct ChallengeData
+{
+    public bool finished;
+    public int count;
+    public float time;
+}

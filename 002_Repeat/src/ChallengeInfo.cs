@@ -1,0 +1,6 @@
+using UnityEngine;
+
+[CreateAssetMenu(fileName = "Challenge Info", menuName = "Challenge Info")]
+public class ChallengeInfo : ScriptableObject
+{
+}
