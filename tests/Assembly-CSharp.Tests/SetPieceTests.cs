@@ -1,0 +1,154 @@
+using System.Reflection;
+using FMODUnity;
+using Obi;
+using UnityEngine;
+using UnityEngine.AI;
+using UnityEngine.Splines;
+using Xunit;
+
+public class SetPieceTests
+{
+    static SplineContainer Line(Vector3 from, Vector3 to)
+    {
+        var c = new GameObject("spline").AddComponent<SplineContainer>();
+        c.Spline = new Spline(new[] { new BezierKnot(from), new BezierKnot(to) });
+        return c;
+    }
+
+    static void Set(object o, string field, object value) =>
+        o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(o, value);
+
+    [Fact]
+    public void RailCartRidesToTheSplinesEndAndRelaysItsEventPoint()
+    {
+        Game.Fresh();
+        var head = new GameObject("head");
+        var follower = head.AddComponent<SplineFollower>();
+        (follower.container, follower.durationInSecond, follower.autoStart) = (Line(Vector3.zero, new Vector3(0, 0, 10)), 1, true);
+        follower.splineEvents.Add(new SplineFollower.SplineEvent { point = 0.5f });
+        var rig = new GameObject("cart");
+        rig.SetActive(false);
+        var cart = rig.AddComponent<RailCartBehaviour>();
+        (cart.mainFollower, cart.headFollower) = (follower, head);
+        (cart.rotatorObject, cart.hookObject, cart.hookGravityPivot) = (new GameObject("rotator"), new GameObject("hook"), new GameObject("pivot"));
+        int reached = 0, finished = 0;
+        cart.onSplineFollowerEventPointReached.AddListener(() => reached++);
+        follower.onFinished.AddListener(() => finished++);
+        rig.SetActive(true);
+
+        StandIn.RunFor(0.4f);
+        Assert.InRange(head.transform.position.z, 2, 6);
+        Assert.Equal((0, 0), (reached, finished));
+        StandIn.RunFor(1);
+        Assert.Equal(10, head.transform.position.z, 3);
+        Assert.Equal((1, 1), (reached, finished));
+    }
+
+    [Fact]
+    public void SpawnedObjectFollowsTheSpawnersSplineAndIsDestroyedAtItsEnd()
+    {
+        Game.Fresh();
+        var spawner = new GameObject("spawner").AddComponent<ObjectSpawner>();
+        (spawner.prefabToSpawn, spawner.splineToFollow) = (new GameObject("coin"), Line(Vector3.zero, Vector3.up * 4));
+        (spawner.splineMovementTime, spawner.splineDestroyOnEnd) = (1, true);
+        var coin = spawner.SpawnOne();
+
+        StandIn.RunFor(0.5f);
+        Assert.InRange(coin.transform.position.y, 1, 3);
+        Assert.True(spawner.DoSpawnedObjectStillExist());
+        StandIn.RunFor(1);
+        Assert.False(spawner.DoSpawnedObjectStillExist());
+    }
+
+    [Fact]
+    public void WreckingBallHitsCountBySideUntilTheThreshold()
+    {
+        Game.Fresh();
+        var wall = new GameObject("wall").AddComponent<BoxCollider>();
+        (wall.isTrigger, wall.size) = (true, Vector3.one * 2);
+        var trigger = wall.gameObject.AddComponent<WreckingBallTrigger>();
+        var ball = new GameObject("ball") { tag = "WreckingBall" };
+        ball.AddComponent<SphereCollider>();
+        ball.AddComponent<Rigidbody>().isKinematic = true;
+        int left = 0, right = 0, done = 0;
+        trigger.onHitLeft.AddListener(() => left++);
+        trigger.onHitRight.AddListener(() => right++);
+        trigger.onThresholdReached.AddListener(() => done++);
+
+        foreach (var x in new[] { -1.2f, 1.2f, -1.2f })
+        {
+            ball.transform.position = new Vector3(x, 0, 0);
+            StandIn.Step(3);
+            ball.transform.position = Vector3.right * 50;
+            StandIn.Step(3);
+        }
+        Assert.Equal((2, 1, 1, 3), (left, right, done, trigger.hitAmounts));
+        Assert.False(trigger.enabled);
+    }
+
+    [Fact]
+    public void RopeLengthFollowsItsOffsetAndReleaseLetsGoAfterThreeSeconds()
+    {
+        Game.Fresh();
+        var go = new GameObject("rope");
+        var rope = go.AddComponent<ObiRope>();
+        (rope.restLength, rope.stretchingScale) = (10, 0.5f);
+        go.AddComponent<ObiRopeCursor>();
+        var ropeLength = go.AddComponent<RopeLengthController>();
+        (ropeLength.setLength, ropeLength.targetLengthOffset) = (true, 5);
+        var attachment = go.AddComponent<ObiParticleAttachment>();
+        ropeLength.attachmentsToRelease = new[] { attachment };
+        StandIn.Step();
+
+        ropeLength.ChangeRopeLength(1);
+        StandIn.RunFor(1.2f);
+        Assert.Equal(15, rope.restLength, 3);
+        ropeLength.ReleaseRope();
+        StandIn.RunFor(2.5f);
+        Assert.True(attachment.enabled);
+        StandIn.RunFor(1);
+        Assert.False(attachment.enabled);
+        Assert.Equal(1, rope.stretchingScale, 2);
+    }
+
+    [Fact]
+    public void NavAgentHeadsPastItsTargetAwayFromTheWaiterAtCurvedSpeed()
+    {
+        Game.Fresh();
+        var go = new GameObject("guide");
+        var agent = go.AddComponent<NavMeshAgent>();
+        agent.speed = 4;
+        var setter = go.AddComponent<NavAgentTargetSetter>();
+        var target = new GameObject("target").transform;
+        target.position = new Vector3(0, 0, 50);
+        var waiter = new GameObject("player").transform;
+        waiter.position = new Vector3(0, 5, -10);
+        Set(setter, "agent", agent);
+        Set(setter, "target", target);
+        Set(setter, "waitForTransform", waiter);
+        Set(setter, "agentDistanceToSpeedMultiplier", AnimationCurve.Constant(0, 100, 0.5f));
+
+        StandIn.Step();
+        Assert.Equal(new Vector3(0, 0, 60), agent.destination);
+        Assert.Equal(2, agent.speed);
+        StandIn.RunFor(1);
+        Assert.InRange(go.transform.position.z, 1.5f, 2.5f);
+    }
+
+    [Fact]
+    public void ChandelierMovesDownToItsFirstPositionAndReportsIt()
+    {
+        Game.Fresh();
+        var chandelier = new GameObject("chandelier").AddComponent<ReactorChandelier>();
+        chandelier.positionOffsets.Add(Vector3.down * 10);
+        (chandelier.movementCurve, chandelier.movementEmitter) = (AnimationCurve.Linear(0, 0, 1, 1), chandelier.gameObject.AddComponent<StudioEventEmitter>());
+        int end = -1;
+        chandelier.onMoveEnd.AddListener(p => end = p);
+        StandIn.Step();
+
+        chandelier.MoveDown();
+        StandIn.RunFor(1);
+        Assert.Equal(1, end);
+        Assert.Equal(-10, chandelier.transform.position.y, 1);
+    }
+}
