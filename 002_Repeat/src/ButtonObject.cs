@@ -43,6 +43,11 @@ public class ButtonObject : MonoBehaviour
         InputMaster.onUsePressed.AddListener(UsePressed);
     }
 
+    void OnDestroy()
+    {
+        InputMaster.onUsePressed?.RemoveListener(UsePressed);
+    }
+
     void Update()
     {
         if (pressed && !InputMaster.use)
