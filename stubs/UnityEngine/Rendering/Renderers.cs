@@ -18,6 +18,7 @@ namespace UnityEngine
         public Vector4 lightmapScaleOffset { get; set; } = new Vector4(1, 1, 0, 0);
         public MotionVectorGenerationMode motionVectorGenerationMode { get; set; }
         public bool receiveShadows { get; set; } = true;
+        public int sortingOrder { get; set; }
         public uint renderingLayerMask { get; set; } = 1;
         public ShadowCastingMode shadowCastingMode { get; set; } = ShadowCastingMode.On;
         public Matrix4x4 localToWorldMatrix => transform.localToWorldMatrix;
