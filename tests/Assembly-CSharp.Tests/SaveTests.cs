@@ -35,8 +35,10 @@ public class SaveTests
             p.SetActive(false);
             p.AddComponent<Rigidbody>().isKinematic = true;
             player = p.AddComponent<PlayerController>();
-            player.orientation = p.transform;
+            player.orientation = new GameObject("orientation").transform;
+            player.orientation.SetParent(p.transform, false);
             player.cam = new GameObject("cam").transform;
+            player.cam.SetParent(player.orientation, false);
             p.AddComponent<CoinManager>();
             p.SetActive(true);
         });
