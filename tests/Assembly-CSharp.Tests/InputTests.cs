@@ -11,17 +11,20 @@ using Xunit;
 public class InputTests
 {
     // The persistent scene's input object: PlayerInput with the game's actions, its events calling InputMaster.
-    static InputMaster MakeInput()
+    internal static InputMaster MakeInput()
     {
         var asset = ScriptableObject.CreateInstance<InputActionAsset>();
         var map = asset.AddActionMap("Player");
-        foreach (var name in new[] { "Jump", "Fire", "Pause", "Cancel" })
+        foreach (var name in new[] { "Jump", "Fire", "Pause", "Cancel", "Submit" })
         {
             var a = map.AddAction(name, InputActionType.Button);
             a.AddBinding("<Gamepad>/buttonSouth", groups: "Gamepad");
             a.AddBinding("<Keyboard>/" + (name == "Jump" ? "space" : name.ToLower()), groups: "Keyboard&Mouse");
         }
         map.AddAction("MoveForward", InputActionType.Value, "<Keyboard>/w", groups: "Keyboard&Mouse");
+        map.AddAction("MoveRight", InputActionType.Value, "<Keyboard>/d", groups: "Keyboard&Mouse");
+        map.AddAction("Look", InputActionType.Value, "<Mouse>/delta", groups: "Keyboard&Mouse");
+        map.AddAction("MenuNavigate", InputActionType.Value, "<Gamepad>/leftStick", groups: "Gamepad");
         var go = new GameObject("Input");
         var input = go.AddComponent<PlayerInput>();
         input.notificationBehavior = PlayerNotifications.InvokeUnityEvents;
