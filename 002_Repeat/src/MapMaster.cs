@@ -49,7 +49,7 @@ public class MapMaster : MonoBehaviour
 
     void Update()
     {
-        cooldown += Time.deltaTime;
+        cooldown += Time.unscaledDeltaTime;
 
 
         selectedSprite.transform.position = Vector3.Lerp(selectedSprite.transform.position, selectedUnit.selectedSprite.transform.position, Time.deltaTime * selectedSpriteSpeed);

@@ -18,11 +18,10 @@ public class MenuTests
     /// (buttons, toggles and sliders with a text inside), under the parent <paramref name="under"/> names.</summary>
     static T Fill<T>(T c, Func<string, Transform> under = null) where T : Component
     {
-        foreach (var f in typeof(T).GetFields(Fields).OrderBy(f => f.FieldType != typeof(CanvasGroup)).Where(f => f.GetValue(c) == null))
+        foreach (var f in typeof(T).GetFields(Fields).OrderBy(f => f.FieldType != typeof(CanvasGroup)).Where(f => (f.IsPublic || f.IsDefined(typeof(SerializeField))) && f.GetValue(c) == null))
         {
-            var t = f.FieldType;
-            if (t == typeof(TMP_Text)) t = typeof(TextMeshProUGUI);
-            if (!(typeof(UIBehaviour).IsAssignableFrom(t) || t == typeof(CanvasGroup) || t == typeof(Animator) || t == typeof(Transform)) || t.IsAbstract) continue;
+            var t = f.FieldType == typeof(TMP_Text) ? typeof(TextMeshProUGUI) : f.FieldType == typeof(Renderer) ? typeof(MeshRenderer) : f.FieldType;
+            if (!(t.Assembly == typeof(Button).Assembly || t == typeof(UiDemoCanvas)) || t.IsAbstract || t.IsSubclassOf(typeof(Transform))) continue;
             var go = new GameObject(f.Name);
             go.transform.SetParent(under?.Invoke(f.Name) ?? c.transform, false);
             if (typeof(Selectable).IsAssignableFrom(t)) new GameObject("Text", typeof(TextMeshProUGUI)).transform.SetParent(go.transform, false);
@@ -36,6 +35,8 @@ public class MenuTests
     {
         Game.Fresh();
         Game.ClearEvents(typeof(GameMaster));
+        Game.ClearEvents(typeof(Repeat.Achievements.AchievementSystem));
+        typeof(SaveAfterTimeout).GetField("hasSaved", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, true);
         MainMenu.OnStartPlaying = null;
         MapConnection.onConnectionUsed = null;
         GameMaster.paused = false;
@@ -71,7 +72,6 @@ public class MenuTests
         new GameObject("EventSystem").AddComponent<EventSystem>();
         new GameObject("Localization").AddComponent<LocalizationMaster>();
         Fill(new GameObject("UI").AddComponent<UiMaster>());
-        InputTests.MakeInput();
         var menu = new GameObject("Menu", typeof(CanvasGroup)).AddComponent<MainMenu>();
         gm.menu = menu;
         Fill(menu, n => n == "controlsSubMenu" || n == "settingsSubMenu" || n.StartsWith("canvas") || n.EndsWith("Template") ? null
@@ -82,6 +82,7 @@ public class MenuTests
         menu.controlsSubMenu = Fill(menu.canvasControlSettings.gameObject.AddComponent<MainMenuControls>());
         menu.settingsSubMenu = menu.canvasGroupSettings.gameObject.AddComponent<MainMenuSettings>();
         menu.settingsSubMenu.firstButton = menu.buttonSettingsResolution;
+        InputTests.MakeInput();
         return menu;
     }
 
@@ -162,5 +163,168 @@ public class MenuTests
         StandIn.RunFor(2);
         Assert.Equal(Level2, SceneSystem.GetCurrentScene().Value.path);
         Assert.Empty(StandIn.Exceptions);
+    }
+
+    [Fact]
+    public void QuitButtonQuitsTheGame()
+    {
+        var menu = Menu();
+        Pause(menu);
+        Click(menu.buttonQuit);
+        Assert.True(StandIn.QuitRequested);
+    }
+
+    [Fact]
+    public void AfterTheDemoEndsPlayReloadsTheDemoLevel()
+    {
+        var menu = Menu(boot: true);
+        menu.demoLevel = new SceneReference("Assets/Scenes/Level2.unity");
+        GameMaster.OnLevelFinished += () => { };
+        StandIn.RunFor(2);
+        GameMaster.ReportLevelFinished();
+        StandIn.RunFor(1.5f);
+        Assert.True(GameMaster.demoFinishedAtleastOne);
+        Assert.True(GameMaster.currentController.GetRigidbody().isKinematic);
+        Pause(menu);
+        Assert.Equal("Play", menu.playText.text);
+        Click(menu.buttonStart);
+        StandIn.RunFor(2);
+        Assert.Equal(menu.demoLevel.ScenePath, SceneSystem.GetCurrentScene().Value.path);
+        Assert.False(menu.demoFinished || GameMaster.paused);
+        Assert.Empty(StandIn.Exceptions);
+    }
+
+    [Fact]
+    public void IntroScreensEndInTheGameStarted()
+    {
+        var menu = Menu(gm => gm.startToMenu = true);
+        var intro = new GameObject("Intro").AddComponent<IntroScreens>();
+        var groups = new[] { "Logo", "Warning" }.Select(n => new GameObject(n).AddComponent<CanvasGroup>()).ToList();
+        foreach (var (name, value) in new (string, object)[] { ("containerGroup", groups[0]), ("groups", groups), ("mainMenu", menu.GetComponent<CanvasGroup>()) })
+            typeof(IntroScreens).GetField(name, Fields).SetValue(intro, value);
+        intro.showIntroScreens = true;
+        var started = new GameObject("Listener").AddComponent<GameStartListener>();
+        int gameStarted = 0;
+        started.onGameStarted.AddListener(() => gameStarted++);
+        StandIn.RunFor(1.2f);
+        Assert.True(GameMaster.paused);
+        for (int i = 0; i < 3; i++)
+        {
+            InputStandIn.Press("Submit");
+            InputStandIn.Release("Submit");
+            StandIn.RunFor(1.1f);
+        }
+        Assert.Equal(0, groups[1].alpha);
+        Assert.False(GameMaster.paused || MainMenu.IsVisible);
+        Assert.Equal(1, gameStarted);
+        Assert.True(Game.Logged("FIRST PLAY!"));
+    }
+
+    [Fact]
+    public void DemoOutroStrikesTheCollectedChecklistThenAKeyLoadsTheSave()
+    {
+        Menu(boot: true);
+        var outro = Fill(new GameObject("Outro", typeof(CanvasGroup)).AddComponent<DemoOutroScreen>());
+        var load = new GameObject("End").AddComponent<LoadScene>();
+        StandIn.Step();
+        Repeat.Achievements.AchievementSystem.NotifyAchievementCollected("L1DEMO_AllCoins");
+        Repeat.Achievements.AchievementSystem.NotifyAchievementCollected("L1DEMO_HeadHoopHit");
+        load.LoadNextScene();
+        StandIn.RunFor(0.5f);
+        TMP_Text Text(string name) => (TMP_Text)typeof(DemoOutroScreen).GetField(name, Fields).GetValue(outro);
+        Assert.Equal(FontStyles.Strikethrough, Text("achievAllCoinsText").fontStyle);
+        Assert.Equal(FontStyles.Strikethrough, Text("achievHoopText").fontStyle);
+        Assert.Equal(FontStyles.Normal, Text("achievVrText").fontStyle);
+        Assert.Equal(1, outro.GetComponent<CanvasGroup>().alpha);
+        InputStandIn.Press("Submit");
+        Assert.Equal(0, outro.GetComponent<CanvasGroup>().alpha);
+        Assert.True(Game.Logged("GameSave: cannot load"));
+    }
+
+    /// <summary>The map: a row of level units 5 apart, each connected to its neighbours, the first selected.</summary>
+    static MapUnit[] Map(int count)
+    {
+        var root = new GameObject("Map");
+        root.SetActive(false);
+        Fill(root.AddComponent<MapMaster>()).cam.transform.position = new Vector3(5, 0, -10);
+        var units = Enumerable.Range(0, count).Select(i =>
+        {
+            var go = new GameObject("Unit" + i);
+            go.transform.SetParent(root.transform, false);
+            go.transform.position = new Vector3(5 * i, 0, 0);
+            go.AddComponent<BoxCollider>();
+            var info = go.AddComponent<mapLevelInfo>().info = ScriptableObject.CreateInstance<LevelInfo>();
+            info.levelName = "L" + i;
+            info.scene = new SceneReference("Assets/Scenes/Level" + (i + 1) + ".unity");
+            return Fill(go.AddComponent<MapUnit>());
+        }).ToArray();
+        for (int i = 0; i < count; i++)
+            foreach (var (j, dir) in new[] { (i - 1, MapDirection.west), (i + 1, MapDirection.east) }.Where(x => x.Item1 >= 0 && x.Item1 < count))
+            {
+                var c = units[i].gameObject.AddComponent<MapConnection>();
+                c.nextUnit = units[j];
+                c.direction = dir;
+            }
+        units[0].selected = true;
+        root.SetActive(true);
+        return units;
+    }
+
+    static void Navigate(Vector2 dir)
+    {
+        InputStandIn.Move("MenuNavigate", dir);
+        StandIn.Step(2);
+        InputStandIn.Move("MenuNavigate", Vector2.zero);
+        StandIn.RunFor(0.3f);
+    }
+
+    [Fact]
+    public void MapMovesItsSelectionAndLaunchesTheLevel()
+    {
+        var menu = Menu(boot: true);
+        var units = Map(3);
+        StandIn.RunFor(2);
+        Pause(menu);
+        Click(menu.buttonProgress);
+        var master = units[0].master;
+        Assert.True(MapMaster.isVisible && master.cam.enabled);
+        Assert.Equal("L0", master.text.text);
+        Navigate(Vector2.right);
+        Navigate(Vector2.right);
+        Assert.Same(units[2], master.selectedUnit);
+        Assert.Equal("L2", master.text.text);
+        Assert.True(units[2].selected && !units[0].selected && !units[1].selected);
+        InputStandIn.Press("Submit");
+        StandIn.RunFor(2);
+        Assert.Equal("Assets/Scenes/Level3.unity", SceneSystem.GetCurrentScene().Value.path);
+        Assert.False(MapMaster.isVisible);
+        Assert.True(menu.canvasGroupMain.gameObject.activeSelf);
+        Assert.Empty(StandIn.Exceptions);
+    }
+
+    [Fact]
+    public void FinishingEnoughLevelsOfAClusterUnlocksTheNext()
+    {
+        Fresh();
+        new GameObject("GameMaster").AddComponent<GameMaster>();
+        InputTests.MakeInput();
+        var units = Map(3);
+        var first = new GameObject("First").AddComponent<MapCluster>();
+        first.clusterUnits.AddRange(units.Take(2));
+        var next = new GameObject("Next").AddComponent<MapCluster>();
+        next.clusterUnits.Add(units[2]);
+        first.clustersToUnlock.Add(next);
+        StandIn.Step();
+        units[2].locked = true;
+        units[0].GetLevelInfo().SetCompleted();
+        GameMaster.ReportLevelFinished();
+        Navigate(Vector2.right);
+        Navigate(Vector2.right);
+        Assert.Same(units[1], units[0].master.selectedUnit);
+        units[1].GetLevelInfo().SetCompleted();
+        GameMaster.ReportLevelFinished();
+        Assert.True(Game.Logged("UNLOCK First"));
+        Navigate(Vector2.right);
+        Assert.Same(units[2], units[0].master.selectedUnit);
     }
 }
