@@ -27,8 +27,7 @@ public class UiSetCanvasAlphaOnMenu : MonoBehaviour
 		StopAllCoroutines();
 		if (GameMaster.paused)
 		{
-			// The group hides while paused and shows again on unpause, over 0.5 seconds of scaled
-			// time.
+			// The group hides while paused and shows again on unpause, over 0.5 seconds.
 			StartCoroutine(CrossFadeGroupAlpha(0));
 		}
 		else
@@ -48,7 +47,7 @@ public class UiSetCanvasAlphaOnMenu : MonoBehaviour
 		{
 			a = Mathf.Lerp(startVal, targetVal, UtilityCurves.GetSmoothCurve().Evaluate(t / time));
 			group.alpha = a;
-			t += Time.deltaTime;
+			t += Time.unscaledDeltaTime;
 			yield return null;
 		}
 		group.alpha = targetVal;

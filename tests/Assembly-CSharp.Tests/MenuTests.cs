@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using TMPro;
@@ -21,7 +22,7 @@ public class MenuTests
         foreach (var f in typeof(T).GetFields(Fields).OrderBy(f => f.FieldType != typeof(CanvasGroup)).Where(f => (f.IsPublic || f.IsDefined(typeof(SerializeField))) && f.GetValue(c) == null))
         {
             var t = f.FieldType == typeof(TMP_Text) ? typeof(TextMeshProUGUI) : f.FieldType == typeof(Renderer) ? typeof(MeshRenderer) : f.FieldType;
-            if (!(t.Assembly == typeof(Button).Assembly || t == typeof(UiDemoCanvas)) || t.IsAbstract || t.IsSubclassOf(typeof(Transform))) continue;
+            if (!(t.Assembly == typeof(Button).Assembly && typeof(Component).IsAssignableFrom(t) || t == typeof(UiDemoCanvas)) || t.IsAbstract || t.IsSubclassOf(typeof(Transform))) continue;
             var go = new GameObject(f.Name);
             go.transform.SetParent(under?.Invoke(f.Name) ?? c.transform, false);
             if (typeof(Selectable).IsAssignableFrom(t)) new GameObject("Text", typeof(TextMeshProUGUI)).transform.SetParent(go.transform, false);
@@ -326,5 +327,113 @@ public class MenuTests
         Assert.True(Game.Logged("UNLOCK First"));
         Navigate(Vector2.right);
         Assert.Same(units[2], units[0].master.selectedUnit);
+    }
+
+    [Fact]
+    public void DeathFadesOutCountsALifeDownAndFadesBackInWhilePaused()
+    {
+        Fresh();
+        var ui = Fill(new GameObject("UI").AddComponent<UiMaster>());
+        new GameObject("Lives").AddComponent<LivesManager>();
+        StandIn.Step();
+        LivesManager.ReportDeath();
+        UiMaster.FadeOut(0.01f);
+        UiMaster.PlayDeathAnim(DeathType.crystalSpiked);
+        StandIn.Step(2);
+        Assert.Equal(1, ui.fadeImage.color.a);
+        Assert.True(ui.deathImage.enabled && ui.deathAnim.GetBool("PlaySpikes"));
+        Assert.Equal("10", ui.livesCountText.text);
+        StandIn.RunFor(1.1f);
+        Assert.Equal("9", ui.livesCountText.text);
+        StandIn.RunFor(2);
+        Assert.False(ui.livesCountText.enabled || ui.heartImage.enabled);
+        Assert.Equal(9, PlayerPrefs.GetInt("LivesCount"));
+
+        Time.timeScale = 0;
+        UiMaster.FadeIn(2f);
+        UiMaster.ShowText(UiTextType.ButtonHold);
+        StandIn.RunFor(1);
+        Assert.InRange(ui.fadeImage.color.a, 0.4f, 0.6f);
+        Assert.Equal(1, ui.textHold.canvasRenderer.GetAlpha());
+        Assert.Equal(0, ui.textClick.canvasRenderer.GetAlpha());
+        StandIn.RunFor(1.1f);
+        Assert.Equal(0, ui.fadeImage.color.a);
+    }
+
+    [Fact]
+    public void TutorialHintsShowOnFirstPlayAndHideOnceFollowed()
+    {
+        var menu = Menu();
+        var go = new GameObject("Tutorial");
+        go.SetActive(false);
+        var tutorial = Fill(go.AddComponent<UiTutorial>());
+        go.SetActive(true);
+        StandIn.Step();
+        Assert.Equal(0, tutorial.moveText.canvasRenderer.GetAlpha());
+        Pause(menu);
+        Click(menu.buttonStart);
+        StandIn.RunFor(2.1f);
+        Assert.Equal(1, tutorial.findText.canvasRenderer.GetAlpha());
+        InputStandIn.Move("MoveForward", 1f);
+        InputStandIn.Move("MoveRight", 1f);
+        InputStandIn.Move("Look", Vector2.one);
+        for (int i = 0; i < 2; i++) { InputStandIn.Press("Fire"); InputStandIn.Release("Fire"); StandIn.Step(); }
+        StandIn.RunFor(1.5f);
+        Assert.Equal(0, tutorial.moveText.canvasRenderer.GetAlpha() + tutorial.lookText.canvasRenderer.GetAlpha() + tutorial.repeatText.canvasRenderer.GetAlpha());
+        Assert.Equal(1, tutorial.findText.canvasRenderer.GetAlpha());
+        StandIn.RunFor(6);
+        Assert.Equal(0, tutorial.findText.canvasRenderer.GetAlpha());
+    }
+
+    [Fact]
+    public void SubtitlesShowEachLineForItsTimeThenHide()
+    {
+        Fresh();
+        new GameObject("GameMaster").AddComponent<GameMaster>();
+        var db = ScriptableObject.CreateInstance<IdToEventHolder>();
+        db.generic.Add(new IdEvent { id = "hello", prefab = new GameObject("Face") });
+        var voice = new GameObject("Voice", typeof(FMODUnity.StudioEventEmitter)).AddComponent<CubeVoice>();
+        voice.cubeEventHolder = db;
+        var go = new GameObject("CubeCanvas", typeof(Animator));
+        go.SetActive(false);
+        var canvas = Fill(go.AddComponent<CubeCanvasMaster>());
+        (canvas.cubeVoice, canvas.database, canvas.maskObj, canvas.images) = (voice, db, new GameObject("Mask"), new[] { go.AddComponent<Image>() });
+        go.SetActive(true);
+        StandIn.Step();
+        int shown = 0, hidden = 0;
+        canvas.onSubtitlesShown.AddListener(() => shown++);
+        canvas.onSubtitlesHidden.AddListener(() => hidden++);
+        var anim = go.GetComponent<Animator>();
+
+        SubtitlesMaster.canvasMaster.AddToQueue(new Subtitle { id = "hello", text = "Hello", time = 1 });
+        Assert.True(canvas.images[0].enabled && anim.GetBool("SubsVisible") && anim.GetBool("ShowText"));
+        Assert.Equal((1, "Hello"), (shown, canvas.proText.text));
+        Assert.True(Game.Logged("PlayLine! hello"));
+        Assert.Equal("Mask", canvas.dialogueObj.transform.parent.name);
+        canvas.ReportShowTextFinished();
+        StandIn.RunFor(1.1f);
+        Assert.False(anim.GetBool("ShowText"));
+        canvas.ReportHideTextFinished();
+        StandIn.Step(2);
+        Assert.False(anim.GetBool("SubsVisible"));
+        canvas.ReportHideSubsFinished();
+        StandIn.RunFor(0.6f);
+        Assert.Equal(1, hidden);
+        Assert.False(canvas.images[0].enabled);
+    }
+
+    [Fact]
+    public void HudFadesOutWhilePausedAndBackAfter()
+    {
+        Fresh();
+        new GameObject("GameMaster").AddComponent<GameMaster>();
+        var hud = new GameObject("HUD", typeof(CanvasGroup)).AddComponent<UiSetCanvasAlphaOnMenu>().GetComponent<CanvasGroup>();
+        StandIn.Step();
+        GameMaster.SetPauseState(true);
+        StandIn.RunFor(0.6f);
+        Assert.Equal(0, hud.alpha);
+        GameMaster.SetPauseState(false);
+        StandIn.RunFor(0.6f);
+        Assert.Equal(1, hud.alpha);
     }
 }
