@@ -41,6 +41,8 @@ public class MenuTests
         MainMenu.OnStartPlaying = null;
         MapConnection.onConnectionUsed = null;
         GameMaster.paused = false;
+        foreach (var f in typeof(InputMaster).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType.IsValueType))
+            f.SetValue(null, Activator.CreateInstance(f.FieldType));
         typeof(MainMenu).GetField("isVisible", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
     }
 
@@ -435,5 +437,23 @@ public class MenuTests
         GameMaster.SetPauseState(false);
         StandIn.RunFor(0.6f);
         Assert.Equal(1, hud.alpha);
+    }
+
+    [Fact]
+    public void InvertYToggleFlipsThePlayersLook()
+    {
+        var menu = Menu(boot: true);
+        StandIn.RunFor(1);
+        Pause(menu);
+        Click(menu.buttonControls);
+        StandIn.RunFor(0.5f);
+        Click(menu.controlsSubMenu.invertYAxisToggle);
+        Assert.True(InputMaster.InvertYAxis);
+        Click(menu.buttonControlsBack);
+        StandIn.RunFor(0.5f);
+        Click(menu.buttonStart);
+        InputStandIn.Move("Look", Vector2.up);
+        StandIn.RunFor(0.2f);
+        Assert.True((GameMaster.currentController.mouseLook.CameraTargetRotation * Vector3.forward).y < -0.1f);
     }
 }
