@@ -28,9 +28,9 @@ public class Lava : MonoBehaviour
 
     private void FixedUpdate()
     {
-        depth += Time.deltaTime * drownSpeed;
         if (playerColliding)
         {
+            depth += Time.deltaTime * drownSpeed;
             groundCollider.transform.position = origPos + groundCollider.transform.forward * depth;
         }
     }

@@ -9,6 +9,7 @@ public class LoopCubeSizeSetter : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        size = GetComponent<LoopCube>().loopSize;
         SetSize();
     }
 

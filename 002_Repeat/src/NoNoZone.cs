@@ -64,6 +64,8 @@ public class NoNoZone : ButtonControllable
             CameraFX.StartEffect(CameraFxType.death);
             StartCoroutine(ReturnPlayerDelayed(0.25f));
         }
+        else
+            StartCoroutine(RestartPlayerDelayed(0.25f));
     }
 
     private IEnumerator ReturnPlayerDelayed (float delay)
