@@ -130,7 +130,7 @@ public class AudioControl : MonoBehaviour {
     menuSnapshot.Stop();
   }
   IEnumerator SetSFXgroupPausedState(bool stateToSet) {
-    yield return new WaitForSeconds(0.08f);
+    yield return new WaitForSecondsRealtime(0.08f);
     sfxMixerGroup.setPaused(stateToSet);
     voiceMixerGroup.setPaused(stateToSet);
   }

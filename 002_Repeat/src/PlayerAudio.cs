@@ -128,6 +128,7 @@ public class PlayerAudio : MonoBehaviour
     void Start()
     {
         GameMaster.OnPause.AddListener(OnPause);
+        GameMaster.OnUnpause.AddListener(OnPause);
         controller = transform.root.GetComponent<PlayerController>();
         states.OnDeathStart.AddListener(PlayDeathSound);
         

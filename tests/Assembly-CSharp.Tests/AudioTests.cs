@@ -5,7 +5,7 @@ using FMODUnity;
 using UnityEngine;
 using Xunit;
 
-public class AudioTests
+public partial class AudioTests
 {
     static StudioEventEmitter Emitter(string path, GameObject on = null)
     {
