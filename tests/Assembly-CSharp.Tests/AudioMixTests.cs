@@ -23,7 +23,16 @@ public partial class AudioTests
         GameMaster.currentController = null;
         MainMenu.OnStartPlaying = new UnityEvent();
         InputMaster.onFirePressed = new UnityEvent();
+        SetInput("horizontal", 0f); SetInput("vertical", 0f); SetInput("jump", false);
+        GameMaster.playerIsControllable = true;
+        Physics.gravity = new Vector3(0, -9.81f, 0);
     }
+
+    static void SetInput(string name, object value) =>
+        typeof(InputMaster).GetProperty(name, BindingFlags.Static | BindingFlags.Public).SetValue(null, value);
+
+    static void Set(object o, string name, object value) =>
+        o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(o, value);
 
     // A loop state with no player around: its Start (which finds the player) is left out.
     static void Loop(SelectedLoop d)
@@ -118,10 +127,7 @@ public partial class AudioTests
         GameMaster.SetPauseState(false);
         Assert.False(Paused(e));
     }
-}
 
-public partial class AudioTests
-{
     static MusicTrack Track(string path)
     {
         var m = new GameObject(path).AddComponent<MusicTrack>();
@@ -224,12 +230,6 @@ public partial class AudioTests
         Assert.False(level.inTubeSnapshotEmitter.IsPlaying());
     }
 
-    static void SetInput(string name, object value) =>
-        typeof(InputMaster).GetProperty(name, BindingFlags.Static | BindingFlags.Public).SetValue(null, value);
-
-    static void Set(object o, string name, object value) =>
-        o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(o, value);
-
     [Fact]
     public void LoopEmitterPutsItsReceiverAtTheLoopCopyNearestTheListener()
     {
@@ -272,9 +272,6 @@ public partial class AudioTests
     public void FootstepsPlayTheGroundMaterialsEmitterWithAlternatingPan()
     {
         Fresh();
-        SetInput("horizontal", 0f); SetInput("vertical", 0f); SetInput("jump", false);
-        GameMaster.playerIsControllable = true;
-        Physics.gravity = new Vector3(0, -9.81f, 0);
         var mud = new PhysicMaterial("mud");
         var player = Player(new Vector3(50, 1, 50), mud);
         var f = player.gameObject.AddComponent<PlayerAudioFootsteps>();
@@ -297,7 +294,6 @@ public partial class AudioTests
     public void PlayerAudioAnswersLandingSuitPauseAndLoopsWithAHeadLineThatDucksTheMusic()
     {
         Fresh();
-        Physics.gravity = new Vector3(0, -9.81f, 0);
         var mud = new PhysicMaterial("mud");
         var player = Player(new Vector3(50, 10, 50), mud);
         var rig = new GameObject("audio");
@@ -339,6 +335,12 @@ public partial class AudioTests
         StandIn.Step();
         Assert.True(PlayerAudio.IsPlayingHeadEvent);
         Assert.Equal(0f, Global("VoiceVolume"));
+
+        RuntimeManager.GetBus("bus:/Ambience+SFX/HeadVoiceSend").getChannelGroup(out var head);
+        head.getDSP(0, out var meter);
+        meter.SetMeteringInfo(new FMOD.DSP_METERING_INFO { numchannels = 2, rmslevel = new[] { 0.5f, 0.5f } });
+        StandIn.Step();
+        Assert.Equal(20 * Mathf.Log10(0.5f * Mathf.Sqrt(2)), pa.HeadRMS, 3);
     }
 
     [Fact]
@@ -384,5 +386,22 @@ public partial class AudioTests
         var lit = light.GetComponent<HDAdditionalLightData>().intensity;
         Assert.InRange(lit, 4f, 6f);
         Assert.Equal(1 - lit / 10, r.volume.weight, 1);
+    }
+
+    [Fact]
+    public void LevelMusicPansTowardTheNearestSpeakerCopyByProximity()
+    {
+        Fresh();
+        new GameObject("cube").AddComponent<LoopCube>().loopSize = new Vector3(100, 100, 100);
+        var music = new GameObject("music").AddComponent<LevelMusic>();
+        var listener = new GameObject("listener").AddComponent<StudioListener>();
+        Set(music, "playerListener", listener);
+        var speaker = new GameObject("speaker").AddComponent<AudioMusicSpeaker>();
+        speaker.transform.position = new Vector3(95, 0, 0);
+        music.speakers.Add(speaker);
+        StandIn.Step(2);
+        Assert.Equal(new Vector3(-5, 0, 0), music.CurrentClosestSpeakerPosition);
+        Assert.Equal(0.5f, Global("MusicSpeakerProximity"));
+        Assert.Equal(45f, Global("MusicPan"), 3);
     }
 }
