@@ -1,0 +1,4 @@
+public static class SubtitlesMaster
+{
+    public static CubeCanvasMaster canvasMaster;
+}
