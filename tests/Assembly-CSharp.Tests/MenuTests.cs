@@ -456,4 +456,17 @@ public class MenuTests
         StandIn.RunFor(0.2f);
         Assert.True((GameMaster.currentController.mouseLook.CameraTargetRotation * Vector3.forward).y < -0.1f);
     }
+
+    [Fact]
+    public void DeviceHintFollowsTheControllerInUse()
+    {
+        Fresh();
+        InputTests.MakeInput();
+        var hint = new GameObject("Hint", typeof(TextMeshProUGUI)).AddComponent<ControllerDependentText>();
+        StandIn.Step();
+        Assert.Equal("keyboard text", hint.text.text);
+        InputSystem.AddDevice<UnityEngine.InputSystem.DualShock.DualShockGamepad>();
+        InputStandIn.Press("<Gamepad>/buttonSouth");
+        Assert.Equal("playstation text", hint.text.text);
+    }
 }
