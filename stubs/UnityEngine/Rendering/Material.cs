@@ -57,6 +57,7 @@ namespace UnityEngine
         internal readonly PropertyStore props = new();
         readonly HashSet<string> keywords = new();
         public Shader shader { get; set; }
+        internal Material() : this((Shader)null) { }
         public Material(Shader shader) { this.shader = shader; name = shader ? shader.name : ""; }
         public Material(Material source)
         {
