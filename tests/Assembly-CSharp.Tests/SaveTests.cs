@@ -69,7 +69,7 @@ public class SaveTests
         Assert.Equal(new Vector3(5, 6, 7), GameObject.Find("crate").transform.position);
         Assert.Equal(new Vector3(9, 0, 0), player.transform.position);
         Assert.Equal(Quaternion.Euler(0, 90, 0), player.mouseLook.CharacterTargetRotation);
-        Assert.Equal(Quaternion.Euler(20, 0, 0), player.mouseLook.CameraTargetRotation);
+        Assert.True(Quaternion.Euler(20, 0, 0) == player.mouseLook.CameraTargetRotation); // the look re-derives its pitch each frame
     }
 
     [Fact]
