@@ -448,7 +448,6 @@ public class LoopTests
         StandIn.Step();
         Assert.Equal(19, block.leftPlane.col.gameObject.layer);
         Assert.Equal("Loopable", block.leftPlane.col.tag);
-        // The stand-in's layer table names layer 8 "LoopableWalls"; the game's scene has it at 19.
         foreach (Transform t in block.transform) t.gameObject.layer = LayerMask.NameToLayer("LoopableWalls");
         StandIn.Step();
         Assert.True(Game.Logged("Started Looking at loopable"));

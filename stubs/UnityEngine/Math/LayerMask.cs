@@ -10,8 +10,9 @@ namespace UnityEngine
         static readonly string[] names = new string[32];
         static LayerMask()
         {
-            string[] l = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "Player", "Walls", "LoopableWalls", "Button", "ButtonCage",
-                "CubeThrowable", "DontDeform", "IgnoreAdditionalColliders", "Transparent_OnTop", "WarpEffect", "SlideTraverse" };
+            // Player (8), IgnoreAdditionalColliders (13) and LoopableWalls (19) sit where the game's code numbers them.
+            string[] l = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "Walls", "Button", "Player", "ButtonCage",
+                "CubeThrowable", "DontDeform", "Transparent_OnTop", "IgnoreAdditionalColliders", "WarpEffect", "", "SlideTraverse", "", "", "LoopableWalls" };
             Array.Copy(l, names, l.Length);
         }
 
