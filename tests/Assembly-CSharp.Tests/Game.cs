@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,7 +19,30 @@ public static class Game
         var dir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
         StandIn.Echo = false;
         StandIn.Reset(dir);
-        ClearEvents(typeof(SceneSystem));
+        RestoreStatics();
+    }
+
+    static List<(FieldInfo field, object value, object[] items)> statics;
+
+    /// <summary>Puts every static field of the game back as it was after the static constructors ran,
+    /// collections with their first items: a test starts as a fresh run of the game.</summary>
+    static void RestoreStatics()
+    {
+        if (statics == null)
+        {
+            var types = Scripts.GetTypes().Where(t => !t.ContainsGenericParameters).ToList();
+            foreach (var t in types) System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(t.TypeHandle);
+            statics = types.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                .Where(f => !f.IsLiteral).Select(f => (f, v: f.GetValue(null)))
+                .Select(x => (x.f, x.v, x.v is IList l && !(x.v is Array) ? l.Cast<object>().ToArray()
+                    : x.v is IDictionary d ? d.Keys.Cast<object>().Select(k => (object)new DictionaryEntry(k, d[k])).ToArray() : null)).ToList();
+        }
+        foreach (var (field, value, items) in statics)
+        {
+            if (!field.IsInitOnly) field.SetValue(null, value);
+            if (value is IList l && items != null) { l.Clear(); foreach (var i in items) l.Add(i); }
+            if (value is IDictionary d) { d.Clear(); foreach (DictionaryEntry e in items) d[e.Key] = e.Value; }
+        }
     }
 
     /// <summary>Drops every subscriber of a static class's events (the game keeps them in statics).</summary>
