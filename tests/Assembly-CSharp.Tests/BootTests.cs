@@ -237,7 +237,6 @@ public class BootTests
     {
         Fresh();
         Game.Boot();
-        typeof(Repeat.Core.LoopRendererBRG).TypeInitializer.Invoke(null, null);
         StandIn.RunFor(2);
         SceneSystem.GoTo(Other);
         StandIn.RunFor(2);
