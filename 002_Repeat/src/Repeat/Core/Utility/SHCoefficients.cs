@@ -20,7 +20,7 @@ namespace Repeat.Core.Utility
             SHC = new float4(sh[0, 8], sh[1, 8], sh[2, 8], 1);
         }
 
-        // The band 1 terms and the constant, with the part of coefficient 6 that is constant moved into it.
+        // The linear terms in x, y, z order, then the constant less the constant part of the z² term.
         static float4 Linear (SphericalHarmonicsL2 sh, int c) {
             return new float4(sh[c, 3], sh[c, 1], sh[c, 2], sh[c, 0] - sh[c, 6]);
         }
