@@ -229,6 +229,40 @@ public class VisualTests
     }
 
     [Fact]
+    public void HandLightsFlickerAroundTheOpenLevelInALoopAndCloseOutside()
+    {
+        World.Level();
+        var f = new GameObject("flicker").AddComponent<LightFlicker>();
+        f.lightHands = new GameObject("hands").AddComponent<HDAdditionalLightData>();
+        f.lightWorld = new GameObject("world").AddComponent<HDAdditionalLightData>();
+        (f.openIntensityHands, f.openIntensityWorld, f.closedIntensityHands, f.closedIntensityWorld) = (10, 100, 2, 20);
+        StandIn.Step();
+        Fire();
+        StandIn.RunFor(0.1f);
+        Assert.InRange(f.lightHands.intensity, 9, 11); // open ± offsetAmount 1
+        Assert.InRange(f.lightWorld.intensity, 99, 101);
+        Fire();
+        Assert.Equal((2f, 20f), (f.lightHands.intensity, f.lightWorld.intensity));
+        Assert.False(f.flicker);
+    }
+
+    [Fact]
+    public void LightningLightsItsFirstChildForUnderTwoSecondsEveryFiveToTen()
+    {
+        Game.Fresh();
+        var sky = new GameObject("sky");
+        var bolt = new GameObject("bolt");
+        bolt.transform.SetParent(sky.transform, false);
+        bolt.SetActive(false);
+        sky.AddComponent<environment_lightning>();
+        while (!bolt.activeSelf && Time.time < 11) StandIn.Step();
+        Assert.InRange(Time.time, 5, 10.05f);
+        float struck = Time.time;
+        while (bolt.activeSelf) StandIn.Step();
+        Assert.InRange(Time.time - struck, 1.25f, 2.05f);
+    }
+
+    [Fact]
     public void TheSkirtAnimatorFollowsThePlayersStates()
     {
         var (player, _) = World.Level();
