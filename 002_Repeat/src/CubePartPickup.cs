@@ -18,6 +18,7 @@ public class CubePartPickup : MonoBehaviour
         
     }
     public void MoveToPlayer(){
+        StartCoroutine(MoveToPlayerCoroutine());
     }
     IEnumerator MoveToPlayerCoroutine()
     {
