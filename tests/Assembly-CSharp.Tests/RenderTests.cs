@@ -11,11 +11,7 @@ public class RenderTests
 {
     static GameObject Scene()
     {
-        Game.Fresh();
-        Game.ClearEvents(typeof(LoopState));
-        new GameObject("cube").AddComponent<LoopCube>().loopSize = new Vector3(10, 10, 10);
-        new GameObject("loop").AddComponent<LoopState>();
-        new GameObject("fog").AddComponent<AtmosphericWallAnimation>();
+        World.Level(10);
         var world = new GameObject("world");
         world.SetActive(false);
         return world;
