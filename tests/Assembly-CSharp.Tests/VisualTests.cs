@@ -238,7 +238,7 @@ public class VisualTests
         (f.openIntensityHands, f.openIntensityWorld, f.closedIntensityHands, f.closedIntensityWorld) = (10, 100, 2, 20);
         StandIn.Step();
         Fire();
-        StandIn.RunFor(0.1f);
+        StandIn.RunFor(0.22f); // past the longest lerp (0.2 s) up from the closed level
         Assert.InRange(f.lightHands.intensity, 9, 11); // open ± offsetAmount 1
         Assert.InRange(f.lightWorld.intensity, 99, 101);
         Fire();
