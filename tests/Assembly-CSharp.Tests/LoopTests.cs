@@ -72,10 +72,9 @@ public static class World
         cube.loopSize = Vector3.one * s;
         WallAnimations[] Pair(SelectedLoop d, Vector3 axis) => new[] { -1, 1 }.Select(sign =>
         {
-            var wall = Box<WallAnimations>(d + "Wall", Vector3.one * s / 2 + axis * sign * s / 2, Vector3.one * s - axis * (s - 0.1f));
+            var wall = Box<MeshRenderer>(d + "Wall", Vector3.one * s / 2 + axis * sign * s / 2, Vector3.one * s - axis * (s - 0.1f)).gameObject.AddComponent<WallAnimations>();
             wall.gameObject.layer = LayerMask.NameToLayer("Walls");
             wall.loopDirection = d;
-            wall.gameObject.AddComponent<MeshRenderer>();
             return wall;
         }).ToArray();
         cube.LeftRight = Pair(SelectedLoop.LeftRight, Vector3.right);

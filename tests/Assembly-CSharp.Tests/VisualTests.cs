@@ -95,7 +95,6 @@ public class VisualTests
         World.Level();
         var cube = Object.FindObjectOfType<LoopCube>();
         var wall = cube.LeftRight[0];
-        wall.enabled = false; wall.enabled = true; // its renderer came after it
         var block = new MaterialPropertyBlock();
         StandIn.Step();
         wall.GetComponent<MeshRenderer>().GetPropertyBlock(block);
