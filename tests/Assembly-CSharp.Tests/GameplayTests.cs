@@ -26,7 +26,7 @@ public class GameplayTests
         return c;
     }
 
-    static T Inactive<T>(string name, out GameObject go) where T : Component
+    internal static T Inactive<T>(string name, out GameObject go) where T : Component
     {
         go = new GameObject(name);
         go.SetActive(false);
@@ -36,7 +36,7 @@ public class GameplayTests
     static T Add<T>(string name) where T : Component => new GameObject(name).AddComponent<T>();
 
     /// <summary>Player standing on a 100 m floor, a loop cube around it (not looping), a checkpoint at its feet.</summary>
-    static PlayerController Player(Vector3 at)
+    internal static PlayerController Player(Vector3 at)
     {
         World.Fresh();
         World.Box<BoxCollider>("floor", new Vector3(50, -0.5f, 50), new Vector3(100, 1, 100));
@@ -62,7 +62,7 @@ public class GameplayTests
         StandIn.Step();
     }
 
-    static HandsHeadMaster Head(PlayerController player)
+    internal static HandsHeadMaster Head(PlayerController player)
     {
         var hands = Inactive<HandsHeadMaster>("hands", out var go);
         go.transform.SetParent(player.transform, false);
@@ -90,7 +90,7 @@ public class GameplayTests
         return t;
     }
 
-    static void Move(PlayerController p, Vector3 to) => p.GetRigidbody().position = p.transform.position = to;
+    internal static void Move(PlayerController p, Vector3 to) => p.GetRigidbody().position = p.transform.position = to;
     static void Near(Vector3 expected, Vector3 actual) => Assert.True(Vector3.Distance(expected, actual) < 0.1f, $"{expected} != {actual}");
 
     [Fact]

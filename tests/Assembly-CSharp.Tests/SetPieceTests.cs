@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.Reflection;
 using FMODUnity;
 using Obi;
 using UnityEngine;
 using UnityEngine.AI;
+using UnityEngine.Events;
 using UnityEngine.Splines;
 using Xunit;
 
@@ -150,5 +152,70 @@ public class SetPieceTests
         StandIn.RunFor(1);
         Assert.Equal(1, end);
         Assert.Equal(-10, chandelier.transform.position.y, 1);
+    }
+
+    [Fact]
+    public void PressingUseAtAButtonInRangeHandsThePressToItsDoorAndRopeDetacher()
+    {
+        var player = GameplayTests.Player(new Vector3(50, 1, 50));
+        InputMaster.onUsePressed = new UnityEvent();
+        var button = World.Box<ButtonObject>("button", new Vector3(50, 1, 51.5f), Vector3.one * 0.3f);
+        button.gameObject.layer = LayerMask.NameToLayer("Button");
+        button.raycastLayerMask = LayerMask.GetMask("Button");
+        var door = GameplayTests.Inactive<Door>("door", out var go);
+        door.doorGeo = new GameObject("geo");
+        go.SetActive(true);
+        var detacher = new GameObject("detacher").AddComponent<RopeDetacher>();
+        detacher.attachmentToDetach = detacher.gameObject.AddComponent<ObiParticleAttachment>();
+        int pressed = 0, unpressed = 0, delayed = 0;
+        button.OnButtonPressed.AddListener(() => pressed++);
+        button.OnButtonUnpressed.AddListener(() => unpressed++);
+        button.OnDelayedButtonPress.AddListener(() => delayed++);
+        StandIn.Step();
+
+        void Use() { World.Input("use", true); InputMaster.onUsePressed.Invoke(); StandIn.Step(); World.Input("use", false); StandIn.RunFor(0.5f); }
+        Use();
+        Assert.Equal((1, 1, 1), (pressed, unpressed, delayed));
+        Assert.Equal(Vector3.zero, door.doorGeo.transform.localScale);
+        Assert.False(detacher.attachmentToDetach.enabled);
+        Use();
+        Assert.Equal(Vector3.one, door.doorGeo.transform.localScale);
+        GameplayTests.Move(player, new Vector3(50, 1, 45));
+        Use();
+        Assert.Equal(2, pressed);
+    }
+
+    [Fact]
+    public void CoinHuntFailsOnTimeoutAndSucceedsWhenAllCoinsArePicked()
+    {
+        var player = GameplayTests.Player(new Vector3(40, 1, 50));
+        GameplayTests.Head(player);
+        Game.ClearEvents(typeof(ChallengeSystem));
+        var prefabs = new GameObject("prefabs");
+        prefabs.SetActive(false);
+        var coin = new GameObject("coin").AddComponent<Coin>();
+        (coin.transform.parent, coin.type, coin.isPickupAble, coin.trailRenderer) = (prefabs.transform, Coin.CoinType.challengeCoin, true, coin.gameObject.AddComponent<TrailRenderer>());
+        ObjectSpawner Spawner(float x)
+        {
+            var spawner = new GameObject("spawner").AddComponent<ObjectSpawner>();
+            (spawner.transform.position, spawner.prefabToSpawn) = (new Vector3(x, 1.5f, 50), coin.gameObject);
+            return spawner;
+        }
+        var hunt = GameplayTests.Inactive<ChallengeCoinHunt>("hunt", out var go);
+        (hunt.time, hunt.challengeInfo, hunt.startCoinSpawner) = (3, ScriptableObject.CreateInstance<ChallengeInfo>(), Spawner(52));
+        hunt.coinSpawners = new List<ObjectSpawner> { Spawner(60), Spawner(66) };
+        go.SetActive(true);
+        var events = new List<string>();
+        ChallengeSystem.OnChallengeStarted += i => events.Add("started");
+        ChallengeSystem.OnChallengeFailed += i => events.Add("failed");
+        ChallengeSystem.OnChallengeFinished += (i, d) => events.Add($"finished {d.finished} {d.count} {d.time < 3}");
+        StandIn.Step();
+
+        foreach (var x in new[] { 52, 40, 52, 60, 66 })
+        {
+            GameplayTests.Move(player, new Vector3(x, 1, 50));
+            StandIn.RunFor(x == 40 ? 3.5f : 0.6f);
+        }
+        Assert.Equal(new[] { "started", "failed", "started", "finished True 2 True" }, events);
     }
 }
