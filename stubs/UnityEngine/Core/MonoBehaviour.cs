@@ -71,12 +71,15 @@ namespace UnityEngine
         readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         object waitFor;
         float waitUntil;
+        int waitFrame;
         internal bool done;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine) { this.owner = owner; root = routine; stack.Push(routine); }
 
         bool Ready(StandIn.Phase phase)
         {
+            // what waits for an update is resumed from the next frame on, as in Unity
+            if (phase == StandIn.Phase.Update && Time.frameCount <= waitFrame) return false;
             switch (waitFor)
             {
                 case null: return phase == StandIn.Phase.Update || phase == StandIn.Phase.Now;
@@ -100,6 +103,7 @@ namespace UnityEngine
                 var y = top.Current;
                 if (y is IEnumerator nested) { stack.Push(nested); continue; }
                 waitFor = y;
+                waitFrame = Time.frameCount;
                 if (y is WaitForSeconds w) waitUntil = Time.time + w.seconds;
                 return;
             }
