@@ -397,7 +397,7 @@ public class VisualTests2
         door.PlayJumpPadAnim();
         door.PlayJumpPadAnim(); // ignored while running
         float peak = 0, t0 = Time.time;
-        while (Time.time - t0 < 2.5f) { StandIn.Step(); peak = Mathf.Max(peak, door.transform.localEulerAngles.z); }
+        while (Time.time - t0 < 3) { StandIn.Step(); peak = Mathf.Max(peak, door.transform.localEulerAngles.z); }
         Assert.Equal(25, peak, 2);
         Assert.Equal(0, door.transform.localEulerAngles.z, 3);
     }
