@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using FMODUnity;
 using Obi;
+using Repeat.Splines;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.Events;
@@ -217,5 +219,33 @@ public class SetPieceTests
             StandIn.RunFor(x == 40 ? 3.5f : 0.6f);
         }
         Assert.Equal(new[] { "started", "failed", "started", "finished True 2 True" }, events);
+    }
+
+    [Fact]
+    public void SlideSegmentsLaidAlongTheSplineReportThePlayerToTheirMaster()
+    {
+        var player = GameplayTests.Player(new Vector3(40, 1, 50));
+        Game.ClearEvents(typeof(SlideMaster));
+        var master = GameplayTests.Inactive<SlideMaster>("slide", out var go);
+        master.splineContainer = Line(new Vector3(50, 1, 40), new Vector3(50, 1, 60));
+        go.SetActive(true);
+        var slave = new GameObject("volumes").AddComponent<SplineContainer>().gameObject.AddComponent<SlideSlave>();
+        slave.isVolume = true;
+        slave.gameObject.AddComponent<SplineMeshComponent>().segmentMesh = new Mesh { vertices = new[] { new Vector3(-2, -2, -2.5f), new Vector3(2, 2, 2.5f) } };
+        slave.Regenerate(master.splineContainer, master);
+        var segments = slave.transform.GetChild(0);
+        Assert.Equal(4, segments.childCount);
+        Assert.InRange(Vector3.Distance(new Vector3(50, 1, 42.5f), segments.GetChild(0).position), 0, 0.01f);
+        Assert.All(segments.Cast<Transform>(), s => Assert.Equal((master, "Slide", true), (s.GetComponent<SlideVolume>().thisSlideMaster, s.tag, s.GetComponent<MeshCollider>().isTrigger)));
+
+        Object.Instantiate(slave.gameObject); // as the scene saved it: its volumes report to the master when loaded
+        SlideMaster changed = null;
+        SlideMaster.onSlideMasterChange += m => changed = m;
+        StandIn.Step();
+        Assert.Null(changed);
+        GameplayTests.Move(player, new Vector3(50, 1, 50));
+        StandIn.Step(3);
+        Assert.True(SlideMaster.ContainsPlayer());
+        Assert.Equal((master, master), (changed, SlideMaster.GetCurrentSlide()));
     }
 }

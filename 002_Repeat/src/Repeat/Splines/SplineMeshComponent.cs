@@ -50,7 +50,7 @@ namespace Repeat.Splines
 
                 float t = (i + 0.5f) / count;
                 Quaternion rotation = Quaternion.LookRotation(container.EvaluateTangent(t), container.EvaluateUpVector(t)) * Quaternion.Euler(segmentRotation);
-                var segment = new GameObject("Segment " + i);
+                var segment = new GameObject("segment " + i + " mesh");
                 segment.transform.SetParent(segments, false);
                 segment.transform.SetPositionAndRotation((Vector3)container.EvaluatePosition(t) + rotation * segmentOffset, rotation);
                 segment.transform.localScale = segmentScale;
