@@ -4,10 +4,12 @@ using System.Reflection;
 using FMODUnity;
 using Obi;
 using Repeat.Splines;
+using TMPro;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.Events;
 using UnityEngine.Splines;
+using UnityEngine.UI;
 using Xunit;
 
 public class SetPieceTests
@@ -247,5 +249,36 @@ public class SetPieceTests
         StandIn.Step(3);
         Assert.True(SlideMaster.ContainsPlayer());
         Assert.Equal((master, master), (changed, SlideMaster.GetCurrentSlide()));
+    }
+
+    [Fact]
+    public void BuyingTheHairpinAtTheVendingMachineCostsCoins()
+    {
+        World.Fresh();
+        new GameObject("state").AddComponent<GameState>();
+        new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        var shop = GameplayTests.Inactive<AutomatUnderConstruction>("shop", out var go);
+        shop.master = GameplayTests.Inactive<AutomatMaster>("automat", out _);
+        AutomatUnderConstruction.AutomatItem Item(AutomatUnderConstruction.AutomatItemType type, int cost, float x)
+        {
+            var image = new GameObject(type.ToString()).AddComponent<Image>();
+            image.transform.position = new Vector3(x, 0, 10);
+            return new AutomatUnderConstruction.AutomatItem { image = image, type = type, cost = cost };
+        }
+        shop.items = new List<AutomatUnderConstruction.AutomatItem> { Item(AutomatUnderConstruction.AutomatItemType.hairpin, 3, 0), Item(AutomatUnderConstruction.AutomatItemType.life, 1, 8) };
+        (shop.frameRectangle, shop.movementObject, shop.coinCountText) = (new GameObject("frame"), go.AddComponent<RectTransform>(), go.AddComponent<TextMeshProUGUI>());
+        go.SetActive(true);
+        World.Set(typeof(CoinManager), "coinsCollected", 5);
+        StandIn.Step();
+        shop.master.onPlayerEnterFinished.Invoke();
+        StandIn.Step();
+
+        void Fire() { World.Input("fire", true); StandIn.Step(); World.Input("fire", false); StandIn.Step(); }
+        Fire();
+        Assert.True(GameState.HasHairpin);
+        Assert.Equal(2, CoinManager.CoinsCollected);
+        Fire();
+        Assert.Equal("2", shop.coinCountText.text);
+        Assert.Equal(Color.grey, shop.items[0].image.color);
     }
 }
