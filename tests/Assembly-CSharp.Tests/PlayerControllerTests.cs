@@ -18,19 +18,7 @@ public class PlayerControllerTests
         var ground = new GameObject("ground").AddComponent<BoxCollider>();
         ground.size = new Vector3(100, 1, 100);
         ground.transform.position = new Vector3(50, -0.5f, 50);
-        var go = new GameObject("player");
-        go.tag = "Player";
-        go.transform.position = at;
-        var orientation = new GameObject("orientation").transform;
-        orientation.SetParent(go.transform, false);
-        var cam = new GameObject("cam").transform;
-        cam.SetParent(orientation, false);
-        var player = go.AddComponent<PlayerController>();
-        player.orientation = orientation;
-        player.cam = cam;
-        go.AddComponent<PlayerStates>().controller = player;
-        go.AddComponent<BubbleSuit>();
-        return player;
+        return World.Player(at);
     }
 
     [Fact]
