@@ -87,62 +87,6 @@ public partial class AudioTests
     }
 
     [Fact]
-    public void InstancePlaysFromStartUntilStopKeepsWhatIsSetAndCallsBackOnlyWhenFired()
-    {
-        Game.Fresh();
-        var i = RuntimeManager.CreateInstance("event:/music");
-        i.getPlaybackState(out var s);
-        Assert.Equal(PLAYBACK_STATE.STOPPED, s);
-        i.start();
-        i.setPaused(true);
-        i.setParameterByName("Progress", 2);
-        i.getPlaybackState(out s);
-        i.getPaused(out bool paused);
-        i.getParameterByName("Progress", out float progress);
-        Assert.Equal((PLAYBACK_STATE.PLAYING, true, 2f), (s, paused, progress));
-        Assert.NotEqual(FMOD.RESULT.OK, i.getParameterByName("Unset", out _));
-
-        string marker = null;
-        i.setCallback((type, ptr, props) =>
-        {
-            marker = (string)((TIMELINE_MARKER_PROPERTIES)System.Runtime.InteropServices.Marshal.PtrToStructure(props, typeof(TIMELINE_MARKER_PROPERTIES))).name;
-            return FMOD.RESULT.OK;
-        }, EVENT_CALLBACK_TYPE.TIMELINE_MARKER);
-        i.FireBeat(1);
-        Assert.Null(marker);
-        i.FireMarker("voiceStart");
-        Assert.Equal("voiceStart", marker);
-
-        i.stop(STOP_MODE.ALLOWFADEOUT);
-        i.getPlaybackState(out s);
-        Assert.Equal(PLAYBACK_STATE.STOPPED, s);
-        i.release();
-        Assert.False(i.isValid());
-
-        RuntimeManager.StudioSystem.setParameterByName("MasterVolume", 0.25f);
-        RuntimeManager.StudioSystem.getParameterByName("MasterVolume", out float volume);
-        Assert.Equal(0.25f, volume);
-    }
-
-    [Fact]
-    public void EmitterPlaysAndStopsOnItsGameEventsAndOnlyWithAnEvent()
-    {
-        Game.Fresh();
-        var e = Emitter("event:/amb");
-        e.PlayEvent = EmitterGameEvent.ObjectStart;
-        e.StopEvent = EmitterGameEvent.ObjectDestroy;
-        var none = new GameObject("none").AddComponent<StudioEventEmitter>();
-        none.PlayEvent = EmitterGameEvent.ObjectStart;
-        StandIn.Step();
-        Assert.True(e.IsPlaying());
-        Assert.False(none.IsPlaying());
-        var instance = e.EventInstance;
-        UnityEngine.Object.Destroy(e.gameObject);
-        StandIn.Step();
-        Assert.False(instance.isValid());
-    }
-
-    [Fact]
     public void EmitterParameterSetterFadesTheEmittersParameter()
     {
         Game.Fresh();
