@@ -28,14 +28,8 @@ namespace TMPro
 
     public class TMP_Dropdown : Selectable
     {
-        [Serializable] public class OptionData { public string text; public Sprite image; }
-        [Serializable] public class OptionDataList { public List<OptionData> options = new List<OptionData>(); }
+        [Serializable] public class OptionDataList { }
         [Serializable] public class DropdownEvent : UnityEvent<int> { }
-        [SerializeField] int m_Value;
-        [field: SerializeField] public List<OptionData> options { get; set; } = new List<OptionData>();
-        [field: SerializeField] public DropdownEvent onValueChanged { get; set; } = new DropdownEvent();
-        public int value { get => m_Value; set { if (m_Value == value) return; m_Value = value; onValueChanged.Invoke(value); } }
-        public void SetValueWithoutNotify(int input) => m_Value = input;
     }
 
     public class TMP_InputField : Selectable

@@ -157,13 +157,8 @@ namespace UnityEngine.UI
 
     public class Dropdown : Selectable
     {
-        [Serializable] public class OptionData { public string text; public Sprite image; }
-        [Serializable] public class OptionDataList { public List<OptionData> options = new List<OptionData>(); }
+        [Serializable] public class OptionDataList { }
         [Serializable] public class DropdownEvent : UnityEvent<int> { }
-        [SerializeField] int m_Value;
-        [field: SerializeField] public List<OptionData> options { get; set; } = new List<OptionData>();
-        [field: SerializeField] public DropdownEvent onValueChanged { get; set; } = new DropdownEvent();
-        public int value { get => m_Value; set { if (m_Value == value) return; m_Value = value; onValueChanged.Invoke(value); } }
     }
 
     public class InputField : Selectable
