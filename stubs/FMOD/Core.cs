@@ -74,7 +74,6 @@ namespace FMOD
 
     public struct DSP_METERING_INFO
     {
-        public int numsamples;
         public float[] peaklevel;
         public float[] rmslevel;
         public short numchannels;

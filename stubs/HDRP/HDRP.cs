@@ -92,13 +92,11 @@ namespace UnityEngine.Rendering.HighDefinition
         // What HDRP does with the pass each frame, for a host or a test to drive.
         public void RunSetup(CommandBuffer cmd) => Setup(default, cmd);
         public void RunExecute(CommandBuffer cmd) => Execute(new CustomPassContext { cmd = cmd });
-        public void RunCleanup() => Cleanup();
     }
 
     public class CustomPassVolume : MonoBehaviour
     {
         public bool isGlobal = true;
-        public System.Collections.Generic.List<CustomPass> customPasses = new();
     }
 
     public static class CustomPassUtils

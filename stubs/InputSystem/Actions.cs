@@ -98,10 +98,6 @@ namespace UnityEngine.InputSystem
             return (T)v;
         }
         public bool triggered => performFrame == InputStandIn.frame;
-        public bool IsPressed() => enabled && Actuated(value);
-        public bool WasPressedThisFrame() => pressFrame == InputStandIn.frame;
-        public bool WasReleasedThisFrame() => releaseFrame == InputStandIn.frame;
-        public bool WasPerformedThisFrame() => performFrame == InputStandIn.frame;
 
         bool Actuated(Vector2 v) => type == InputActionType.Button ? v.magnitude >= InputStandIn.pressPoint : v != Vector2.zero;
 

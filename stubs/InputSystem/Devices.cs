@@ -9,14 +9,12 @@ namespace UnityEngine.InputSystem
     public class InputControl
     {
         public string name { get; internal set; }
-        public string displayName => new InputBinding { path = name }.ToDisplayString();
         public InputDevice device { get; internal set; }
         public string path => device == this ? "/" + name : device.path + "/" + name;
         internal Vector2 value;
         internal int pressFrame = -1, releaseFrame = -1;
         // The path a binding or a rebind names this control by: "<Keyboard>/space", "<Gamepad>/buttonSouth".
         public string layoutPath => $"<{(device is Gamepad ? "Gamepad" : device.GetType().Name)}>/{name}";
-        public object ReadValueAsObject() => this is Vector2Control ? value : (object)value.x;
         public InputControl this[string path] => device.Control(path);
         public override string ToString() => path;
 
@@ -37,7 +35,6 @@ namespace UnityEngine.InputSystem
         public int deviceId { get; internal set; }
         public bool added => InputSystem.list.Contains(this);
         public virtual void MakeCurrent() { InputSystem.list.Remove(this); InputSystem.list.Add(this); }
-        public IEnumerable<InputControl> allControls => controls.Values;
 
         internal InputControl Control(string name)
         {
@@ -57,9 +54,6 @@ namespace UnityEngine.InputSystem
         public override void MakeCurrent() { base.MakeCurrent(); s = this; }
         internal static void Forget() => s = null;
         public KeyControl homeKey => (KeyControl)Control("home");
-        public KeyControl escapeKey => (KeyControl)Control("escape");
-        public KeyControl spaceKey => (KeyControl)Control("space");
-        public KeyControl enterKey => (KeyControl)Control("enter");
     }
 
     public class Mouse : InputDevice
@@ -84,7 +78,6 @@ namespace UnityEngine.InputSystem
         public Vector2Control leftStick => (Vector2Control)Control("leftStick");
         public Vector2Control rightStick => (Vector2Control)Control("rightStick");
         public ButtonControl buttonSouth => (ButtonControl)Control("buttonSouth");
-        public ButtonControl startButton => (ButtonControl)Control("start");
     }
 
     public enum InputDeviceChange { Added, Removed, Disconnected, Reconnected, Enabled, Disabled, UsageChanged, ConfigurationChanged }
@@ -153,7 +146,6 @@ namespace UnityEngine.InputSystem.Controls
     {
         public bool isPressed => value.magnitude >= InputStandIn.pressPoint;
         public bool wasPressedThisFrame => pressFrame == InputStandIn.frame;
-        public bool wasReleasedThisFrame => releaseFrame == InputStandIn.frame;
         public float ReadValue() => value.x;
     }
     public class KeyControl : ButtonControl { }

@@ -31,8 +31,6 @@ namespace UnityEngine.InputSystem
         // One event per action, as the inspector lists them once actions are set; the scene's listeners are added to these.
         public List<ActionEvent> actionEvents = new List<ActionEvent>();
         public ControlsChangedEvent controlsChangedEvent = new ControlsChangedEvent();
-        public DeviceLostEvent deviceLostEvent = new DeviceLostEvent();
-        public DeviceRegainedEvent deviceRegainedEvent = new DeviceRegainedEvent();
         public event Action<InputAction.CallbackContext> onActionTriggered;
         public event Action<PlayerInput> onControlsChanged, onDeviceLost, onDeviceRegained;
 
@@ -68,7 +66,6 @@ namespace UnityEngine.InputSystem
             currentActionMap = null;
         }
 
-        public void SwitchCurrentActionMap(string mapNameOrId) => currentActionMap = m_Actions.FindActionMap(mapNameOrId, true);
 
         public bool SwitchCurrentControlScheme(string controlScheme, params InputDevice[] devices)
         {

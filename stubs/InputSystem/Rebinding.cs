@@ -23,7 +23,6 @@ namespace UnityEngine.InputSystem
             public bool canceled { get; private set; }
 
             public RebindingOperation WithControlsHavingToMatchPath(string path) { match.Add(path); return this; }
-            public RebindingOperation WithControlsExcluding(string path) { exclude.Add(path); return this; }
             public RebindingOperation WithCancelingThrough(string binding) { cancelPath = binding; return this; }
             public RebindingOperation WithBindingGroup(string group) { this.group = group; return this; }
             public RebindingOperation OnComplete(Action<RebindingOperation> callback) { onComplete = callback; return this; }

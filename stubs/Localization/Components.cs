@@ -14,7 +14,6 @@ namespace UnityEngine.Localization.Components
             get => m_StringReference;
             set { if (isActiveAndEnabled) m_StringReference.StringChanged -= UpdateString; m_StringReference = value; if (isActiveAndEnabled) m_StringReference.StringChanged += UpdateString; }
         }
-        public UnityEventString OnUpdateString { get => m_UpdateString; set => m_UpdateString = value; }
         public void RefreshString() => m_StringReference.RefreshString();
         protected virtual void UpdateString(string value) => m_UpdateString.Invoke(value);
         protected virtual void OnEnable() => m_StringReference.StringChanged += UpdateString;

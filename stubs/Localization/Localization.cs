@@ -44,8 +44,6 @@ namespace UnityEngine.Localization
         public LocalizedString() { }
         public LocalizedString(string tableReference, string entryReference) { m_TableReference = tableReference; m_TableEntryReference = entryReference; }
         public string TableReference { get => m_TableReference; set { m_TableReference = value; RefreshString(); } }
-        public string TableEntryReference { get => m_TableEntryReference; set { m_TableEntryReference = value; RefreshString(); } }
-        public bool IsEmpty => string.IsNullOrEmpty(m_TableEntryReference);
 
         public string GetLocalizedString() => string.IsNullOrEmpty(m_TableReference)
             ? LocalizationSettings.StringDatabase.GetLocalizedString(m_TableEntryReference)
@@ -173,11 +171,8 @@ namespace UnityEngine.ResourceManagement.AsyncOperations
     {
         public AsyncOperationHandle(TObject result) { Result = result; }
         public TObject Result { get; }
-        public bool IsDone => true;
         public AsyncOperationStatus Status => AsyncOperationStatus.Succeeded;
-        public float PercentComplete => 1;
         public event Action<AsyncOperationHandle<TObject>> Completed { add => value?.Invoke(this); remove { } }
-        public TObject WaitForCompletion() => Result;
         object IEnumerator.Current => null;
         bool IEnumerator.MoveNext() => false;
         void IEnumerator.Reset() { }

@@ -26,7 +26,6 @@ namespace UnityEngine.Splines
 
         public IEnumerable<BezierKnot> Knots => m_Knots;
         public int Count => m_Knots.Count;
-        public bool Closed { get => m_Closed; set { m_Closed = value; Changed(); } }
         public BezierKnot this[int index] { get => m_Knots[index]; set { m_Knots[index] = value; Changed(); } }
         public void Add(BezierKnot knot) { m_Knots.Add(knot); Changed(); }
         public void Clear() { m_Knots.Clear(); Changed(); }

@@ -20,7 +20,6 @@ namespace TMPro
         [field: SerializeField] public TextAlignmentOptions alignment { get; set; } = TextAlignmentOptions.TopLeft;
         public virtual string text { get => m_text; set => m_text = value; }
         public float alpha { get => color.a; set { var c = color; c.a = value; color = c; } }
-        public void SetText(string sourceText) => text = sourceText;
     }
     public class TextMeshProUGUI : TMP_Text { }
     public class TextMeshPro : TMP_Text { }

@@ -15,8 +15,6 @@ namespace Unity.Burst
         public FloatMode FloatMode { get; set; }
         public FloatPrecision FloatPrecision { get; set; }
         public OptimizeFor OptimizeFor { get; set; }
-        public bool CompileSynchronously { get; set; }
-        public bool DisableSafetyChecks { get; set; }
         public bool Debug { get; set; }
     }
 }
@@ -25,9 +23,6 @@ namespace Unity.Burst.CompilerServices
 {
     public static class Hint
     {
-        public static bool Likely(bool condition) => condition;
-        public static bool Unlikely(bool condition) => condition;
-        public static void Assume(bool condition) { }
     }
 }
 

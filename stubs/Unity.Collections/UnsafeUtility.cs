@@ -17,10 +17,7 @@ namespace Unity.Collections.LowLevel.Unsafe
         }
         public static void Free(void* memory, Allocator allocator) { if (allocator > Allocator.None) NativeMemory.AlignedFree(memory); }
         public static void MemCpy(void* destination, void* source, long size) => Buffer.MemoryCopy(source, destination, size, size);
-        public static void MemMove(void* destination, void* source, long size) => Buffer.MemoryCopy(source, destination, size, size);
         public static void MemClear(void* destination, long size) => NativeMemory.Clear(destination, (nuint)size);
-        public static void MemSet(void* destination, byte value, long size) => NativeMemory.Fill(destination, (nuint)size, value);
-        public static int MemCmp(void* a, void* b, long size) => new ReadOnlySpan<byte>(a, (int)size).SequenceCompareTo(new ReadOnlySpan<byte>(b, (int)size));
         public static int SizeOf<T>() where T : struct => SysUnsafe.SizeOf<T>();
         public static int AlignOf<T>() where T : struct => Math.Min(SysUnsafe.SizeOf<T>(), 16);
         public static void* AddressOf<T>(ref T output) where T : struct => SysUnsafe.AsPointer(ref output);

@@ -11,8 +11,6 @@ namespace Unity.Jobs
     {
         public bool IsCompleted => true;
         public void Complete() { }
-        public static void ScheduleBatchedJobs() { }
-        public static void CompleteAll(ref JobHandle a, ref JobHandle b) { }
         public static JobHandle CombineDependencies(JobHandle a, JobHandle b) => default;
         public static JobHandle CombineDependencies(JobHandle a, JobHandle b, JobHandle c) => default;
         public static JobHandle CombineDependencies(NativeArray<JobHandle> jobs) => default;

@@ -62,8 +62,6 @@ namespace Unity.Mathematics
         public static readonly quaternion identity = new quaternion(0, 0, 0, 1);
         public static implicit operator Quaternion(quaternion q) => new Quaternion(q.value.x, q.value.y, q.value.z, q.value.w);
         public static implicit operator quaternion(Quaternion q) => new quaternion(q.x, q.y, q.z, q.w);
-        public static quaternion AxisAngle(float3 axis, float angle) => Quaternion.AngleAxis(angle * Mathf.Rad2Deg, axis);
-        public static quaternion EulerZXY(float3 xyz) => Quaternion.Euler(xyz.x * Mathf.Rad2Deg, xyz.y * Mathf.Rad2Deg, xyz.z * Mathf.Rad2Deg);
         public static quaternion LookRotation(float3 forward, float3 up) => Quaternion.LookRotation(forward, up);
         public static quaternion LookRotationSafe(float3 forward, float3 up) =>
             math.lengthsq(forward) < 1e-12f || math.lengthsq(math.cross(forward, up)) < 1e-12f ? identity : LookRotation(forward, up);

@@ -11,13 +11,10 @@ namespace Unity.Mathematics
         public void InitState(uint seed = 0x6E624EB7u) { state = seed; NextState(); }
         uint NextState() { uint t = state; state ^= state << 13; state ^= state >> 17; state ^= state << 5; return t; }
 
-        public bool NextBool() => (NextState() & 1) == 1;
-        public uint NextUInt() => NextState() - 1u;
         public int NextInt() => (int)NextState() ^ -2147483648;
         public int NextInt(int min, int max) => (int)(((ulong)(uint)(max - min) * NextState()) >> 32) + min;
         public float NextFloat() => BitConverter.Int32BitsToSingle(0x3f800000 | (int)(NextState() >> 9)) - 1f;
         public float NextFloat(float min, float max) => NextFloat() * (max - min) + min;
-        public float2 NextFloat2(float2 min, float2 max) => new float2(NextFloat(min.x, max.x), NextFloat(min.y, max.y));
         public float3 NextFloat3() => new float3(NextFloat(), NextFloat(), NextFloat());
         public float3 NextFloat3(float3 min, float3 max) { var r = NextFloat3(); return r * (max - min) + min; }
         public float3 NextFloat3Direction()

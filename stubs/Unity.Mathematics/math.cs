@@ -7,7 +7,6 @@ namespace Unity.Mathematics
     public static class math
     {
         public const float PI = MathF.PI;
-        public const float EPSILON = 1.1920929e-7f;
 
         public static float2 float2(float x, float y) => new float2(x, y);
         public static float3 float3(float x, float y, float z) => new float3(x, y, z);
@@ -47,20 +46,12 @@ namespace Unity.Mathematics
         public static float clamp(float v, float a, float b) => MathF.Max(a, MathF.Min(b, v));
         public static int clamp(int v, int a, int b) => Math.Max(a, Math.Min(b, v));
         public static float3 clamp(float3 v, float3 a, float3 b) => max(a, min(b, v));
-        public static float saturate(float v) => clamp(v, 0f, 1f);
         public static float lerp(float a, float b, float t) => a + (b - a) * t;
         public static float3 lerp(float3 a, float3 b, float t) => a + (b - a) * t;
         public static float4 lerp(float4 a, float4 b, float t) => a + (b - a) * t;
-        public static float sqrt(float v) => MathF.Sqrt(v);
         public static float sin(float v) => MathF.Sin(v);
-        public static float cos(float v) => MathF.Cos(v);
-        public static float acos(float v) => MathF.Acos(v);
-        public static float atan2(float y, float x) => MathF.Atan2(y, x);
         public static float floor(float v) => MathF.Floor(v);
-        public static float frac(float v) => v - MathF.Floor(v);
         public static float sign(float v) => v > 0 ? 1 : v < 0 ? -1 : 0;
-        public static float radians(float deg) => deg * (PI / 180f);
-        public static float degrees(float rad) => rad * (180f / PI);
 
         public static float dot(float2 a, float2 b) => a.x * b.x + a.y * b.y;
         public static float dot(float3 a, float3 b) => a.x * b.x + a.y * b.y + a.z * b.z;
@@ -70,9 +61,7 @@ namespace Unity.Mathematics
         public static float length(float2 v) => MathF.Sqrt(dot(v, v));
         public static float length(float3 v) => MathF.Sqrt(dot(v, v));
         public static float distance(float3 a, float3 b) => length(b - a);
-        public static float distancesq(float3 a, float3 b) => lengthsq(b - a);
         public static float3 normalize(float3 v) => v / length(v);
-        public static float3 normalizesafe(float3 v, float3 fallback = default) { float l = lengthsq(v); return l > 1.17549435e-38f ? v / MathF.Sqrt(l) : fallback; }
 
         public static float4x4 mul(float4x4 a, float4x4 b) => (Matrix4x4)a * (Matrix4x4)b;
         public static float4 mul(float4x4 a, float4 b) => (Matrix4x4)a * (Vector4)b;
@@ -85,6 +74,5 @@ namespace Unity.Mathematics
         public static float4x4 inverse(float4x4 m) => ((Matrix4x4)m).inverse;
         public static quaternion inverse(quaternion q) => Quaternion.Inverse(q);
         public static quaternion normalize(quaternion q) => ((Quaternion)q).normalized;
-        public static quaternion slerp(quaternion a, quaternion b, float t) => Quaternion.SlerpUnclamped(a, b, t);
     }
 }

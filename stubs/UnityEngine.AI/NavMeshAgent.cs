@@ -9,13 +9,8 @@ namespace UnityEngine.AI
 
         public Vector3 destination { get => path ? target : transform.position; set => SetDestination(value); }
         public bool SetDestination(Vector3 target) { this.target = target; path = true; return true; }
-        public bool hasPath => path;
-        public bool pathPending => false;
         public bool isOnNavMesh => isActiveAndEnabled;
-        public float remainingDistance => path ? Vector3.Distance(transform.position, target) : 0;
         public Vector3 velocity { get; set; }
-        public bool Warp(Vector3 position) { transform.position = position; path = false; return true; }
-        public void ResetPath() => path = false;
 
         internal static void StepAll(float dt) { foreach (var a in FindObjectsOfType<NavMeshAgent>()) a.Step(dt); }
 

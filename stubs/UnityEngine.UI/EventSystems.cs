@@ -21,7 +21,6 @@ namespace UnityEngine.EventSystems
     {
         public BaseEventData(EventSystem eventSystem) { currentInputModule = eventSystem; }
         internal EventSystem currentInputModule;
-        public GameObject selectedObject { get => currentInputModule?.currentSelectedGameObject; set => currentInputModule?.SetSelectedGameObject(value, this); }
     }
     public class PointerEventData : BaseEventData
     {
@@ -56,7 +55,6 @@ namespace UnityEngine.EventSystems
 
         GameObject selected;
         public GameObject firstSelectedGameObject;
-        public bool sendNavigationEvents { get; set; } = true;
         public bool alreadySelecting { get; private set; }
         public GameObject currentSelectedGameObject => selected;
 

@@ -48,7 +48,6 @@ namespace UnityEngine.UI
     {
         [Serializable] public class CullStateChangedEvent : UnityEvent<bool> { }
         [field: SerializeField] public bool maskable { get; set; } = true;
-        public CullStateChangedEvent onCullStateChanged { get; set; } = new CullStateChangedEvent();
     }
 
     public class Image : MaskableGraphic

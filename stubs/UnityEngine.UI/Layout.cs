@@ -14,8 +14,6 @@ namespace UnityEngine.UI
         [field: SerializeField] public bool vertical { get; set; } = true;
         [field: SerializeField] public Scrollbar verticalScrollbar { get; set; }
         [field: SerializeField] public Vector2 normalizedPosition { get; set; }
-        public float verticalNormalizedPosition { get => normalizedPosition.y; set => normalizedPosition = new Vector2(normalizedPosition.x, value); }
-        public float horizontalNormalizedPosition { get => normalizedPosition.x; set => normalizedPosition = new Vector2(value, normalizedPosition.y); }
         [field: SerializeField] public ScrollRectEvent onValueChanged { get; set; } = new ScrollRectEvent();
     }
 

@@ -11,7 +11,6 @@ namespace UnityEngine.UI
     {
         [Flags] public enum Mode { None = 0, Horizontal = 1, Vertical = 2, Automatic = 3, Explicit = 4 }
         public Mode mode;
-        public bool wrapAround;
         public Selectable selectOnUp, selectOnDown, selectOnLeft, selectOnRight;
         public static Navigation defaultNavigation => new Navigation { mode = Mode.Automatic };
     }
@@ -23,7 +22,6 @@ namespace UnityEngine.UI
     {
         static readonly List<Selectable> all = new List<Selectable>();
         internal static void ResetAll() => all.Clear();
-        public static Selectable[] allSelectablesArray => all.ToArray();
 
         [SerializeField] bool m_Interactable = true;
         [field: SerializeField] public Navigation navigation { get; set; } = Navigation.defaultNavigation;
@@ -134,8 +132,6 @@ namespace UnityEngine.UI
         [field: SerializeField] public bool wholeNumbers { get; set; }
         [field: SerializeField] public SliderEvent onValueChanged { get; set; } = new SliderEvent();
         public virtual float value { get => m_Value; set => Set(value, true); }
-        public float normalizedValue { get => Mathf.Approximately(minValue, maxValue) ? 0 : Mathf.InverseLerp(minValue, maxValue, value); set => value = Mathf.Lerp(minValue, maxValue, value); }
-        public virtual void SetValueWithoutNotify(float input) => Set(input, false);
         void Set(float v, bool notify)
         {
             v = Mathf.Clamp(v, minValue, maxValue);

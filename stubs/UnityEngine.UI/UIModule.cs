@@ -26,7 +26,6 @@ namespace UnityEngine
         public Color GetColor() => c;
         public void SetColor(Color color) => c = color;
         public float GetAlpha() => c.a;
-        public void SetAlpha(float alpha) => c.a = alpha;
     }
 
     // Layout is Unity's: the rect follows anchors, size and pivot inside the parent's rect.

@@ -7,7 +7,6 @@ namespace UnityEngine
     {
         public float speed = 1;
         public bool applyRootMotion, keepAnimatorStateOnDisable;
-        public RuntimeAnimatorController runtimeAnimatorController;
         readonly Dictionary<int, float> floats = new Dictionary<int, float>();
         readonly Dictionary<int, int> ints = new Dictionary<int, int>();
         readonly Dictionary<int, bool> bools = new Dictionary<int, bool>();
@@ -38,8 +37,6 @@ namespace UnityEngine
         public void SetInteger(int id, int value) => ints[id] = value;
         public int GetInteger(string name) => GetInteger(StringToHash(name));
         public int GetInteger(int id) => ints.TryGetValue(id, out var v) ? v : 0;
-        public void SetLayerWeight(int layer, float weight) => layerWeights[layer] = weight;
-        public float GetLayerWeight(int layer) => layerWeights.TryGetValue(layer, out var w) ? w : layer == 0 ? 1 : 0;
 
         public void Play(string stateName, int layer = -1, float normalizedTime = float.NegativeInfinity) => Play(StringToHash(stateName), layer, normalizedTime);
         public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity)
@@ -59,11 +56,9 @@ namespace UnityEngine
         internal AnimatorStateInfo(int hash, float time, float speed) { shortNameHash = fullPathHash = hash; normalizedTime = time; this.speed = speed; length = DefaultLength; }
         public int shortNameHash { get; }
         public int fullPathHash { get; }
-        public int nameHash => fullPathHash;
         public float normalizedTime { get; }
         public float length { get; }
         public float speed { get; }
-        public bool IsName(string name) => Animator.StringToHash(name) == shortNameHash;
     }
 
     public struct AnimatorClipInfo

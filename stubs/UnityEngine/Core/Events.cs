@@ -14,8 +14,6 @@ namespace UnityEngine.Events
     public abstract class UnityEventBase
     {
         internal readonly List<Delegate> listeners = new List<Delegate>();
-        public void RemoveAllListeners() => listeners.Clear();
-        public int GetPersistentEventCount() => 0;
         internal UnityEventBase Copy() => (UnityEventBase)Activator.CreateInstance(GetType());
         protected void Call(params object[] args)
         {

@@ -11,7 +11,6 @@ namespace UnityEngine
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal readonly List<StandIn.Invocation> invokes = new List<StandIn.Invocation>();
 
-        public bool useGUILayout { get; set; } = true;
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             var c = new Coroutine(this, routine);
@@ -30,7 +29,6 @@ namespace UnityEngine
         public void CancelInvoke(string methodName) => invokes.RemoveAll(i => i.method == methodName);
         public bool IsInvoking(string methodName) => invokes.Exists(i => i.method == methodName);
         public bool IsInvoking() => invokes.Count > 0;
-        public static void print(object message) => Debug.Log(message);
     }
 
     public class YieldInstruction { }

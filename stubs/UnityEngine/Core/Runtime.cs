@@ -17,16 +17,9 @@ namespace UnityEngine
         public static float unscaledTime => unscaled;
         public static float unscaledDeltaTime => udt;
         public static float realtimeSinceStartup => unscaled;
-        public static double realtimeSinceStartupAsDouble => unscaled;
-        public static float fixedTime => fixedTimeValue;
         public static float fixedDeltaTime { get; set; } = 0.02f;
-        public static float fixedUnscaledDeltaTime => fixedDeltaTime;
-        public static float smoothDeltaTime => dt;
-        public static float timeSinceLevelLoad => scaledTime;
-        public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
-        public static bool inFixedTimeStep => inFixed;
 
         internal static void Reset() { scaledTime = fixedTimeValue = unscaled = dt = udt = 0; frameCount = 0; timeScale = 1; fixedDeltaTime = 0.02f; inFixed = false; }
         internal static void BeginFrame(float frame) { frameCount++; udt = frame; unscaled += frame; dt = frame * timeScale; scaledTime += dt; }
@@ -42,7 +35,6 @@ namespace UnityEngine
 
     public class Debug
     {
-        public static bool isDebugBuild => true;
         static void Write(string prefix, object message)
         {
             var line = prefix + (message ?? "Null");
@@ -54,10 +46,8 @@ namespace UnityEngine
         public static void LogFormat(string format, params object[] args) => Write("", string.Format(format, args));
         public static void LogWarning(object message) => Write("Warning: ", message);
         public static void LogWarning(object message, Object context) => Write("Warning: ", message);
-        public static void LogWarningFormat(string format, params object[] args) => Write("Warning: ", string.Format(format, args));
         public static void LogError(object message) => Write("Error: ", message);
         public static void LogError(object message, Object context) => Write("Error: ", message);
-        public static void LogErrorFormat(string format, params object[] args) => Write("Error: ", string.Format(format, args));
         public static void LogException(Exception exception) => Write("Exception: ", exception);
         public static void LogException(Exception exception, Object context) => Write("Exception: ", exception);
         public static void Assert(bool condition) { if (!condition) Write("Assert: ", "Assertion failed"); }
@@ -66,7 +56,6 @@ namespace UnityEngine
         public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration = 0, bool depthTest = true) { }
         public static void DrawRay(Vector3 start, Vector3 dir) { }
         public static void DrawRay(Vector3 start, Vector3 dir, Color color, float duration = 0, bool depthTest = true) { }
-        public static void Break() { }
     }
 
     public enum RuntimePlatform { WindowsPlayer = 2, LinuxPlayer = 13, OSXPlayer = 1 }
@@ -75,19 +64,12 @@ namespace UnityEngine
     {
         public static bool isPlaying => true;
         public static bool isEditor => false;
-        public static bool isFocused => true;
         public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
         public static string persistentDataPath => StandIn.DataPath;
         public static string dataPath => StandIn.DataPath;
-        public static string temporaryCachePath => StandIn.DataPath;
-        public static string streamingAssetsPath => StandIn.DataPath;
-        public static string version => "1.0";
-        public static string productName => "Game";
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
         public static void Quit() => StandIn.QuitRequested = true;
         public static void Quit(int exitCode) => StandIn.QuitRequested = true;
-        public static void OpenURL(string url) { }
     }
 
     public static class PlayerPrefs
@@ -109,7 +91,6 @@ namespace UnityEngine
         public static string GetString(string key, string defaultValue = "") => values.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.String ? v.GetString() : defaultValue;
         public static bool HasKey(string key) => values.ContainsKey(key);
         public static void DeleteKey(string key) { values.Remove(key); Save(); }
-        public static void DeleteAll() { values.Clear(); Save(); }
     }
 
     public static class Resources
@@ -150,14 +131,9 @@ namespace UnityEngine
     {
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), prev = new HashSet<KeyCode>(), now = new HashSet<KeyCode>();
         public static Vector3 mousePosition { get; set; }
-        public static bool anyKey => now.Count > 0;
-        public static bool anyKeyDown => now.Except(prev).Any();
         public static bool GetKey(KeyCode key) => now.Contains(key);
         public static bool GetKeyDown(KeyCode key) => now.Contains(key) && !prev.Contains(key);
         public static bool GetKeyUp(KeyCode key) => !now.Contains(key) && prev.Contains(key);
-        public static bool GetMouseButton(int button) => GetKey(KeyCode.Mouse0 + button);
-        public static bool GetMouseButtonDown(int button) => GetKeyDown(KeyCode.Mouse0 + button);
-        public static bool GetMouseButtonUp(int button) => GetKeyUp(KeyCode.Mouse0 + button);
         /// <summary>Host side: hold or release a key; it is seen from the next frame.</summary>
         public static void SetKey(KeyCode key, bool down) { if (down) held.Add(key); else held.Remove(key); }
         internal static void NextFrame() { prev.Clear(); prev.UnionWith(now); now.Clear(); now.UnionWith(held); }
@@ -180,7 +156,6 @@ namespace UnityEngine
         public static int height { get; private set; } = 1080;
         public static float dpi => 96;
         public static FullScreenMode fullScreenMode { get; set; } = FullScreenMode.FullScreenWindow;
-        public static bool fullScreen { get => fullScreenMode != FullScreenMode.Windowed; set => fullScreenMode = value ? FullScreenMode.FullScreenWindow : FullScreenMode.Windowed; }
         public static Resolution currentResolution => new Resolution { width = width, height = height, refreshRate = 60 };
         public static Resolution[] resolutions { get; } =
         {
@@ -200,9 +175,5 @@ namespace UnityEngine
 
     public static class SystemInfo
     {
-        public static string deviceUniqueIdentifier => "standin";
-        public static string operatingSystem => Environment.OSVersion.ToString();
-        public static int processorCount => Environment.ProcessorCount;
-        public static bool supportsComputeShaders => true;
     }
 }

@@ -13,7 +13,6 @@ namespace UnityEngine
         internal Action onDone;
         public bool isDone { get; internal set; }
         public float progress => isDone ? 1f : 0.9f * (2 - framesLeft) / 2f;
-        public bool allowSceneActivation { get; set; } = true;
         public int priority { get; set; }
         public event Action<AsyncOperation> completed;
         internal void Tick()
@@ -38,7 +37,6 @@ namespace UnityEngine.SceneManagement
         public string name => path == null ? null : System.IO.Path.GetFileNameWithoutExtension(path);
         public bool isLoaded => Data != null && Data.loaded;
         public int buildIndex => StandIn.BuildScenes.IndexOf(path);
-        public int rootCount => GetRootGameObjects().Length;
         public bool IsValid() => Data != null;
         public GameObject[] GetRootGameObjects() { var h = handle; return StandIn.objects.Where(g => !g.destroyed && g.transform.parent == null && g.scene.handle == h).ToArray(); }
         public bool Equals(Scene other) => handle == other.handle;
@@ -51,7 +49,6 @@ namespace UnityEngine.SceneManagement
     public static class SceneUtility
     {
         public static string GetScenePathByBuildIndex(int buildIndex) => buildIndex >= 0 && buildIndex < StandIn.BuildScenes.Count ? StandIn.BuildScenes[buildIndex] : "";
-        public static int GetBuildIndexByScenePath(string scenePath) => StandIn.BuildScenes.IndexOf(scenePath);
     }
 
     public static class SceneManager
@@ -84,11 +81,9 @@ namespace UnityEngine.SceneManagement
 
         static IEnumerable<Data> Loaded => all.Where(d => d.loaded && d.handle != dontDestroyScene.handle);
         public static int sceneCount => Loaded.Count();
-        public static int loadedSceneCount => sceneCount;
         public static int sceneCountInBuildSettings => StandIn.BuildScenes.Count;
         public static Scene GetSceneAt(int index) => new Scene { handle = Loaded.ElementAt(index).handle };
         public static Scene GetSceneByPath(string scenePath) => new Scene { handle = Loaded.FirstOrDefault(d => d.path == scenePath)?.handle ?? 0 };
-        public static Scene GetSceneByName(string name) => new Scene { handle = Loaded.FirstOrDefault(d => System.IO.Path.GetFileNameWithoutExtension(d.path) == name)?.handle ?? 0 };
         public static Scene GetActiveScene() => active;
 
         public static bool SetActiveScene(Scene scene)

@@ -8,7 +8,6 @@ namespace UnityEngine
     public class Event
     {
         public EventType type { get; set; } = EventType.Layout;
-        public KeyCode keyCode { get; set; }
         public Vector2 mousePosition { get; set; }
         public static Event current { get; set; } = new Event();
         public void Use() => type = EventType.Used;
@@ -54,7 +53,6 @@ namespace UnityEngine
         public static void Box(string text, params GUILayoutOption[] options) { }
         public static void Space(float pixels) { }
         public static GUILayoutOption Width(float width) => new GUILayoutOption();
-        public static GUILayoutOption Height(float height) => new GUILayoutOption();
 
         public class HorizontalScope : IDisposable { public HorizontalScope(params GUILayoutOption[] options) { } public void Dispose() { } }
         public class VerticalScope : IDisposable { public VerticalScope(params GUILayoutOption[] options) { } public void Dispose() { } }

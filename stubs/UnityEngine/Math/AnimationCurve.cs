@@ -49,7 +49,6 @@ namespace UnityEngine
             m_Keys = l.ToArray();
             return Array.IndexOf(m_Keys, key);
         }
-        public int MoveKey(int index, Keyframe key) { RemoveKey(index); return AddKey(key); }
         public void RemoveKey(int index) { var l = new List<Keyframe>(m_Keys); l.RemoveAt(index); m_Keys = l.ToArray(); }
         public void SmoothTangents(int i, float weight)
         {

@@ -28,7 +28,6 @@ namespace UnityEngine
 
         public GradientColorKey[] colorKeys { get => (GradientColorKey[])m_Color.Clone(); set => m_Color = Sorted(value, k => k.time); }
         public GradientAlphaKey[] alphaKeys { get => (GradientAlphaKey[])m_Alpha.Clone(); set => m_Alpha = Sorted(value, k => k.time); }
-        public void SetKeys(GradientColorKey[] c, GradientAlphaKey[] a) { colorKeys = c; alphaKeys = a; }
         static T[] Sorted<T>(T[] keys, Func<T, float> time) { var k = (T[])keys.Clone(); Array.Sort(k, (p, q) => time(p).CompareTo(time(q))); return k; }
 
         public Color Evaluate(float t)

@@ -42,6 +42,5 @@ namespace UnityEngine
         {
             get { Vector4 v; do v = new Vector4(Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f), Range(-1f, 1f)); while (v.sqrMagnitude > 1f || v.sqrMagnitude < 1e-6f); v = v.normalized; return new Quaternion(v.x, v.y, v.z, v.w); }
         }
-        public static Color ColorHSV() => Color.HSVToRGB(value, value, value);
     }
 }

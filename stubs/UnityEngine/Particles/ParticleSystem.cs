@@ -13,7 +13,6 @@ namespace UnityEngine
         uint seeds;
         internal float _startSpeed = 5, _startLifetime = 5; internal int _maxParticles = 1000;
         public bool isPlaying { get; private set; }
-        public bool isEmitting => isPlaying;
         public int particleCount => particles.Count;
         public MainModule main => new MainModule(this);
 

@@ -10,7 +10,6 @@ namespace UnityEngine
         public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
         public Bounds bounds => Shape(out var s) ? s.Bounds(0) : new Bounds(transform.position, Vector3.zero);
         public Vector3 ClosestPoint(Vector3 position) => Shape(out var s) ? s.Closest(position) : position;
-        public Vector3 ClosestPointOnBounds(Vector3 position) { var b = bounds; return Vector3.Max(b.min, Vector3.Min(b.max, position)); }
         internal virtual bool Shape(out PhysShape s) { s = default; return false; }
     }
 

@@ -13,7 +13,6 @@ namespace UnityEngine
         static readonly int[] layerIgnore = new int[32];
         static readonly HashSet<(Collider, Collider)> ignored = new HashSet<(Collider, Collider)>();
 
-        public static void IgnoreCollision(Collider a, Collider b, bool ignore = true) { if (ignore) { ignored.Add((a, b)); ignored.Add((b, a)); } else { ignored.Remove((a, b)); ignored.Remove((b, a)); } }
         public static void IgnoreLayerCollision(int a, int b, bool ignore = true)
         {
             if (ignore) { layerIgnore[a] |= 1 << b; layerIgnore[b] |= 1 << a; } else { layerIgnore[a] &= ~(1 << b); layerIgnore[b] &= ~(1 << a); }

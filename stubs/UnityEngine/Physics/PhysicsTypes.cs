@@ -46,8 +46,6 @@ namespace UnityEngine
         public Vector3 relativeVelocity { get; internal set; }
         public Vector3 impulse { get; internal set; }
         public ContactPoint[] contacts { get; internal set; } = new ContactPoint[0];
-        public int contactCount => contacts.Length;
-        public ContactPoint GetContact(int index) => contacts[index];
     }
 
     public class Joint : Component

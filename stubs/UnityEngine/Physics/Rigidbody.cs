@@ -6,7 +6,6 @@ namespace UnityEngine
         public float mass = 1, drag, angularDrag = 0.05f, maxAngularVelocity = 7;
         public bool useGravity = true, isKinematic, detectCollisions = true;
         public RigidbodyConstraints constraints;
-        public RigidbodyInterpolation interpolation;
         public Vector3 centerOfMass;
         Vector3 v, w, accel, dv, angAccel, dw;
         Vector3? movePos; Quaternion? moveRot;
@@ -17,11 +16,6 @@ namespace UnityEngine
         public Vector3 position { get => transform.position; set => transform.position = value; }
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
         public Vector3 worldCenterOfMass => transform.TransformPoint(centerOfMass);
-        public void MovePosition(Vector3 p) => movePos = p;
-        public void MoveRotation(Quaternion r) => moveRot = r;
-        public void Sleep() { v = w = Vector3.zero; asleep = true; }
-        public void WakeUp() => asleep = false;
-        public bool IsSleeping() => asleep;
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
         {
@@ -35,7 +29,6 @@ namespace UnityEngine
             }
         }
         public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) => AddForce(new Vector3(x, y, z), mode);
-        public void AddRelativeForce(Vector3 force, ForceMode mode = ForceMode.Force) => AddForce(transform.TransformDirection(force), mode);
 
         // Inertia is taken as the mass about every axis.
         public void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force)

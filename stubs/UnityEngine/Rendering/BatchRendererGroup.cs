@@ -53,10 +53,8 @@ namespace UnityEngine.Rendering
 
     public struct LODParameters
     {
-        public bool isOrthographic { get; set; }
         public Vector3 cameraPosition { get; set; }
         public float fieldOfView { get; set; }
-        public float orthoSize { get; set; }
     }
 
     // The camera or light being culled.
@@ -122,7 +120,6 @@ namespace UnityEngine.Rendering
 
         public BatchRendererGroup(OnPerformCulling cullingCallback, IntPtr userContext) { culling = cullingCallback; user = userContext; live.Add(this); }
         public void Dispose() => live.Remove(this);
-        public int batchCount => batches.Count;
 
         public BatchID AddBatch(NativeArray<MetadataValue> batchMetadata, GraphicsBufferHandle buffer)
         {

@@ -90,13 +90,11 @@ namespace UnityEngine
             float t = TanHalfFov;
             return ToWorld(new Vector3((position.x * 2 - 1) * t * aspect * position.z, (position.y * 2 - 1) * t * position.z, position.z));
         }
-        public Vector3 ScreenToWorldPoint(Vector3 position) => ViewportToWorldPoint(new Vector3(position.x / pixelWidth, position.y / pixelHeight, position.z));
         public Ray ViewportPointToRay(Vector3 position)
         {
             var near = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
             return new Ray(near, (near - transform.position).normalized);
         }
-        public Ray ScreenPointToRay(Vector3 position) => ViewportPointToRay(new Vector3(position.x / pixelWidth, position.y / pixelHeight, 0));
 
         // The six frustum planes (left, right, bottom, top, near, far), normals pointing inwards.
         internal Plane[] FrustumPlanes()
@@ -119,6 +117,5 @@ namespace UnityEngine
         public float distance { get; set; }
         public Plane(Vector3 inNormal, Vector3 inPoint) { normal = inNormal.normalized; distance = -Vector3.Dot(normal, inPoint); }
         public Plane(Vector3 inNormal, float d) { normal = inNormal.normalized; distance = d; }
-        public float GetDistanceToPoint(Vector3 point) => Vector3.Dot(normal, point) + distance;
     }
 }

@@ -29,7 +29,6 @@ namespace UnityEngine.Rendering
         public string name { get; set; } = "";
         public readonly List<Command> commands = new();
         public List<Graphics.Draw> drawn = new();
-        public int sizeInBytes => commands.Count;
         void Add(string n, params object[] a) => commands.Add(new Command(n, a));
         public void Clear() { commands.Clear(); drawn.Clear(); }
         public void Release() => Clear();

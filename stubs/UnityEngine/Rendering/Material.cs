@@ -92,7 +92,6 @@ namespace UnityEngine
     public sealed class MaterialPropertyBlock
     {
         internal readonly PropertyStore props = new();
-        public bool isEmpty => props.values.Count == 0;
         public void Clear() => props.values.Clear();
         public void SetFloat(string n, float v) => props.Set(Shader.PropertyToID(n), v);
         public void SetFloat(int id, float v) => props.Set(id, v);
@@ -117,7 +116,6 @@ namespace UnityEngine
         public void SetTexture(int id, Texture v) => props.Set(id, v);
         public Texture GetTexture(int id) => props.Get<Texture>(id);
         public void SetBuffer(string n, GraphicsBuffer v) => props.Set(Shader.PropertyToID(n), v);
-        public GraphicsBuffer GetBuffer(string n) => props.Get<GraphicsBuffer>(Shader.PropertyToID(n));
         public void CopySHCoefficientArraysFrom(SphericalHarmonicsL2[] sh) => props.Set(Shader.PropertyToID("unity_SH"), (SphericalHarmonicsL2[])sh.Clone());
         public void CopyProbeOcclusionArrayFrom(Vector4[] o) => props.Set(Shader.PropertyToID("unity_ProbesOcclusion"), (Vector4[])o.Clone());
     }

@@ -26,8 +26,6 @@ namespace UnityEngine
         public Vector3[] vertices { get => verts.ToArray(); set { verts = new(value); RecalculateBounds(); } }
         public Vector3[] normals { get => norms.ToArray(); set => norms = new(value); }
         public int[] triangles { get => subMeshes.SelectMany(s => s).ToArray(); set { subMeshes = new() { (int[])value.Clone() }; RecalculateBounds(); } }
-        public int[] GetIndices(int submesh) => (int[])subMeshes[submesh].Clone();
-        public void GetUVs(int channel, List<Vector3> uv) { uv.Clear(); if (uvs.TryGetValue(channel, out var u)) uv.AddRange(u); }
 
         public void Clear() { verts.Clear(); norms.Clear(); uvs.Clear(); subMeshes = new() { new int[0] }; bounds = default; }
         public void SetVertices(List<Vector3> v) => vertices = v.ToArray();
@@ -48,7 +46,6 @@ namespace UnityEngine
             foreach (var v in verts) b.Encapsulate(v);
             bounds = b;
         }
-        public void RecalculateNormals() { }
         public void RecalculateTangents() { }
         public void MarkDynamic() => isDynamic = true;
         public void UploadMeshData(bool markNoLongerReadable) => isReadable = !markNoLongerReadable;

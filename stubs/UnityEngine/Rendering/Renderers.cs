@@ -62,7 +62,6 @@ namespace UnityEngine
             if (src == null) { blocks.Remove(materialIndex); return; }
             var b = new MaterialPropertyBlock(); b.props.CopyFrom(src.props); blocks[materialIndex] = b;
         }
-        public bool HasPropertyBlock() => blocks.Count > 0;
     }
 
     public class MeshRenderer : Renderer { }
@@ -102,13 +101,10 @@ namespace UnityEngine
         readonly List<Vector3> points = new();
         public int positionCount { get => points.Count; set { while (points.Count < value) points.Add(default); points.RemoveRange(value, points.Count - value); } }
         public float startWidth { get; set; } = 1;
-        public float endWidth { get; set; } = 1;
         public float time { get; set; } = 5;
-        public bool emitting { get; set; } = true;
         public void Clear() => points.Clear();
         public Vector3 GetPosition(int i) => points[i];
         public void SetPosition(int i, Vector3 p) => points[i] = p;
-        public void AddPosition(Vector3 p) => points.Add(p);
         public void ResetBounds() { }
     }
 
@@ -137,9 +133,7 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public Vector3 localReferencePoint { get; set; }
         public float size { get; set; } = 1;
-        public int lodCount => lods.Length;
         public LOD[] GetLODs() => (LOD[])lods.Clone();
-        public void SetLODs(LOD[] value) => lods = (LOD[])value.Clone();
         public void RecalculateBounds() { }
     }
 

@@ -47,7 +47,6 @@ namespace UnityEngine
         { this.width = width; this.height = height; this.depth = depth; format = textureFormat; slices = new Texture[depth]; }
         public override TextureDimension dimension => TextureDimension.Tex2DArray;
         // The texture copied into a slice by Graphics.CopyTexture.
-        public Texture GetSlice(int element) => slices[element];
     }
 
     public struct RenderBuffer
