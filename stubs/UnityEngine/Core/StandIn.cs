@@ -159,7 +159,7 @@ namespace UnityEngine
                 {
                     if (inv.due > Time.time || mb.destroyed) continue;
                     if (inv.repeat > 0) inv.due += inv.repeat; else mb.invokes.Remove(inv);
-                    Message(mb, inv.method);
+                    if (!Message(mb, inv.method)) Debug.LogError("Trying to Invoke method: " + mb.GetType().Name + "." + inv.method + " couldn't be called.");
                 }
         }
 
