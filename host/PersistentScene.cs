@@ -213,6 +213,9 @@ static class PersistentScene
         Fill<Animator, Animator>(ui);
         ui.demo = Child(go, "Demo").AddComponent<UiDemoCanvas>();
         ui.demo.gameObject.AddComponent<CanvasGroup>();
+        var loading = Child(go, "Loading");
+        loading.AddComponent<LoadingScreen>().loadingScreenGroup = loading.AddComponent<CanvasGroup>();
+        loading.AddComponent<Loader>().targetImage = Child(loading, "Spinner").AddComponent<Image>();
     }
 
     // ---- the map screen: one level, the entry level ----
