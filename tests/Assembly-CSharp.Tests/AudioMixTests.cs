@@ -7,6 +7,7 @@ using UnityEngine.Events;
 using UnityEngine.Rendering;
 using UnityEngine.Rendering.HighDefinition;
 using Xunit;
+using static Game;
 
 // The audio scripts that wait on the player, loop state and game master: area D of the jobs.
 public partial class AudioTests
@@ -23,16 +24,10 @@ public partial class AudioTests
         GameMaster.currentController = null;
         MainMenu.OnStartPlaying = new UnityEvent();
         InputMaster.onFirePressed = new UnityEvent();
-        SetInput("horizontal", 0f); SetInput("vertical", 0f); SetInput("jump", false);
+        World.Input("horizontal", 0f); World.Input("vertical", 0f); World.Input("jump", false);
         GameMaster.playerIsControllable = true;
         Physics.gravity = new Vector3(0, -9.81f, 0);
     }
-
-    static void SetInput(string name, object value) =>
-        typeof(InputMaster).GetProperty(name, BindingFlags.Static | BindingFlags.Public).SetValue(null, value);
-
-    static void Set(object o, string name, object value) =>
-        o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(o, value);
 
     // A loop state with no player around: its Start (which finds the player) is left out.
     static void Loop(SelectedLoop d)
@@ -135,7 +130,7 @@ public partial class AudioTests
         return m;
     }
 
-    static EventInstance Music(MusicTrack m) => Field<EventInstance>(m, "musicInstance");
+    static EventInstance Music(MusicTrack m) => Get<EventInstance>(m, "musicInstance");
 
     [Fact]
     public void PlayerDroppingTheCassetteStartsTheLevelMusicAndItRaisesWhenTheTrackEnds()
@@ -281,9 +276,9 @@ public partial class AudioTests
         var pans = new System.Collections.Generic.List<float>();
         StandIn.RunFor(0.5f);
         player.OnStep.AddListener(() => pans.Add(Global("FootstepPan")));
-        SetInput("vertical", 1f);
+        World.Input("vertical", 1f);
         StandIn.RunFor(1.5f);
-        SetInput("vertical", 0f);
+        World.Input("vertical", 0f);
         Assert.True(pans.Count >= 2);
         Assert.Equal(-pans[0], pans[1]);
         Assert.True(f.table[1].emitter.IsPlaying());

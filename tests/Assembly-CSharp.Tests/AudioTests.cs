@@ -4,30 +4,10 @@ using FMOD.Studio;
 using FMODUnity;
 using UnityEngine;
 using Xunit;
+using static Game;
 
 public partial class AudioTests
 {
-    static StudioEventEmitter Emitter(string path, GameObject on = null)
-    {
-        var e = (on ?? new GameObject(path)).AddComponent<StudioEventEmitter>();
-        e.EventReference = EventReference.Find(path);
-        return e;
-    }
-
-    static float Param(StudioEventEmitter e, string name)
-    {
-        Assert.Equal(FMOD.RESULT.OK, e.EventInstance.getParameterByName(name, out float v));
-        return v;
-    }
-
-    static float Global(string name)
-    {
-        Assert.Equal(FMOD.RESULT.OK, RuntimeManager.StudioSystem.getParameterByName(name, out float v));
-        return v;
-    }
-
-    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
-
     [Fact]
     public void CallbackListenerRaisesItsEventOnEachMarker()
     {
@@ -77,13 +57,13 @@ public partial class AudioTests
         Game.Fresh();
         var h = new GameObject("beats").AddComponent<MarkerCallbackHandler>();
         StandIn.RunFor(3.9f);
-        Assert.False(Field<EventInstance>(h, "musicInstance").isValid());
+        Assert.False(Get<EventInstance>(h, "musicInstance").isValid());
         StandIn.RunFor(0.2f);
-        var music = Field<EventInstance>(h, "musicInstance");
+        var music = Get<EventInstance>(h, "musicInstance");
         music.getPlaybackState(out var state);
         Assert.Equal(PLAYBACK_STATE.PLAYING, state);
         music.FireBeat(7);
-        Assert.Equal(7, Field<int>(Field<object>(h, "timelineInfo"), "currentMusicBar"));
+        Assert.Equal(7, Get<int>(Get<object>(h, "timelineInfo"), "currentMusicBar"));
     }
 
     [Fact]

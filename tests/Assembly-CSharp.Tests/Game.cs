@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using FMODUnity;
 using UnityEngine;
 using Xunit;
 
@@ -62,4 +63,42 @@ public static class Game
     }
 
     public static bool Logged(string line) => StandIn.Log.Any(l => l.Contains(line));
+
+    // ---- shared by the test classes ----
+    const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+    public static void Set(object o, string field, object v) => o.GetType().GetField(field, Members).SetValue(o, v);
+    public static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Members).GetValue(o);
+
+    /// <summary>A component on a new inactive object, so its Awake waits for the inspector values.</summary>
+    public static T Inactive<T>(string name, out GameObject go) where T : Component
+    {
+        go = new GameObject(name);
+        go.SetActive(false);
+        return go.AddComponent<T>();
+    }
+
+    /// <summary>The fire action as the input hub raises it, then a frame.</summary>
+    public static void Fire() { InputMaster.onFirePressed.Invoke(); StandIn.Step(); }
+
+    /// <summary>A straight curve from v0 at 0 to v1 at t1.</summary>
+    public static AnimationCurve Line(float t1, float v0, float v1) => new AnimationCurve(new Keyframe(0, v0, (v1 - v0) / t1, (v1 - v0) / t1), new Keyframe(t1, v1, (v1 - v0) / t1, (v1 - v0) / t1));
+
+    public static StudioEventEmitter Emitter(string path, GameObject on = null)
+    {
+        var e = (on ?? new GameObject(path)).AddComponent<StudioEventEmitter>();
+        e.EventReference = EventReference.Find(path);
+        return e;
+    }
+
+    public static float Param(StudioEventEmitter e, string name)
+    {
+        Assert.Equal(FMOD.RESULT.OK, e.EventInstance.getParameterByName(name, out float v));
+        return v;
+    }
+
+    public static float Global(string name)
+    {
+        Assert.Equal(FMOD.RESULT.OK, RuntimeManager.StudioSystem.getParameterByName(name, out float v));
+        return v;
+    }
 }

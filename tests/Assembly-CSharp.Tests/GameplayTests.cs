@@ -12,6 +12,7 @@ using UnityEngine.Rendering.HighDefinition;
 using UnityEngine.Splines;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 /// <summary>Area C, player gameplay: states, deaths and lives, hazards, pickups, suit, head, forces, platforms, triggers.</summary>
 public class GameplayTests
@@ -24,13 +25,6 @@ public class GameplayTests
         foreach (var f in typeof(T).GetFields(I).Where(f => !f.FieldType.IsValueType && (f.GetValue(c) == null || f.GetValue(c) is Object o && !o)))
             if (refs.FirstOrDefault(f.FieldType.IsInstanceOfType) is object r) f.SetValue(c, r);
         return c;
-    }
-
-    internal static T Inactive<T>(string name, out GameObject go) where T : Component
-    {
-        go = new GameObject(name);
-        go.SetActive(false);
-        return go.AddComponent<T>();
     }
 
     static T Add<T>(string name) where T : Component => new GameObject(name).AddComponent<T>();

@@ -6,13 +6,10 @@ using Xunit;
 /// external pushes, wrapping across the loop cube, pausing and checkpoints.</summary>
 public class PlayerControllerTests
 {
-    static void SetInput(string name, object value) =>
-        typeof(InputMaster).GetProperty(name, BindingFlags.Static | BindingFlags.Public).SetValue(null, value);
-
     static PlayerController Player(Vector3 at)
     {
         Game.Fresh();
-        SetInput("horizontal", 0f); SetInput("vertical", 0f); SetInput("jump", false);
+        World.Input("horizontal", 0f); World.Input("vertical", 0f); World.Input("jump", false);
         GameMaster.playerIsControllable = true;
         Physics.gravity = new Vector3(0, -9.81f, 0);
         var ground = new GameObject("ground").AddComponent<BoxCollider>();
@@ -32,7 +29,7 @@ public class PlayerControllerTests
         Assert.Equal(1, landed);
         Assert.True(player.flags.HasFlag(PlayerController.Flags.Grounded));
         Assert.InRange(player.transform.position.y, 0.9f, 1.1f);
-        SetInput("vertical", 1f);
+        World.Input("vertical", 1f);
         StandIn.RunFor(1f);
         Assert.True(player.transform.position.z > 55f);
         Assert.InRange(player.GetRigidbody().velocity.z, player.movementSettings.ForwardSpeed * 0.9f, player.movementSettings.ForwardSpeed);
@@ -47,9 +44,9 @@ public class PlayerControllerTests
         StandIn.RunFor(0.5f);
         var jumped = 0;
         player.states.OnJumpUp.AddListener(() => jumped++);
-        SetInput("jump", true);
+        World.Input("jump", true);
         StandIn.Step(3);
-        SetInput("jump", false);
+        World.Input("jump", false);
         Assert.Equal(1, jumped);
         Assert.True(player.flags.HasFlag(PlayerController.Flags.Jumping));
         StandIn.RunFor(0.3f);
@@ -85,7 +82,7 @@ public class PlayerControllerTests
         Vector3 crossed = Vector3.zero;
         player.OnPlayerEdgeCross.AddListener(d => crossed = d);
         player.orientation.localRotation = Quaternion.Euler(0, 90, 0);
-        SetInput("vertical", 1f);
+        World.Input("vertical", 1f);
         StandIn.RunFor(0.5f);
         Assert.Equal(new Vector3(100, 0, 0), crossed);
         Assert.InRange(player.transform.position.x, 0f, 5f);
@@ -112,9 +109,9 @@ public class PlayerControllerTests
         checkpoint.transform.position = new Vector3(50, 1, 55);
         checkpoint.AddComponent<BoxCollider>().isTrigger = true;
         checkpoint.AddComponent<Checkpoint>();
-        SetInput("vertical", 1f);
+        World.Input("vertical", 1f);
         StandIn.RunFor(1.5f);
-        SetInput("vertical", 0f);
+        World.Input("vertical", 0f);
         Assert.True(player.transform.position.z > 58f);
         Checkpoint.ReturnPlayerToCheckpoint();
         Assert.Equal(new Vector3(50, 1, 55), player.transform.position);

@@ -7,26 +7,13 @@ using UnityEngine.Rendering.HighDefinition;
 using UnityEngine.Splines;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 /// <summary>The jobs tested last: cables (I2), guide cube (I4), step-on button (I10), button visuals (I8),
 /// map cosmetics (F14), machine and prop sounds (D9).</summary>
 public class RemainingJobsTests
 {
     const BindingFlags I = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-    static void Set(object o, string field, object v) => o.GetType().GetField(field, I).SetValue(o, v);
-
-    static StudioEventEmitter Emitter(string path, GameObject on = null)
-    {
-        var e = (on ?? new GameObject(path)).AddComponent<StudioEventEmitter>();
-        e.EventReference = EventReference.Find("event:/" + path);
-        return e;
-    }
-
-    static float Param(StudioEventEmitter e, string name)
-    {
-        Assert.Equal(FMOD.RESULT.OK, e.EventInstance.getParameterByName(name, out float v));
-        return v;
-    }
 
     /// <summary>A plain "Player": a tagged kinematic body that only triggers.</summary>
     static GameObject Body(Vector3 at)
@@ -63,7 +50,7 @@ public class RemainingJobsTests
         StandIn.Step();
         Assert.Equal(32, cable.Mesh.vertexCount);
 
-        var optimizer = GameplayTests.Inactive<CableOptimizer>("cables", out var go);
+        var optimizer = Inactive<CableOptimizer>("cables", out var go);
         go.transform.position = new Vector3(5, 5, 5);
         optimizer.sources = new[] { cable };
         go.SetActive(true);
@@ -114,7 +101,7 @@ public class RemainingJobsTests
         World.Fresh();
         var trigger = World.Box<PlayerTrigger>("pad", Vector3.zero, Vector3.one * 2, true);
         trigger.onlyOnce = false;
-        var button = GameplayTests.Inactive<ButtonBehaviour>("button", out var go);
+        var button = Inactive<ButtonBehaviour>("button", out var go);
         button.trigger = trigger;
         int active = 0, now = 0, later = 0, reset = 0;
         button.OnButtonActivated.AddListener(() => active++);
@@ -217,7 +204,7 @@ public class RemainingJobsTests
         var wiggle = new GameObject("map").AddComponent<MapWiggle>();
         var rotator = new GameObject("rotator").AddComponent<MapRotator>();
         (rotator.FirstCube, rotator.SecondCube, rotator.ThirdCube) = (new GameObject("1"), new GameObject("2"), new GameObject("3"));
-        var time = GameplayTests.Inactive<MapTimeMaster>("time", out var go);
+        var time = Inactive<MapTimeMaster>("time", out var go);
         (time.outerRing, time.midRing, time.innerRing, time.finalRing) = (new GameObject("o"), new GameObject("m"), new GameObject("i"), new GameObject("f"));
         go.SetActive(true);
         int ended = 0;
@@ -291,13 +278,13 @@ public class RemainingJobsTests
     {
         var player = GameplayTests.Player(new Vector3(50, 1, 50));
         // a lift's engine idles while it waits
-        var lift = GameplayTests.Inactive<MovingPlatform>("lift", out var go);
+        var lift = Inactive<MovingPlatform>("lift", out var go);
         (lift.platform, lift.startPoint, lift.endPoint) = (new GameObject("p"), new GameObject("s"), new GameObject("e"));
         lift.endPoint.transform.position = Vector3.right * 2;
         (lift.speed, lift.type, lift.loopBehaviour, lift.moveOnStart, lift.waitTime) = (2, MovingPlatform.Type.PingPong, LoopBehaviour.inactiveInLoop, true, 5);
         go.SetActive(true);
         var engine = new GameObject("engine");
-        Emitter("engine", engine);
+        Emitter("event:/engine", engine);
         var audio = engine.AddComponent<Audio_EngineControl>();
         audio.platform = lift;
         StandIn.Step();
@@ -310,13 +297,13 @@ public class RemainingJobsTests
         Assert.Equal(0, Param(emitter, "Idle"));
 
         // the filling machine's wheels roll while it moves
-        var machine = GameplayTests.Inactive<FillingMachineController>("machine", out _);
+        var machine = Inactive<FillingMachineController>("machine", out _);
         machine.currentNormalizedSpeed = 0.4f;
-        var fill = GameplayTests.Inactive<FillingMachineAudioController>("fill", out var f);
+        var fill = Inactive<FillingMachineAudioController>("fill", out var f);
         (fill.controller, fill.playerListener, fill.angleToMusicPan) = (machine, player.transform, AnimationCurve.Constant(-180, 180, 1));
-        fill.levelMusic = GameplayTests.Inactive<LevelMusic>("music", out _);
-        (fill.engineEmitter, fill.startMovingEmitter, fill.stopMovingEmitter, fill.boomMovementEmitter) = (Emitter("fm"), Emitter("start"), Emitter("stop"), Emitter("boom"));
-        fill.wheelEmitters.Add(Emitter("wheel"));
+        fill.levelMusic = Inactive<LevelMusic>("music", out _);
+        (fill.engineEmitter, fill.startMovingEmitter, fill.stopMovingEmitter, fill.boomMovementEmitter) = (Emitter("event:/fm"), Emitter("event:/start"), Emitter("event:/stop"), Emitter("event:/boom"));
+        fill.wheelEmitters.Add(Emitter("event:/wheel"));
         f.SetActive(true);
         StandIn.Step();
         machine.onMovingStart.Invoke();
@@ -328,13 +315,13 @@ public class RemainingJobsTests
         Assert.False(fill.wheelEmitters[0].IsPlaying());
 
         // the crane's rope whirs while it pays out; rails rumble, then sparks fly a second later
-        var crane = GameplayTests.Inactive<CraneManager>("crane", out var c);
+        var crane = Inactive<CraneManager>("crane", out var c);
         crane.enabled = false;
         var craneAudio = c.AddComponent<CraneAudio>();
         craneAudio.enableCraneSounds = true;
         (craneAudio.extendRopeEmitter, craneAudio.extendArmEmitter, craneAudio.rotationEmitter, craneAudio.clickClackEmitter, craneAudio.craneRailMovement, craneAudio.craneRailBraking, craneAudio.craneBarkEmitter)
-            = (Emitter("rope"), Emitter("arm"), Emitter("rot"), Emitter("click"), Emitter("rail"), Emitter("brake"), Emitter("bark"));
-        Set(craneAudio, "follower", GameplayTests.Inactive<BagFollower>("bag", out _));
+            = (Emitter("event:/rope"), Emitter("event:/arm"), Emitter("event:/rot"), Emitter("event:/click"), Emitter("event:/rail"), Emitter("event:/brake"), Emitter("event:/bark"));
+        Set(craneAudio, "follower", Inactive<BagFollower>("bag", out _));
         var sparks = Enumerable.Range(1, 6).Select(i => { var s = new GameObject("sparks").AddComponent<ParticleSystem>(); s.gameObject.AddComponent<Animator>(); Set(craneAudio, "sparks" + i, s); return s; }).ToArray();
         c.SetActive(true);
         (crane.deltaRope, crane.movingOnRail) = (5, true);
@@ -357,13 +344,13 @@ public class RemainingJobsTests
     public void PropSoundsAnswerTheDogTheForceVolumeTheLoopAndTheFoam()
     {
         var (player, _) = World.Level();
-        var dog = GameplayTests.Inactive<ZepellingDoggoLaserController>("dog", out _);
-        var dogAudio = GameplayTests.Inactive<ZepellinDogAudio>("dog audio", out var d);
-        (dogAudio.randomMurmurEmitter, dogAudio.angerEmitter, dogAudio.deathWatcher) = (Emitter("murmur"), Emitter("anger"), dog);
+        var dog = Inactive<ZepellingDoggoLaserController>("dog", out _);
+        var dogAudio = Inactive<ZepellinDogAudio>("dog audio", out var d);
+        (dogAudio.randomMurmurEmitter, dogAudio.angerEmitter, dogAudio.deathWatcher) = (Emitter("event:/murmur"), Emitter("event:/anger"), dog);
         d.SetActive(true);
         var volume = new GameObject("force").AddComponent<L6forceVolumeAudioManager>();
-        volume.emitter = Emitter("force");
-        var buzz = Emitter("buzz").gameObject.AddComponent<AudioCubeBuzz>();
+        volume.emitter = Emitter("event:/force");
+        var buzz = Emitter("event:/buzz").gameObject.AddComponent<AudioCubeBuzz>();
         StandIn.Step(2);
         Assert.True(dogAudio.randomMurmurEmitter.IsPlaying());
         dog.timer = 0.5f;
@@ -394,11 +381,5 @@ public class RemainingJobsTests
         GameplayTests.Move(player, foam.transform.position);
         StandIn.RunFor(1);
         Assert.InRange(Global("FoamCovered"), 0.3f, 0.55f);
-    }
-
-    static float Global(string name)
-    {
-        Assert.Equal(FMOD.RESULT.OK, RuntimeManager.StudioSystem.getParameterByName(name, out float v));
-        return v;
     }
 }

@@ -11,6 +11,7 @@ using UnityEngine.Events;
 using UnityEngine.Splines;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 public class SetPieceTests
 {
@@ -20,9 +21,6 @@ public class SetPieceTests
         c.Spline = new Spline(new[] { new BezierKnot(from), new BezierKnot(to) });
         return c;
     }
-
-    static void Set(object o, string field, object value) =>
-        o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(o, value);
 
     [Fact]
     public void RailCartRidesToTheSplinesEndAndRelaysItsEventPoint()
@@ -166,7 +164,7 @@ public class SetPieceTests
         var button = World.Box<ButtonObject>("button", new Vector3(50, 1, 51.5f), Vector3.one * 0.3f);
         button.gameObject.layer = LayerMask.NameToLayer("Button");
         button.raycastLayerMask = LayerMask.GetMask("Button");
-        var door = GameplayTests.Inactive<Door>("door", out var go);
+        var door = Inactive<Door>("door", out var go);
         door.doorGeo = new GameObject("geo");
         go.SetActive(true);
         var detacher = new GameObject("detacher").AddComponent<RopeDetacher>();
@@ -205,7 +203,7 @@ public class SetPieceTests
             (spawner.transform.position, spawner.prefabToSpawn) = (new Vector3(x, 1.5f, 50), coin.gameObject);
             return spawner;
         }
-        var hunt = GameplayTests.Inactive<ChallengeCoinHunt>("hunt", out var go);
+        var hunt = Inactive<ChallengeCoinHunt>("hunt", out var go);
         (hunt.time, hunt.challengeInfo, hunt.startCoinSpawner) = (3, ScriptableObject.CreateInstance<ChallengeInfo>(), Spawner(52));
         hunt.coinSpawners = new List<ObjectSpawner> { Spawner(60), Spawner(66) };
         go.SetActive(true);
@@ -228,7 +226,7 @@ public class SetPieceTests
     {
         var player = GameplayTests.Player(new Vector3(40, 1, 50));
         Game.ClearEvents(typeof(SlideMaster));
-        var master = GameplayTests.Inactive<SlideMaster>("slide", out var go);
+        var master = Inactive<SlideMaster>("slide", out var go);
         master.splineContainer = Line(new Vector3(50, 1, 40), new Vector3(50, 1, 60));
         go.SetActive(true);
         var slave = new GameObject("volumes").AddComponent<SplineContainer>().gameObject.AddComponent<SlideSlave>();
@@ -257,8 +255,8 @@ public class SetPieceTests
         World.Fresh();
         new GameObject("state").AddComponent<GameState>();
         new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
-        var shop = GameplayTests.Inactive<AutomatUnderConstruction>("shop", out var go);
-        shop.master = GameplayTests.Inactive<AutomatMaster>("automat", out _);
+        var shop = Inactive<AutomatUnderConstruction>("shop", out var go);
+        shop.master = Inactive<AutomatMaster>("automat", out _);
         AutomatUnderConstruction.AutomatItem Item(AutomatUnderConstruction.AutomatItemType type, int cost, float x)
         {
             var image = new GameObject(type.ToString()).AddComponent<Image>();

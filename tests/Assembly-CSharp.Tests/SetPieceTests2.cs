@@ -12,28 +12,12 @@ using UnityEngine.Animations;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 
 /// <summary>Area I, set pieces: crane and bag, vehicles, spaceship, filling machine, reactor, trophy dog, automats, cube, flapper, crystal.</summary>
 public class SetPieceTests2
 {
     const BindingFlags I = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-    static void Set(object o, string field, object v) => o.GetType().GetField(field, I).SetValue(o, v);
-    static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, I).GetValue(o);
-
-    static T Inactive<T>(string name, out GameObject go) where T : Component
-    {
-        go = new GameObject(name);
-        go.SetActive(false);
-        return go.AddComponent<T>();
-    }
-
-    static StudioEventEmitter Emitter(string path)
-    {
-        var e = new GameObject(path).AddComponent<StudioEventEmitter>();
-        e.EventReference = EventReference.Find("event:/" + path);
-        return e;
-    }
-
     static Transform At(string name, Vector3 at, Transform parent = null)
     {
         var t = new GameObject(name).transform;
@@ -180,8 +164,8 @@ public class SetPieceTests2
         body.useGravity = false;
         Set(v, "player", player);
         Set(v, "playerPivot", At("seat", at + Vector3.up, go.transform));
-        Set(v, "movementEmitter", Emitter("move"));
-        Set(v, "windEmitter", Emitter("wind"));
+        Set(v, "movementEmitter", Emitter("event:/move"));
+        Set(v, "windEmitter", Emitter("event:/wind"));
         return v;
     }
 
@@ -325,7 +309,7 @@ public class SetPieceTests2
         reactor.hairPinManager = pins;
         reactor.scriptedMovement = Scripted(new Vector3(56, 1, 50), new Vector3(60, 1, 50), Vector3.right);
         reactor.diodes = Enumerable.Range(0, 6).Select(i => Lit("diode").AddComponent<DiodeController>()).ToArray();
-        (reactor.doorAnimator, reactor.doorOpenEmitter, reactor.leftDoor, reactor.rightDoor) = (go.AddComponent<Animator>(), Emitter("door"), new GameObject("l"), new GameObject("r"));
+        (reactor.doorAnimator, reactor.doorOpenEmitter, reactor.leftDoor, reactor.rightDoor) = (go.AddComponent<Animator>(), Emitter("event:/door"), new GameObject("l"), new GameObject("r"));
         reactor.gemCollectedToDoorOpening = Enumerable.Range(0, 6).Select(i => new ReactorController.CollectedToDoorGapSize { amountCollected = i, doorGapSize = i }).ToArray();
         go.SetActive(true);
         StandIn.Step();
@@ -389,12 +373,12 @@ public class SetPieceTests2
         var stand = Inactive<RingBase>("stand", out var s);
         (stand.dogPos, stand.trophyPos) = (At("dogPos", new Vector3(30, 10, 0)), At("trophyPos", new Vector3(30, 12, 0)));
         Set(stand, "vfxPrefab", new GameObject("confetti"));
-        Set(stand, "ringPlacedEmitter", Emitter("placed"));
+        Set(stand, "ringPlacedEmitter", Emitter("event:/placed"));
         s.SetActive(true);
         (ring.targetTrophyBase, ring.thisRingAchievement) = (stand, ScriptableObject.CreateInstance<Data>());
         ring.thisRingAchievement.codename = "dog";
         foreach (var (f, v) in new (string, object)[] { ("agent", agent), ("r", body), ("anim", go.AddComponent<Animator>()), ("trophyObjects", new List<GameObject> { trophy }),
-                     ("agentDistanceToSpeedMultiplier", AnimationCurve.Constant(0, 1000, 1)), ("barkingEmitter", Emitter("bark")), ("blabberEmitter", Emitter("blabber")) })
+                     ("agentDistanceToSpeedMultiplier", AnimationCurve.Constant(0, 1000, 1)), ("barkingEmitter", Emitter("event:/bark")), ("blabberEmitter", Emitter("event:/blabber")) })
             Set(dog, f, v);
         go.SetActive(true);
         StandIn.Step();
@@ -560,7 +544,7 @@ public class SetPieceTests2
         var master = Inactive<CubeMaster>("cube master", out var go);
         go.transform.SetParent(player.transform, false);
         (master.cube, master.constraint, master.cubeAnim) = (new GameObject("cube"), go.AddComponent<ParentConstraint>(), Inactive<CubeScriptAnimation>("anim", out _));
-        (master.cubeOut, master.cubeBack, master.constraint.weight) = (Emitter("out"), Emitter("back"), 0.5f);
+        (master.cubeOut, master.cubeBack, master.constraint.weight) = (Emitter("event:/out"), Emitter("event:/back"), 0.5f);
         master.constraint.AddSource(new ConstraintSource { sourceTransform = player.cam, weight = 1 });
         master.constraint.AddSource(new ConstraintSource());
         go.SetActive(true);
@@ -610,7 +594,7 @@ public class SetPieceTests2
         var player = Player(new Vector3(50, 1, 50));
         var flap = Inactive<Flapper>("flapper", out var go);
         var anim = go.AddComponent<Animator>();
-        var (drop, raise) = (Emitter("drop"), Emitter("raise"));
+        var (drop, raise) = (Emitter("event:/drop"), Emitter("event:/raise"));
         foreach (var (f, v) in new (string, object)[] { ("headTrigger", World.Box<HeadTrigger>("head", Vector3.one * 500, Vector3.one, true)), ("playerTrigger", Trigger(new Vector3(56, 1, 50))),
                      ("anim", anim), ("dropEmitter", drop), ("raiseEmitter", raise) })
             Set(flap, f, v);

@@ -4,6 +4,7 @@ using UnityEngine;
 using UnityEngine.Rendering;
 using UnityEngine.Rendering.HighDefinition;
 using Xunit;
+using static Game;
 using Object = UnityEngine.Object;
 
 /// <summary>Area E: loop copies, wall fade, loop-change visuals, camera FX, lights, player animation, pipe wind.</summary>
@@ -11,9 +12,7 @@ public class VisualTests
 {
     static Mesh Box() => new Mesh { vertices = new[] { -Vector3.one / 2, Vector3.one / 2 } };
     static void MainCamera() => new GameObject("main") { tag = "MainCamera" }.AddComponent<Camera>();
-    static AnimationCurve Line(float t1, float v0, float v1) => new AnimationCurve(new Keyframe(0, v0, (v1 - v0) / t1, (v1 - v0) / t1), new Keyframe(t1, v1, (v1 - v0) / t1, (v1 - v0) / t1));
     static float[] XsDrawn() => Graphics.drawn.Select(d => d.matrix.GetPosition().x).OrderBy(x => x).ToArray();
-    static void Fire() { InputMaster.onFirePressed.Invoke(); StandIn.Step(); }
 
     /// <summary>A world root holding one unit box at <paramref name="at"/>, drawn looped by a LoopRenderer.</summary>
     static LoopRenderer Looped(Vector3 at, out GameObject box)

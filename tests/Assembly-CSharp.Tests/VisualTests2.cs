@@ -10,6 +10,7 @@ using UnityEngine.Rendering.PostProcessing;
 using UnityEngine.Splines;
 using UnityEngine.UI;
 using Xunit;
+using static Game;
 using Object = UnityEngine.Object;
 
 /// <summary>Area E, the rest: HDRP passes, sky and post, camera rigs and shake, shader properties, ambient motion, player hands/head.</summary>
@@ -17,9 +18,6 @@ public class VisualTests2
 {
     const BindingFlags I = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
     static T Set<T>(T c, string field, object v) { c.GetType().GetField(field, I).SetValue(c, v); return c; }
-    static AnimationCurve Line(float t1, float v0, float v1) => new AnimationCurve(new Keyframe(0, v0, (v1 - v0) / t1, (v1 - v0) / t1), new Keyframe(t1, v1, (v1 - v0) / t1, (v1 - v0) / t1));
-    static T Inactive<T>(string name, out GameObject go) where T : Component { go = new GameObject(name); go.SetActive(false); return go.AddComponent<T>(); }
-    static void Fire() { InputMaster.onFirePressed.Invoke(); StandIn.Step(); }
 
     [Fact]
     public void TheFogWallPassDrawsTheCubesSixFacesAndTheFoamPassRendersItsCamerasDepth()
