@@ -39,10 +39,7 @@ namespace UnityEngine
 
         public void SetActive(bool value)
         {
-            if (active == value) return;
-            var before = StandIn.Behaviours(this).Select(b => (b, b.isActiveAndEnabled)).ToList();
-            active = value;
-            foreach (var (b, was) in before) StandIn.EnableChanged(b, was);
+            if (active != value) StandIn.ChangeActivity(this, () => active = value);
         }
 
         internal void SetActiveSilently(bool value) => active = value;

@@ -18,7 +18,6 @@ namespace UnityEngine
             c.Advance(StandIn.Phase.Now);
             return c;
         }
-        public Coroutine StartCoroutine(string methodName) => StartCoroutine((IEnumerator)StandIn.Call(this, methodName, null));
         public void StopCoroutine(Coroutine routine) { if (routine != null) { routine.done = true; coroutines.Remove(routine); } }
         public void StopCoroutine(IEnumerator routine) { coroutines.RemoveAll(c => { if (c.root != routine) return false; c.done = true; return true; }); }
         public void StopAllCoroutines() { foreach (var c in coroutines) c.done = true; coroutines.Clear(); }

@@ -115,7 +115,6 @@ namespace UnityEngine.SceneManagement
                 var previous = active;
                 active = s;
                 if (StandIn.SceneBuilders.TryGetValue(path, out var build)) build(s);
-                foreach (var r in s.GetRootGameObjects()) if (r.activeInHierarchy) StandIn.AwakeTree(r);
                 active = previous;
                 sceneLoaded?.Invoke(s, mode);
             };

@@ -219,7 +219,14 @@ namespace UnityEngine
             foreach (var c in g.transform.children.ToList()) foreach (var x in Tree(c.gameObject)) yield return x;
         }
 
-        internal static IEnumerable<MonoBehaviour> Behaviours(GameObject g) => Tree(g).SelectMany(x => x.components.OfType<MonoBehaviour>()).ToList();
+        /// <summary>Runs a change that may activate or deactivate g's tree, then sends each behaviour the
+        /// Awake/OnEnable/OnDisable its change of state calls for.</summary>
+        internal static void ChangeActivity(GameObject g, Action change)
+        {
+            var before = Tree(g).SelectMany(x => x.components.OfType<MonoBehaviour>()).Select(b => (b, b.isActiveAndEnabled)).ToList();
+            change();
+            foreach (var (b, was) in before) EnableChanged(b, was);
+        }
 
         internal static void AwakeTree(GameObject g)
         {
@@ -275,8 +282,6 @@ namespace UnityEngine
             });
             return true;
         }
-
-        internal static object Call(object target, string name, object arg) => Method(target.GetType(), name)?.Invoke(target, Method(target.GetType(), name).GetParameters().Length == 0 ? null : new[] { arg });
 
         internal static void Try(Action a)
         {

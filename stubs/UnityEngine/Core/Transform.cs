@@ -58,11 +58,12 @@ namespace UnityEngine
         public void SetParent(Transform p, bool worldPositionStays)
         {
             Vector3 pos = position, scale = lossyScale; Quaternion rot = rotation;
-            bool wasActive = gameObject.activeInHierarchy;
-            var before = StandIn.Behaviours(gameObject).Select(b => (b, b.isActiveAndEnabled)).ToList();
-            parentRef?.children.Remove(this);
-            parentRef = p;
-            p?.children.Add(this);
+            StandIn.ChangeActivity(gameObject, () =>
+            {
+                parentRef?.children.Remove(this);
+                parentRef = p;
+                p?.children.Add(this);
+            });
             if (p != null) gameObject.scene = p.gameObject.scene;
             if (worldPositionStays)
             {
@@ -70,7 +71,6 @@ namespace UnityEngine
                 var ps = p == null ? Vector3.one : p.lossyScale;
                 localScale = new Vector3(Div(scale.x, ps.x), Div(scale.y, ps.y), Div(scale.z, ps.z));
             }
-            if (wasActive != gameObject.activeInHierarchy) foreach (var (b, was) in before) StandIn.EnableChanged(b, was);
         }
         static float Div(float a, float b) => b == 0 ? a : a / b;
 
