@@ -42,18 +42,9 @@ public partial class AudioTests
         floor.size = new Vector3(100, 1, 100);
         floor.transform.position = new Vector3(50, -0.5f, 50);
         floor.sharedMaterial = ground;
-        var go = new GameObject("player") { tag = "Player" };
-        go.transform.position = at;
-        var orientation = new GameObject("orientation").transform;
-        orientation.SetParent(go.transform, false);
-        new GameObject("cam").transform.SetParent(orientation, false);
-        new GameObject("listener").AddComponent<StudioListener>().transform.SetParent(orientation, false);
-        var p = go.AddComponent<PlayerController>();
-        p.orientation = orientation;
-        p.cam = orientation.GetChild(0);
-        go.AddComponent<PlayerStates>().controller = p;
-        go.AddComponent<BubbleSuit>();
-        p.listener = orientation.GetComponentInChildren<StudioListener>();
+        var p = World.Player(at);
+        p.listener = new GameObject("listener").AddComponent<StudioListener>();
+        p.listener.transform.SetParent(p.orientation, false);
         new GameObject("cube").AddComponent<LoopCube>().loopSize = new Vector3(100, 100, 100);
         return p;
     }
