@@ -275,6 +275,10 @@ static class PersistentScene
         var step = Child(audio.gameObject, "footstepGround").AddComponent<StudioEventEmitter>();
         audio.footsteps.table.Add(new PhysMatToEmitter { physMat = ground, emitter = step });
         Sounds(audio.footsteps);
+        var bounce = Prefab("BounceOff").AddComponent<PlayerAudioBounceOff>();
+        bounce.velocityToVolume = AnimationCurve.Linear(0, 0, pc.maxVerticalSpeed, 1);
+        Sounds(bounce);
+        audio.bounceOffPrefab = bounce.gameObject;
 
         cam.AddComponent<Camera>();
         cam.AddComponent<StudioListener>();

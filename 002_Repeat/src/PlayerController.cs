@@ -183,7 +183,7 @@ public class PlayerController : MonoBehaviour
     RaycastHit groundHit;
     bool hasGround, steepGround, jumpHeld, jumpRequested, buttSlamming, paused, wasInSlide, wasInURamp;
     float horizontalSpeed, stepProgress;
-    Vector3 lastVelocity, pausedVelocity;
+    Vector3 pausedVelocity;
 
     void Awake()
     {
@@ -201,7 +201,6 @@ public class PlayerController : MonoBehaviour
         if (listener == null)
             listener = GetComponentInChildren<StudioListener>();
         mouseLook.Init(orientation, cam);
-        loopCube = FindObjectOfType<LoopCube>();
         if (InputMaster.onButtSlamPressed != null)
         {
             InputMaster.onButtSlamPressed.AddListener(StartButtSlam);
@@ -232,10 +231,16 @@ public class PlayerController : MonoBehaviour
 
     public bool IsSlidingInSlide() => SlideMaster.ContainsPlayerWithContact();
 
+    /// <summary>The loaded level's loop cube: the player is built before any level loads.</summary>
+    LoopCube Cube => loopCube != null ? loopCube : loopCube = FindObjectOfType<LoopCube>();
+
+    Vector3 Up => Physics.gravity == Vector3.zero ? transform.up : -Physics.gravity.normalized;
+    bool Bouncy => bubbleSuit != null && (bubbleSuit.inflated || bubbleSuit.bouncyInflated);
+
     /// <summary>In a loop, the body reaches across the cube's face on the looped axis.</summary>
     public bool StandingInSeam()
     {
-        if (loopCube == null || !LoopState.CurrentIsInLoop)
+        if (Cube == null || !LoopState.CurrentIsInLoop)
             return false;
         Vector3 axis = LoopState.CurrentLoopDirectionVector;
         float p = Vector3.Dot(transform.position, axis);
@@ -321,12 +326,13 @@ public class PlayerController : MonoBehaviour
         }
 
         float dt = Time.fixedDeltaTime;
-        Vector3 up = Physics.gravity == Vector3.zero ? transform.up : -Physics.gravity.normalized;
+        Vector3 up = Up;
         body.rotation = Quaternion.FromToRotation(body.rotation * Vector3.up, up) * body.rotation;
 
         Vector3 velocity = body.velocity;
         float upSpeed = Vector3.Dot(velocity, up);
-        bool grounded = CheckGround(up, upSpeed);
+        // An inflated suit falling onto the ground bounces off it on contact (OnCollisionEnter).
+        bool grounded = CheckGround(up, upSpeed) && !(Bouncy && upSpeed < -1f);
         bool wasGrounded = flags.HasFlag(Flags.Grounded);
         flags = (grounded ? Flags.Grounded : Flags.None) | (wasGrounded ? Flags.PreviouslyGrounded : Flags.None)
                 | (flags & Flags.Jumping);
@@ -334,19 +340,8 @@ public class PlayerController : MonoBehaviour
         bool floaty = bubbleSuit != null && bubbleSuit.floatyInflated;
         if (grounded && !wasGrounded)
         {
-            float landingSpeed = -Vector3.Dot(lastVelocity, up);
-            if (bubbleSuit != null && (bubbleSuit.inflated || bubbleSuit.bouncyInflated) && landingSpeed > 1f)
-            {
-                upSpeed = landingSpeed * bounceRestitution;
-                grounded = false;
-                flags &= ~Flags.Grounded;
-                states.ReportBounced();
-            }
-            else
-            {
-                flags &= ~Flags.Jumping;
-                states.ReportGrounded();
-            }
+            flags &= ~Flags.Jumping;
+            states.ReportGrounded();
             EndButtSlam();
         }
 
@@ -411,18 +406,19 @@ public class PlayerController : MonoBehaviour
             }
         }
 
-        lastVelocity = body.velocity;
         Wrap();
     }
 
-    /// <summary>Nearest ground below the capsule within groundCheckDistance of its bottom, not counting
-    /// own colliders; ground steeper than slopeLimit, or moving off it, does not ground.</summary>
+    /// <summary>Nearest ground under the capsule within groundCheckDistance of its bottom, on any slope
+    /// (a sphere nearly as wide as the capsule is swept down), not counting own colliders; ground steeper
+    /// than slopeLimit, or moving off it, does not ground.</summary>
     bool CheckGround(Vector3 up, float upSpeed)
     {
         Vector3 origin = transform.TransformPoint(capsule.center);
-        float length = capsule.height * 0.5f + advancedSettings.groundCheckDistance;
+        float radius = capsule.radius * 0.9f;
+        float length = capsule.height * 0.5f - radius + advancedSettings.groundCheckDistance;
         hasGround = false;
-        foreach (RaycastHit hit in Physics.RaycastAll(origin, -up, length, ~0, QueryTriggerInteraction.Ignore))
+        foreach (RaycastHit hit in Physics.SphereCastAll(origin, radius, -up, length, ~0, QueryTriggerInteraction.Ignore))
         {
             if (hit.collider.attachedRigidbody == body || (hasGround && hit.distance >= groundHit.distance))
                 continue;
@@ -472,7 +468,7 @@ public class PlayerController : MonoBehaviour
     /// wrapping bodies do, and tells listeners how far it jumped. A vehicle wraps its rider.</summary>
     void Wrap()
     {
-        if (loopCube == null)
+        if (Cube == null)
             return;
         Vector3 size = loopCube.loopSize;
         Vector3 position = body.position;
@@ -502,9 +498,19 @@ public class PlayerController : MonoBehaviour
         states.ReportButtSlamEnd();
     }
 
+    /// <summary>An inflated suit bounces off ground it meets, by the speed it arrived with.</summary>
     void OnCollisionEnter(Collision collision)
     {
         if (collision.relativeVelocity.magnitude > maxVerticalSpeed * bounceSpeedThreshold)
             states.ReportBigCollision();
+        Vector3 up = Up;
+        float landingSpeed = Vector3.Dot(collision.relativeVelocity, up);
+        if (!Bouncy || landingSpeed <= 1f || collision.contacts.Length == 0
+            || Vector3.Angle(collision.contacts[0].normal, up) > advancedSettings.slopeLimit)
+            return;
+        body.velocity = Vector3.ProjectOnPlane(body.velocity, up) + up * landingSpeed * bounceRestitution;
+        flags &= ~Flags.Grounded;
+        EndButtSlam();
+        states.ReportBounced();
     }
 }

@@ -1,2 +1,1 @@
-// plane first: SlideMaster treats every other type as "on the slide" without the radius check.
-public enum SlideType { plane, tube, uRamp }
+public enum SlideType { tube, plane, uRamp }

@@ -55,6 +55,18 @@ public static class World
         return player;
     }
 
+    /// <summary>As the game runs: the player built in the persistent scene 2 m above at, then the entry level,
+    /// built by level, loaded after it; frames run until the player has fallen onto the level's floor.</summary>
+    public static PlayerController Booted(Vector3 at, Action level)
+    {
+        Fresh();
+        PlayerController player = null;
+        StandIn.SceneBuilders["Assets/Scenes/Level1.unity"] = _ => level();
+        Game.Boot(() => player = Player(at + Vector3.up * 2));
+        StandIn.RunFor(1.5f);
+        return player;
+    }
+
     public static T Box<T>(string name, Vector3 at, Vector3 size, bool trigger = false) where T : Component
     {
         var go = new GameObject(name);

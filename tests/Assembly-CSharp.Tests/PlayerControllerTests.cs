@@ -77,12 +77,14 @@ public class PlayerControllerTests
     [Fact]
     public void CrossingTheLoopCubeWrapsAndRaisesOnPlayerEdgeCross()
     {
-        var player = Player(new Vector3(99.8f, 1, 50));
-        new GameObject("cube").AddComponent<LoopCube>().loopSize = new Vector3(100, 100, 100);
+        var player = World.Booted(new Vector3(99, 1, 50), () =>
+        {
+            World.Box<BoxCollider>("ground", new Vector3(50, -0.5f, 50), new Vector3(100, 1, 100));
+            new GameObject("cube").AddComponent<LoopCube>().loopSize = new Vector3(100, 100, 100);
+        });
         Vector3 crossed = Vector3.zero;
         player.OnPlayerEdgeCross.AddListener(d => crossed = d);
-        player.orientation.localRotation = Quaternion.Euler(0, 90, 0);
-        World.Input("vertical", 1f);
+        World.Input("horizontal", 1f);
         StandIn.RunFor(0.5f);
         Assert.Equal(new Vector3(100, 0, 0), crossed);
         Assert.InRange(player.transform.position.x, 0f, 5f);
