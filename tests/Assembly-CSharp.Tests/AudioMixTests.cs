@@ -49,6 +49,23 @@ public partial class AudioTests
         return p;
     }
 
+    /// <summary>The player's sound rig: PlayerAudio on a child, its footsteps, an emitter in every emitter slot.</summary>
+    static PlayerAudio Audio(PlayerController player)
+    {
+        var rig = new GameObject("audio");
+        rig.transform.SetParent(player.transform, false);
+        var pa = rig.AddComponent<PlayerAudio>();
+        pa.states = player.GetComponent<PlayerStates>();
+        pa.footsteps = rig.AddComponent<PlayerAudioFootsteps>();
+        pa.footsteps.controller = player;
+        foreach (var f in typeof(PlayerAudio).GetFields())
+            if (f.FieldType == typeof(StudioEventEmitter)) f.SetValue(pa, Emitter(f.Name));
+        pa.headSfxEmitterConstraint = rig.AddComponent<ParentConstraint>();
+        pa.headSfxEmitterConstraint.AddSource(new ConstraintSource { sourceTransform = rig.transform });
+        pa.loopTransitionOpenEvent = EventReference.Find("event:/head/open");
+        return pa;
+    }
+
     static bool Paused(StudioEventEmitter e) { e.EventInstance.getPaused(out bool p); return p; }
 
     static bool BusPaused(string path)
@@ -282,20 +299,10 @@ public partial class AudioTests
         Fresh();
         var mud = new PhysicMaterial("mud");
         var player = Player(new Vector3(50, 10, 50), mud);
-        var rig = new GameObject("audio");
-        rig.transform.SetParent(player.transform, false);
-        var pa = rig.AddComponent<PlayerAudio>();
-        pa.states = player.GetComponent<PlayerStates>();
-        pa.footsteps = rig.AddComponent<PlayerAudioFootsteps>();
-        pa.footsteps.controller = player;
+        var pa = Audio(player);
         pa.footsteps.smallDropEmitter = Emitter("event:/drop");
         pa.footsteps.bigDropEmitter = Emitter("event:/bigdrop");
         pa.footsteps.table.Add(new PhysMatToEmitter { physMat = mud, typeId = 7 });
-        foreach (var f in typeof(PlayerAudio).GetFields())
-            if (f.FieldType == typeof(StudioEventEmitter)) f.SetValue(pa, Emitter(f.Name));
-        pa.headSfxEmitterConstraint = rig.AddComponent<ParentConstraint>();
-        pa.headSfxEmitterConstraint.AddSource(new ConstraintSource { sourceTransform = rig.transform });
-        pa.loopTransitionOpenEvent = EventReference.Find("event:/head/open");
         var track = Track("event:/music");
         track.voiceProbability = 100;
         StandIn.Step();

@@ -161,15 +161,22 @@ public partial class AudioTests
     }
 
     [Fact]
-    public void BounceOffSetsItsVolumeAndGoesWhenItsSoundStops()
+    public void ABounceSoundsByTheSpeedItLeavesWithAndGoesWhenItsSoundStops()
     {
-        Game.Fresh();
-        var b = new GameObject("bounce").AddComponent<PlayerAudioBounceOff>();
-        b.emitter = Emitter("event:/bounce", b.gameObject);
-        b.velocityToVolume = AnimationCurve.Linear(0, 0, 10, 1);
-        // internal: PlayerAudio calls it on a bounce
-        typeof(PlayerAudioBounceOff).GetMethod("SetVelocityAndPlay", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(b, new object[] { new Vector3(0, 5, 0) });
-        Assert.Equal(0.5f, Param(b.emitter, "BounceOffVolume"), 3);
+        var player = World.Booted(new Vector3(50, 1, 50), () => World.Box<BoxCollider>("floor", new Vector3(50, -0.5f, 50), new Vector3(100, 1, 100)));
+        (GameMaster.OnPause, GameMaster.OnUnpause) = (new UnityEngine.Events.UnityEvent(), new UnityEngine.Events.UnityEvent());
+        var prefabs = new GameObject("prefabs"); // inactive: its children instantiate as active copies
+        prefabs.SetActive(false);
+        var bounce = new GameObject("bounce").AddComponent<PlayerAudioBounceOff>();
+        bounce.transform.SetParent(prefabs.transform);
+        bounce.emitter = Emitter("event:/bounce", bounce.gameObject);
+        bounce.velocityToVolume = AnimationCurve.Linear(0, 0, 40, 1);
+        Audio(player).bounceOffPrefab = bounce.gameObject;
+        BubbleSuit.Refill(RefillerType.Bouncy);
+        GameplayTests.Move(player, new Vector3(50, 21, 50));
+        StandIn.RunFor(2.2f);
+        var b = UnityEngine.Object.FindObjectOfType<PlayerAudioBounceOff>();
+        Assert.InRange(Param(b.emitter, "BounceOffVolume"), 0.38f, 0.41f); // arrives at about 19.8, leaves at 0.8 of that
         StandIn.Step(2);
         Assert.True(b != null);
         b.emitter.Stop();

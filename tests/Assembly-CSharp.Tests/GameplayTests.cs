@@ -409,19 +409,23 @@ public class GameplayTests
     }
 
     [Fact]
-    public void TheSuitInflatesInAFastFallAndRefillsBouncyOrFloaty()
+    public void TheSuitInflatesInAFastFallBouncesOffTheFloorAndRefillsBouncyOrFloaty()
     {
-        var player = Player(new Vector3(50, 1, 50));
+        var player = World.Booted(new Vector3(50, 1, 50), () => World.Box<BoxCollider>("floor", new Vector3(50, -0.5f, 50), new Vector3(100, 1, 100)));
         var suit = player.bubbleSuit;
         suit.inflateCurve = AnimationCurve.Linear(0, 0, 1, 100);
-        int inflated = 0, super = 0;
+        int inflated = 0, super = 0, bounced = 0;
         player.states.OnBubbleSuitInflate.AddListener(() => inflated++);
+        player.states.OnBounced.AddListener(() => bounced++);
         suit.onSuperInflated.AddListener(() => super++);
         Move(player, new Vector3(50, 90, 50));
         StandIn.RunFor(3.5f);
         Assert.True(suit.inflated);
         Assert.Equal(1, inflated);
         Assert.InRange(suit.inflatedAmount, 1f, 100f);
+        StandIn.RunFor(1f);
+        Assert.Equal(1, bounced);
+        Assert.True(player.GetRigidbody().velocity.y > 25f);
         var refiller = Inactive<BubbleSuitRefiller>("refill", out var go);
         go.AddComponent<BoxCollider>().isTrigger = true;
         go.AddComponent<PlayerTrigger>().onlyOnce = false;
@@ -434,8 +438,12 @@ public class GameplayTests
         Assert.True(suit.bouncyInflated && !suit.inflated);
         Assert.Equal(1, super);
         go.SetActive(false);
-        for (int i = 0; i < 4; i++) suit.SendMessage("OnCollisionEnter", new Collision());
+        Move(player, new Vector3(50, 5, 50)); // dropped from 5 m: each floor contact spends one of the 4 charges
+        player.GetRigidbody().velocity = Vector3.zero;
+        StandIn.RunFor(6f);
+        Assert.Equal(5, bounced);
         Assert.False(suit.bouncyInflated);
+        Assert.True(player.flags.HasFlag(PlayerController.Flags.Grounded));
         BubbleSuit.Refill(RefillerType.Floaty);
         StandIn.RunFor(2f);
         float before = suit.floatyInflatedAmount;

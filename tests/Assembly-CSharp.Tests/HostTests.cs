@@ -15,7 +15,7 @@ public class HostTests
         foreach (var f in typeof(InputMaster).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType.IsValueType))
             f.SetValue(null, Activator.CreateInstance(f.FieldType));
         var script = string.Join("\n", "press submit", "release submit", "wait 1", "press submit", "release submit",
-            "move 0 1", "wait 1", "move 0 0", "wait 2.5", "state", "press fire", "release fire", "state", "press pause", "release pause", "state",
+            "move 0 1", "wait 1", "move 0 0", "wait 2.5", "state", "press fire", "release fire", "state", "move 0 1", "wait 7", "move 0 0", "state", "press pause", "release pause", "state",
             "click Quit", "state");
         var output = new StringWriter();
         Program.Run(new StringReader(script), output, Path.Combine(Path.GetTempPath(), "host-test-" + System.Guid.NewGuid().ToString("N")));
@@ -25,10 +25,11 @@ public class HostTests
         Assert.Contains("FIRST PLAY!", lines);
         Assert.Contains("Coin collected 1/1", lines);
         Assert.Contains(lines, l => l.StartsWith("GameSave invoked from SaveAfterTimeout"));
-        Assert.Equal(3, states.Count);
+        Assert.Equal(4, states.Count);
         Assert.Matches(@"^player at \(50\.0, 1\.0, 5[6-9]\.\d\) loop None paused False", states[0]);
         Assert.Contains("loop ForwardBack paused False", states[1]);
-        Assert.Contains("paused True menu True", states[2]);
+        Assert.Matches(@"^player at \(50\.0, 1\.0, 1\d\.\d\) loop ForwardBack", states[2]); // out at the back of the cube
+        Assert.Contains("paused True menu True", states[3]);
         Assert.Contains("Show main menu", lines);
         Assert.DoesNotContain(lines, l => l.StartsWith("Exception"));
     }

@@ -91,6 +91,19 @@ public class PlayerControllerTests
     }
 
     [Fact]
+    public void StandsOnASteepRampAndSlidesOnOneSteeperThanItsLimit()
+    {
+        void Ramp(float x, float angle) => World.Box<BoxCollider>("ramp", new Vector3(x, 0, 50), new Vector3(20, 1, 20)).transform.rotation = Quaternion.Euler(0, 0, angle);
+        var player = World.Booted(new Vector3(50, 4, 50), () => { Ramp(50, 45); Ramp(100, 60); });
+        Assert.True(player.flags.HasFlag(PlayerController.Flags.Grounded)); // 45° is within the slope limit of 50
+        Assert.False(player.IsSlidingGeneric());
+        player.GetRigidbody().position = new Vector3(102, 6, 50);
+        StandIn.RunFor(1f);
+        Assert.True(player.IsSlidingGeneric());
+        Assert.False(player.flags.HasFlag(PlayerController.Flags.Grounded));
+    }
+
+    [Fact]
     public void PauseHoldsTheBodyAndResumesItsVelocity()
     {
         var player = Player(new Vector3(50, 30, 50));

@@ -231,7 +231,7 @@ public class SetPieceTests
         go.SetActive(true);
         var slave = new GameObject("volumes").AddComponent<SplineContainer>().gameObject.AddComponent<SlideSlave>();
         slave.isVolume = true;
-        slave.gameObject.AddComponent<SplineMeshComponent>().segmentMesh = new Mesh { vertices = new[] { new Vector3(-2, -2, -2.5f), new Vector3(2, 2, 2.5f) } };
+        slave.gameObject.AddComponent<SplineMeshComponent>().segmentMesh = new Mesh { vertices = new[] { new Vector3(-3, -2, -2.5f), new Vector3(3, 2, 2.5f) } };
         slave.Regenerate(master.splineContainer, master);
         var segments = slave.transform.GetChild(0);
         Assert.Equal(4, segments.childCount);
@@ -243,6 +243,9 @@ public class SetPieceTests
         SlideMaster.onSlideMasterChange += m => changed = m;
         StandIn.Step();
         Assert.Null(changed);
+        GameplayTests.Move(player, new Vector3(52.8f, 1, 50)); // in a volume, but off the tube's radius of 2
+        StandIn.Step(3);
+        Assert.False(SlideMaster.ContainsPlayer());
         GameplayTests.Move(player, new Vector3(50, 1, 50));
         StandIn.Step(3);
         Assert.True(SlideMaster.ContainsPlayer());

@@ -26,18 +26,17 @@ public class SetPieceTests2
         return t;
     }
 
-    /// <summary>Player standing on a 100 m floor inside a loop cube of 100.</summary>
-    static PlayerController Player(Vector3 at, string floorTag = "Untagged")
+    /// <summary>The player, built in the persistent scene, standing on its level's 100 m floor inside a loop cube of 100.</summary>
+    static PlayerController Player(Vector3 at, string floorTag = "Untagged") => World.Booted(at, () =>
     {
-        World.Fresh();
         World.Box<BoxCollider>("floor", new Vector3(50, -0.5f, 50), new Vector3(100, 1, 100)).tag = floorTag;
         new GameObject("cube").AddComponent<LoopCube>().loopSize = Vector3.one * 100;
-        var player = World.Player(at);
-        StandIn.Step();
-        return player;
-    }
+    });
 
     static void Move(PlayerController p, Vector3 to) => p.GetRigidbody().position = p.transform.position = to;
+
+    /// <summary>The body put just past the cube's face: the player wraps itself across it.</summary>
+    static void Cross(PlayerController p, Vector3 past) { Move(p, past); StandIn.Step(2); }
 
     static PlayerTrigger Trigger(Vector3 at)
     {
@@ -78,7 +77,7 @@ public class SetPieceTests2
         StandIn.RunFor(15);
         Assert.False(crane.movingOnRail);
         Assert.InRange(go.transform.position.x, 45, 55);
-        GameMaster.currentController.OnPlayerEdgeCross.Invoke(Vector3.right * 100);
+        Cross(GameMaster.currentController, new Vector3(100.5f, 1, 50));
         Assert.InRange(go.transform.position.x, -55, -45);
     }
 
@@ -285,7 +284,7 @@ public class SetPieceTests2
         machine.ReportAnimLoopEnd();
         StandIn.Step(2);
         Assert.Equal(-14, f.transform.position.z, 3);
-        player.OnPlayerEdgeCross.Invoke(new Vector3(0, 0, -100));
+        Cross(player, new Vector3(50, 1, -0.5f));
         StandIn.Step(2);
         Assert.Equal(86, f.transform.position.z, 3);
     }
@@ -559,7 +558,7 @@ public class SetPieceTests2
         Assert.Equal((HeadMode.free, 1, 1f), (master.cubeMode, changes, master.constraint.weight));
         Assert.Equal((0f, 1f), (master.constraint.GetSource(0).weight, master.constraint.GetSource(1).weight));
         Assert.True(master.cubeOut.IsPlaying());
-        player.OnPlayerEdgeCross.Invoke(Vector3.right * 100);
+        Cross(player, new Vector3(100.5f, 1, 50));
         Assert.Equal(-40, dest.transform.position.x, 3);
 
         master.ReturnCube();

@@ -82,7 +82,8 @@ public class VisualTests
         go.AddComponent<ParticleSystemLoopRenderer>();
         ps.Emit(new ParticleSystem.EmitParams { position = new Vector3(1, 2, 3) }, 1);
         StandIn.Step();
-        player.OnPlayerEdgeCross.Invoke(Vector3.up);
+        player.GetRigidbody().position = new Vector3(10, 20.5f, 10); // just over the cube's top: the player wraps to its bottom
+        StandIn.Step(2);
         var p = new ParticleSystem.Particle[1];
         ps.GetParticles(p);
         Assert.Equal(new Vector3(1, -18, 3), p[0].position);
