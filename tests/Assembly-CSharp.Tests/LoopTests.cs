@@ -441,7 +441,7 @@ public class LoopTests
     [Fact]
     public void LoopableBlocksMultiplyAlongTheAimedPlaneUnlessThePlayerIsInside()
     {
-        World.Level();
+        var (player, _) = World.Level();
         var block = new GameObject("block").AddComponent<LoopableObject>();
         block.type = LoopableObjectType.multiplyObject;
         block.size = new Vector3(2, 2, 2);
@@ -475,7 +475,9 @@ public class LoopTests
         Assert.All(copies, c => Assert.False(c.gameObject.activeSelf));
         StandIn.Step();
         Assert.False(LoopableObject.anyLooped);
-        block.SendMessage("OnTriggerEnter", new GameObject { layer = 8 }.AddComponent<BoxCollider>());
+        var inside = block.gameObject.AddComponent<BoxCollider>(); // the player walks into the block's trigger
+        (inside.isTrigger, inside.center) = (true, player.transform.position);
+        StandIn.Step(2);
         block.ReportLookAt(block.leftPlane.col.gameObject);
         LoopableObject.OnLoopLoopableObjects.Invoke();
         Assert.Equal(1, entered);
