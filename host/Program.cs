@@ -68,6 +68,7 @@ public static class Program
                 var slider = Find<Slider>(w[1]);
                 if (slider == null) output.WriteLine("no slider " + w[1]); else { slider.value = f(2, 0); StandIn.Step(); }
                 break;
+            case "text" when w.Length == 1: GUI.drawn.ForEach(output.WriteLine); break;
             case "text":
                 var t = Find<Transform>(string.Join(" ", w.Skip(1)));
                 output.WriteLine(t == null ? "nothing named " + w[1] : Label(t));
@@ -89,10 +90,12 @@ public static class Program
         StandIn.Step();
     }
 
-    // A UI control gets a pointer click; a plain object with a collider gets the engine's OnMouseDown.
+    // A UI control that takes clicks gets a pointer click; else an IMGUI button of that label, drawn over the scene;
+    // else a plain object with a collider gets the engine's OnMouseDown.
     static void Click(string name, TextWriter output)
     {
-        var s = Find<Selectable>(name);
+        var s = Object.FindObjectsOfType<Selectable>().FirstOrDefault(c => c.IsInteractable() && (c.name == name || Label(c) == name));
+        if (s == null) { GUI.clickNext = name; StandIn.Step(); if (GUI.clickNext == null) return; GUI.clickNext = null; }
         var go = s != null ? s.gameObject : Object.FindObjectsOfType<Collider>().Select(c => c.gameObject).FirstOrDefault(g => g.name == name);
         if (go == null) { output.WriteLine("nothing to click named " + name); return; }
         if (s is IPointerClickHandler h) h.OnPointerClick(new PointerEventData(EventSystem.current));

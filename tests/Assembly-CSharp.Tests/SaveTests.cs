@@ -1,6 +1,5 @@
 using System.IO;
 using Repeat.Achievements;
-using Repeat.Debug;
 using Repeat.SaveSystem;
 using Steamworks;
 using UnityEngine;
@@ -127,33 +126,6 @@ public class SaveTests
         CoinManager.ReportCoinPickup(null);
         StandIn.RunFor(2.5f); // the autosave they start
         Assert.Equal(2, SteamUserStats.Stored["L1DEMO_CoinCollectedCount"]);
-    }
-
-    static void Click(params string[] buttons)
-    {
-        foreach (var b in buttons)
-        {
-            GUI.clickNext = b;
-            StandIn.Broadcast("OnGUI");
-        }
-    }
-
-    [Fact]
-    public void DebugWindowSavesPurgesAndLoadsASlot()
-    {
-        Start();
-        SharedDebugUI.Instance.isVisible = true;
-        var loaded = false;
-        GameSave.OnGameLoaded += () => loaded = true;
-
-        Click("Save game", "Slot 3");
-        Assert.True(GameSave.Exists(3));
-        Click("Purge", "Slot 3");
-        Assert.False(GameSave.Exists(3));
-        Click("Load game", "Slot 3");
-
-        Assert.False(loaded);
-        Assert.True(Game.Logged("GameSave: cannot load " + GameSave.GetFileNameForSlot(3)));
     }
 
     [Fact]

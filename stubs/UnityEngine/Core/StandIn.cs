@@ -111,7 +111,15 @@ namespace UnityEngine
             else if (t == typeof(PlayerLoop.Update.ScriptRunBehaviourUpdate)) { Starts(); Broadcast("Update"); }
             else if (t == typeof(PlayerLoop.Update.ScriptRunDelayedDynamicFrameRate)) { Coroutines(Phase.Update); Invokes(); }
             else if (t == typeof(PlayerLoop.PreLateUpdate.ScriptRunBehaviourLateUpdate)) Broadcast("LateUpdate");
-            else if (t == typeof(PlayerLoop.PostLateUpdate.FinishFrameRendering)) { Coroutines(Phase.EndOfFrame); Destroys(); }
+            else if (t == typeof(PlayerLoop.PostLateUpdate.FinishFrameRendering)) { GuiPass(); Coroutines(Phase.EndOfFrame); Destroys(); }
+        }
+
+        // OnGUI: a queued click's event first, then the repaint, whose strings GUI.drawn keeps.
+        static void GuiPass()
+        {
+            if (GUI.clickNext != null) Broadcast("OnGUI");
+            GUI.drawn.Clear();
+            Broadcast("OnGUI");
         }
 
         static void FixedSteps()

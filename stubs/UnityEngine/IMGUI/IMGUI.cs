@@ -1,5 +1,7 @@
-// Stand-in for Unity's immediate-mode GUI (GUI, GUILayout, Event): windows run their contents, nothing is drawn; a host or test clicks a button by queueing its label in GUI.clickNext.
+// Stand-in for Unity's immediate-mode GUI (GUI, GUILayout, Event): windows run their contents, nothing is drawn; labels' and boxes' strings
+// are kept in GUI.drawn for the frame's GUI pass; a host or test clicks a button by queueing its label in GUI.clickNext.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -25,6 +27,8 @@ namespace UnityEngine
         public static GUISkin skin { get; set; }
         /// <summary>Host side: the label of the button that reports a click the next time it is asked.</summary>
         public static string clickNext;
+        /// <summary>The strings labels and boxes drew in the last GUI pass.</summary>
+        public static readonly List<string> drawn = new List<string>();
 
         internal static bool Clicked(string label)
         {
@@ -32,7 +36,7 @@ namespace UnityEngine
             clickNext = null;
             return true;
         }
-        internal static void Reset() { matrix = Matrix4x4.identity; clickNext = null; Event.current = new Event(); }
+        internal static void Reset() { matrix = Matrix4x4.identity; clickNext = null; drawn.Clear(); Event.current = new Event(); }
 
         public static Rect Window(int id, Rect clientRect, WindowFunction func, string text) { func?.Invoke(id); return clientRect; }
         public static void DragWindow() { }
@@ -40,17 +44,17 @@ namespace UnityEngine
         public static void BringWindowToFront(int windowID) { }
         public static void FocusWindow(int windowID) { }
         public static bool Button(Rect position, string text) => Clicked(text);
-        public static void Label(Rect position, string text) { }
-        public static void Box(Rect position, string text) { }
+        public static void Label(Rect position, string text) => drawn.Add(text);
+        public static void Box(Rect position, string text) => drawn.Add(text);
     }
 
     public static class GUILayout
     {
         public static bool Button(string text, params GUILayoutOption[] options) => GUI.Clicked(text);
         public static bool Button(GUIContent content, params GUILayoutOption[] options) => GUI.Clicked(content?.text);
-        public static void Label(string text, params GUILayoutOption[] options) { }
-        public static void Label(GUIContent content, params GUILayoutOption[] options) { }
-        public static void Box(string text, params GUILayoutOption[] options) { }
+        public static void Label(string text, params GUILayoutOption[] options) => GUI.drawn.Add(text);
+        public static void Label(GUIContent content, params GUILayoutOption[] options) => GUI.drawn.Add(content?.text);
+        public static void Box(string text, params GUILayoutOption[] options) => GUI.drawn.Add(text);
         public static void Space(float pixels) { }
         public static GUILayoutOption Width(float width) => new GUILayoutOption();
 
