@@ -41,6 +41,8 @@ namespace FMOD.Studio
         public int timelinePosition;
         public ChannelGroup group;
         public UnityEngine.Transform attachedTo;
+        public readonly List<IntPtr> markerNames = new();
+        public void Remove(IntPtr h) { markerNames.ForEach(Marshal.FreeCoTaskMem); Native.Remove(h); }
     }
 
     class DescState { public GUID id; public string path; }
@@ -70,8 +72,8 @@ namespace FMOD.Studio
 
         public bool isValid() => S != null;
         public RESULT start() => Do(s => { s.state = PLAYBACK_STATE.PLAYING; s.timelinePosition = 0; });
-        public RESULT stop(STOP_MODE mode) { var h = handle; return Do(s => { s.state = PLAYBACK_STATE.STOPPED; if (s.released) Native.Remove(h); }); }
-        public RESULT release() { var h = handle; return Do(s => { s.released = true; if (s.state == PLAYBACK_STATE.STOPPED) Native.Remove(h); }); }
+        public RESULT stop(STOP_MODE mode) { var h = handle; return Do(s => { s.state = PLAYBACK_STATE.STOPPED; if (s.released) s.Remove(h); }); }
+        public RESULT release() { var h = handle; return Do(s => { s.released = true; if (s.state == PLAYBACK_STATE.STOPPED) s.Remove(h); }); }
         public RESULT getPlaybackState(out PLAYBACK_STATE state) { var s = S; state = s?.state ?? PLAYBACK_STATE.STOPPED; return s == null ? RESULT.ERR_INVALID_HANDLE : RESULT.OK; }
         public RESULT setPaused(bool paused) => Do(s => s.paused = paused);
         public RESULT getPaused(out bool paused) { var s = S; paused = s != null && s.paused; return s == null ? RESULT.ERR_INVALID_HANDLE : RESULT.OK; }
@@ -97,11 +99,14 @@ namespace FMOD.Studio
         }
 
         // Stand-in only: FMOD reaching a timeline marker or beat of this instance: the kept callback runs if its mask takes the type.
+        // A marker's name stays valid while the instance lives, as the bank's strings do.
         public RESULT FireMarker(string name)
         {
+            var s = S;
+            if (s == null) return RESULT.ERR_INVALID_HANDLE;
             var p = Marshal.StringToCoTaskMemUTF8(name);
-            try { return Fire(EVENT_CALLBACK_TYPE.TIMELINE_MARKER, new TIMELINE_MARKER_PROPERTIES { name = new StringWrapper(p) }); }
-            finally { Marshal.FreeCoTaskMem(p); }
+            s.markerNames.Add(p);
+            return Fire(EVENT_CALLBACK_TYPE.TIMELINE_MARKER, new TIMELINE_MARKER_PROPERTIES { name = new StringWrapper(p) });
         }
         public RESULT FireBeat(int bar) => Fire(EVENT_CALLBACK_TYPE.TIMELINE_BEAT, new TIMELINE_BEAT_PROPERTIES { bar = bar });
         RESULT Fire<T>(EVENT_CALLBACK_TYPE type, T properties) where T : struct

@@ -63,7 +63,9 @@ public partial class AudioTests
         music.getPlaybackState(out var state);
         Assert.Equal(PLAYBACK_STATE.PLAYING, state);
         music.FireBeat(7);
-        Assert.Equal(7, Get<int>(Get<object>(h, "timelineInfo"), "currentMusicBar"));
+        music.FireMarker("Verse");
+        StandIn.Step();
+        Assert.Contains("Current Bar = 7, Last Marker = Verse", GUI.drawn);
     }
 
     [Fact]
