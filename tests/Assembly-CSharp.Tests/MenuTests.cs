@@ -440,6 +440,25 @@ public class MenuTests
     }
 
     [Fact]
+    public void ResolutionListScrollsToTheSelectedRow()
+    {
+        Fresh();
+        var events = new GameObject("EventSystem").AddComponent<EventSystem>();
+        var list = new GameObject("Resolutions", typeof(RectTransform)).AddComponent<ScrollToSelection>();
+        var content = new GameObject("Content", typeof(RectTransform));
+        content.transform.SetParent(list.transform, false);
+        (list.viewport, list.content) = (list.GetComponent<RectTransform>(), content.GetComponent<RectTransform>());
+        var rows = Enumerable.Range(0, 4).Select(i => new GameObject("Row" + i, typeof(RectTransform), typeof(Button))).ToList();
+        rows.ForEach(r => { r.transform.SetParent(content.transform, false); r.GetComponent<RectTransform>().anchoredPosition = new Vector2(0, -40 * rows.IndexOf(r)); });
+        StandIn.Step();
+
+        events.SetSelectedGameObject(rows[3]);
+        StandIn.Step();
+
+        Assert.Equal(120 - 50, list.content.anchoredPosition.y); // the row's depth less half the list's height
+    }
+
+    [Fact]
     public void InvertYToggleFlipsThePlayersLook()
     {
         var menu = Menu(boot: true);

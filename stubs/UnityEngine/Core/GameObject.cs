@@ -51,7 +51,7 @@ namespace UnityEngine
                     if (r != null && GetComponent(r) == null && !r.IsAbstract) AddComponent(r);
             var c = (Component)Activator.CreateInstance(type, true);
             c.go = this;
-            components.Add(c);
+            if (c is RectTransform rt) transform.ReplaceBy(rt); else components.Add(c);
             StandIn.InitSerializedFields(c);
             if (activeInHierarchy) StandIn.Awaken(c);
             return c;

@@ -67,7 +67,7 @@ namespace UnityEngine
                 var root = CloneTree(src, map);
                 root.name = src.name + "(Clone)";
                 foreach (var pair in map.ToList())
-                    if (pair.Key is Component sc && !(sc is Transform)) CopyFields(sc, pair.Value, map);
+                    if (pair.Key is Component sc) CopyFields(sc, pair.Value, map);
                 var rt = root.transform;
                 if (parent != null) { rt.SetParent(parent, false); if (worldStays && pos == null) { rt.position = src.transform.position; rt.rotation = src.transform.rotation; } }
                 if (pos != null) { rt.position = pos.Value; rt.rotation = rot.Value; }
@@ -85,6 +85,7 @@ namespace UnityEngine
         {
             var g = new GameObject(src.name);
             g.SetActiveSilently(false);
+            if (src.transform is RectTransform) g.AddComponent<RectTransform>();
             g.tag = src.tag; g.layer = src.layer;
             map[src] = g; map[src.transform] = g.transform;
             var t = g.transform; var st = src.transform;
@@ -113,7 +114,7 @@ namespace UnityEngine
         // a stand-in component's state lives in its (auto-property) fields: all are copied
         static IEnumerable<FieldInfo> StandInFields(Type type)
         {
-            for (var t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
+            for (var t = type; t != null && t != typeof(Transform) && t != typeof(MonoBehaviour) && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (!f.IsInitOnly && !f.IsNotSerialized && !typeof(Delegate).IsAssignableFrom(f.FieldType)) yield return f;
         }

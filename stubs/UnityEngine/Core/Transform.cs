@@ -54,6 +54,16 @@ namespace UnityEngine
             return t;
         }
 
+        // A RectTransform added to the object takes this one's place: its pose, parent and children.
+        internal void ReplaceBy(Transform t)
+        {
+            (t.parentRef, t.lp, t.lr, t.ls) = (parentRef, lp, lr, ls);
+            if (parentRef != null) parentRef.children[parentRef.children.IndexOf(this)] = t;
+            foreach (var c in children) { c.parentRef = t; t.children.Add(c); }
+            go.components[0] = t;
+            destroyed = true;
+        }
+
         public void SetParent(Transform p) => SetParent(p, true);
         public void SetParent(Transform p, bool worldPositionStays)
         {
