@@ -20,7 +20,7 @@ namespace UnityEngine
             if (isDone || --framesLeft > 0) return;
             isDone = true;
             onDone?.Invoke();
-            completed?.Invoke(this);
+            StandIn.Try(() => completed?.Invoke(this));
         }
     }
 }
@@ -91,7 +91,7 @@ namespace UnityEngine.SceneManagement
             if (!scene.isLoaded) return false;
             var old = active;
             active = scene;
-            activeSceneChanged?.Invoke(old, scene);
+            StandIn.Try(() => activeSceneChanged?.Invoke(old, scene));
             return true;
         }
 
@@ -116,7 +116,7 @@ namespace UnityEngine.SceneManagement
                 active = s;
                 if (StandIn.SceneBuilders.TryGetValue(path, out var build)) build(s);
                 active = previous;
-                sceneLoaded?.Invoke(s, mode);
+                StandIn.Try(() => sceneLoaded?.Invoke(s, mode));
             };
             pending.Add(op);
             return op;
@@ -139,7 +139,7 @@ namespace UnityEngine.SceneManagement
             foreach (var r in s.GetRootGameObjects()) StandIn.DestroyNow(r);
             d.loaded = false;
             if (active == s) active = Loaded.Any() ? new Scene { handle = Loaded.First().handle } : default;
-            sceneUnloaded?.Invoke(s);
+            StandIn.Try(() => sceneUnloaded?.Invoke(s));
             all.Remove(d);
         }
 
