@@ -127,8 +127,11 @@ namespace UnityEngine
 
             var old = pairs; pairs = now;
             foreach (var kv in now) Send(kv.Key, kv.Value, old.ContainsKey(kv.Key) ? "Stay" : "Enter");
-            foreach (var kv in old) if (!now.ContainsKey(kv.Key)) Send(kv.Key, kv.Value, "Exit");
+            foreach (var kv in old) if (!now.ContainsKey(kv.Key) && Present(kv.Key.a) && Present(kv.Key.b)) Send(kv.Key, kv.Value, "Exit");
         }
+
+        // Unity sends no exit message for a pair whose collider was destroyed, disabled or deactivated.
+        static bool Present(Collider c) => c && c.enabled && c.gameObject.activeInHierarchy;
 
         static (Collider, Collider) Key(Collider a, Collider b) => a.GetInstanceID() < b.GetInstanceID() ? (a, b) : (b, a);
 
