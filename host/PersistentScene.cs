@@ -277,6 +277,7 @@ static class PersistentScene
         Sounds(audio.footsteps);
 
         cam.AddComponent<Camera>();
+        Set(cam.AddComponent<CameraShake>(), "states", states);
         cam.AddComponent<StudioListener>();
         var fx = cam.AddComponent<CameraFX>();
         fx.profile = ScriptableObject.CreateInstance<VolumeProfile>();
