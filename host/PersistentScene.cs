@@ -281,6 +281,7 @@ static class PersistentScene
         audio.bounceOffPrefab = bounce.gameObject;
 
         cam.AddComponent<Camera>();
+        Set(cam.AddComponent<CameraShake>(), "states", states);
         cam.AddComponent<StudioListener>();
         var fx = cam.AddComponent<CameraFX>();
         fx.profile = ScriptableObject.CreateInstance<VolumeProfile>();
