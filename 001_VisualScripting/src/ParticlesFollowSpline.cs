@@ -62,8 +62,11 @@ public class ParticlesFollowSpline : MonoBehaviour
         SampleSpline(samplingPeriod);
 
         // Clear before Play so particles from before the enable don't follow the new samples.
-        targetSystem.Clear();
-        targetSystem.Play();
+        if (targetSystem)
+        {
+            targetSystem.Clear();
+            targetSystem.Play();
+        }
     }
 
     private void OnDisable()
@@ -76,7 +79,10 @@ public class ParticlesFollowSpline : MonoBehaviour
         
         splineContainer.Splines[splineIndex].changed -= OnSplineChanged;
         
-        targetSystem.Stop();
+        if (targetSystem)
+        {
+            targetSystem.Stop();
+        }
     }
 
     /// <summary>
