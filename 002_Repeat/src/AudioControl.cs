@@ -168,6 +168,7 @@ public class AudioControl : MonoBehaviour {
       yield return null;
       t += Time.deltaTime;
     }
+    t = 0;
     while (t < loopTransitionDecayTime) {
       float norm = t / loopTransitionDecayTime;
       float newVal = UtilityCurves.GetSmoothCurve().Evaluate(norm);
