@@ -18,4 +18,8 @@ public class AudioCubeBuzz : MonoBehaviour {
       instance.setParameterByName("BuzzIntensity", 0);
     }
   }
+
+  private void OnDestroy() {
+    LoopState.OnLoopStateChanged -= StateChanged;
+  }
 }
