@@ -16,7 +16,7 @@ public class AudioLevel1Ambience : MonoBehaviour
     {
 
         float playerY = player.transform.position.y;
-        float a = Mathf.Clamp(Mathf.Lerp(0, 100, (playerY - minY) / (playerY - (maxY-minY)))*2f,0,100);
+        float a = Mathf.Clamp(Mathf.Lerp(0, 100, (playerY - minY) / (maxY - minY))*2f,0,100);
         if (a < parameterVal)
         {
             parameterVal -= Time.deltaTime * 20f;
