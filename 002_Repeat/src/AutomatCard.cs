@@ -27,7 +27,7 @@ public class AutomatCard : MonoBehaviour {
   // Start is called before the first frame update
   void Start() {
     SpriteRenderer targetPositionImage = matUi.cardPositions[currentPositionId];
-    if (currentPositionId == midId) { rotationOffset = new Vector3(0, 180, 0); }
+    if (currentPositionId == midId) { rotationOffset = new Vector3(0, 180, 0); selected = true; }
     transform.position = targetPositionImage.transform.position;
     transform.localScale = targetPositionImage.transform.localScale;
     transform.rotation = Quaternion.Euler(targetPositionImage.transform.rotation.eulerAngles + rotationOffset);
