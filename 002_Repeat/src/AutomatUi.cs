@@ -54,10 +54,12 @@ public class AutomatUi : MonoBehaviour {
       if (i == 0) {
         cards[0].abilityId[0] = abilityIds[i];
         cards[0].currentPositionId = i;
+        cards[0].isLevelAbility = holder.IsLevelAbility(abilityIds[i]);
       }else {
         var card = Instantiate(cards[0].gameObject, cards[0].transform.parent).GetComponent<AutomatCard>();
         card.abilityId[0] = abilityIds[i];
         card.currentPositionId = i;
+        card.isLevelAbility = false;
         if (holder.IsLevelAbility(abilityIds[i])) {
           card.isLevelAbility = true;
         }
