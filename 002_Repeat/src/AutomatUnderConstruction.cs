@@ -50,7 +50,7 @@ public class AutomatUnderConstruction : MonoBehaviour
                 items[0].image.color = Color.grey;
             }
             
-            if (InputMaster.fire || InputMaster.submit || InputMaster.cancel)
+            if (currentSelected != null && (InputMaster.fire || InputMaster.submit || InputMaster.cancel))
             {
                 switch (currentSelected.type)
                 {

@@ -479,7 +479,10 @@ public class SetPieceTests2
         World.Set(typeof(CoinManager), "coinsCollected", 7);
         int lives = LivesManager.CurrentLives;
         Move(player, new Vector3(56, 1, 50));
+        World.Input("submit", true); // held as the shop opens: nothing is selected on its first frame
         StandIn.RunFor(2.5f);
+        World.Input("submit", false);
+        Assert.Empty(StandIn.Exceptions);
 
         void Fire() { World.Input("fire", true); StandIn.Step(); World.Input("fire", false); StandIn.Step(); }
         Fire();
