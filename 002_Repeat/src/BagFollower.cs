@@ -171,7 +171,7 @@ public class BagFollower : MonoBehaviour
                     if (!forceCloseDoor && autoOpenAndCloseDoor)
                     {
                         //open door
-                        doorObj.transform.localRotation = Quaternion.Euler(Vector3.Lerp(doorObj.transform.localRotation.eulerAngles, new Vector3(0, 0, 112), Time.deltaTime));
+                        doorObj.transform.localRotation = Quaternion.Euler(Vector3.Lerp(doorObj.transform.localRotation.eulerAngles, new Vector3(0, 0, openZrotation), Time.deltaTime));
                     }
             
                     
