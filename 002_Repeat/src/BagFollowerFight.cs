@@ -31,7 +31,7 @@ public class BagFollowerFight : MonoBehaviour
     public bool executeInEditor;
     void Start()
     {
-        rotation = transform.rotation.y;
+        rotation = transform.eulerAngles.y;
     }
 
     void Update()
