@@ -264,6 +264,7 @@ public class BubbleSuit : MonoBehaviour
     public void SetSuperInflationState(bool state)
     {
         bool fireEvent = false;
+        bool wasInflated = bouncyInflated;
         if (!bouncyInflated)
         {
             if (state)
@@ -277,7 +278,7 @@ public class BubbleSuit : MonoBehaviour
             bouncyInflatedAmountTarget = 100;
             bouncyChargeCounter = bouncyMaxCharges;
         }
-        else
+        else if (wasInflated)
         {
             onSuperInflateEnd.Invoke();           
         }
