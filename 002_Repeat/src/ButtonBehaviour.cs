@@ -48,6 +48,7 @@ public class ButtonBehaviour : MonoBehaviour
 
     public void ResetButton()
     {
+        trigger.onPlayerEntered.RemoveListener(Triggered);
         trigger.onPlayerEntered.AddListener(Triggered);
         OnButtonReset.Invoke();
     }

@@ -112,6 +112,7 @@ public class RemainingJobsTests
         var player = Body(new Vector3(0, 0, 10));
         StandIn.Step();
         Assert.Equal(1, active);
+        button.ResetButton(); // before any entry: the button still fires once an entry
 
         void StepOn() { player.transform.position = Vector3.zero; StandIn.Step(2); player.transform.position = new Vector3(0, 0, 10); StandIn.Step(2); }
         StepOn();
@@ -122,7 +123,7 @@ public class RemainingJobsTests
         Assert.Equal(1, now);
         button.ResetButton();
         StepOn();
-        Assert.Equal((1, 2), (reset, now));
+        Assert.Equal((2, 2), (reset, now));
     }
 
     // I8
