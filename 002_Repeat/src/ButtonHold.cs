@@ -15,7 +15,8 @@ public class ButtonHold : MonoBehaviour
         o.OnButtonPressed.AddListener(Change);
         o.OnButtonUnpressed.AddListener(Change);      
         cageStartPos = cage.transform.localPosition;
-        cageEndPos = cage.transform.localPosition - transform.up * 0.3f;
+        Vector3 up = cage.transform.parent != null ? cage.transform.parent.InverseTransformDirection(transform.up) : transform.up;
+        cageEndPos = cage.transform.localPosition - up * 0.3f;
     }
     
     void Update()
