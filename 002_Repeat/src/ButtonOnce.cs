@@ -35,7 +35,7 @@ public class ButtonOnce : MonoBehaviour
         float t = 0;
         float time = 0.7f;
         Vector3 startLocPos = cage.transform.localPosition;
-        Vector3 cageEndPos = cage.transform.localPosition - transform.up; 
+        Vector3 cageEndPos = cage.transform.localPosition - (cage.transform.parent != null ? cage.transform.parent.InverseTransformDirection(transform.up) : transform.up); 
         HDAdditionalLightData hdal = light.GetComponent<HDAdditionalLightData>();
 
         while (t < time)
