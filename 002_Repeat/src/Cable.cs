@@ -55,7 +55,12 @@ public class Cable : MonoBehaviour
         {
             Bounds b;
             Matrix4x4 localToWorld = transform.localToWorldMatrix;
-            b = new Bounds(localToWorld.MultiplyPoint(cachedMesh.bounds.center), cachedMesh.bounds.extents);
+            Vector3 e = cachedMesh.bounds.extents;
+            Vector3 worldExtents = new Vector3(
+                Mathf.Abs(localToWorld.m00) * e.x + Mathf.Abs(localToWorld.m01) * e.y + Mathf.Abs(localToWorld.m02) * e.z,
+                Mathf.Abs(localToWorld.m10) * e.x + Mathf.Abs(localToWorld.m11) * e.y + Mathf.Abs(localToWorld.m12) * e.z,
+                Mathf.Abs(localToWorld.m20) * e.x + Mathf.Abs(localToWorld.m21) * e.y + Mathf.Abs(localToWorld.m22) * e.z);
+            b = new Bounds(localToWorld.MultiplyPoint(cachedMesh.bounds.center), worldExtents * 2f);
             loopRenderer.RenderLoopedInstnaces(RenderInLoop, null, transform.localToWorldMatrix, b);
         }
         
@@ -65,6 +70,17 @@ public class Cable : MonoBehaviour
     {
         Graphics.DrawMesh(cachedMesh, offset, material, 
             0, null, 0, propertyBlock, castShadows, receiveShadows, transform);
+    }
+
+    void OnDestroy()
+    {
+        if (cachedMesh == null)
+            return;
+        if (Application.isPlaying)
+            Destroy(cachedMesh);
+        else
+            DestroyImmediate(cachedMesh);
+        cachedMesh = null;
     }
 
     void GenerateMesh()
