@@ -24,8 +24,14 @@ public class CableOptimizer : MonoBehaviour
         combinedCable.name = "[Combined Cables]";
         combinedCable.CombineMeshes(instances, true, true, false);
 
-        MeshFilter filter = gameObject.AddComponent<MeshFilter>();
-        MeshRenderer renderer = gameObject.AddComponent<MeshRenderer>();
+        MeshFilter filter = GetComponent<MeshFilter>();
+        if (filter == null)
+            filter = gameObject.AddComponent<MeshFilter>();
+        else if (filter.hideFlags == HideFlags.DontSave && filter.sharedMesh != null)
+            Destroy(filter.sharedMesh);
+        MeshRenderer renderer = GetComponent<MeshRenderer>();
+        if (renderer == null)
+            renderer = gameObject.AddComponent<MeshRenderer>();
         
         filter.hideFlags = HideFlags.DontSave;
         renderer.hideFlags = HideFlags.DontSave;
