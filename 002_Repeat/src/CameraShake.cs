@@ -28,12 +28,13 @@ public class CameraShake : MonoBehaviour
 
     void Update()
     {
+        float continuousWeight = continuousCamShakeWeight;
         if (states.falling && continuousShakeOnlyOnGround){
-            continuousCamShakeWeight = 0f;
+            continuousWeight = 0f;
         }
-        weight = Mathf.Clamp(impulseCamShakeWeight + continuousCamShakeWeight, 0f, 1f);
+        weight = Mathf.Clamp(impulseCamShakeWeight + continuousWeight, 0f, 1f);
         targetPosition = origPosition + new Vector3(Random.Range(-1f,1f), Random.Range(-.5f,.5f), 0) * shakeIntensity * weight;
-        transform.localPosition = Vector3.Lerp(transform.localPosition, targetPosition, Time.deltaTime * camShakeSpeed * weight);
+        transform.localPosition = Vector3.Lerp(transform.localPosition, targetPosition, Time.deltaTime * camShakeSpeed * (weight > 0f ? weight : 1f));
     }
     
     public static void Shake(float time, float intensity)
