@@ -44,6 +44,7 @@ public class CasettePlayer : MonoBehaviour
             levelMusic = FindObjectOfType<LevelMusic>();
         }
 
+        levelMusic.onTrackFinished.RemoveListener(RaiseUp);
         levelMusic.onTrackFinished.AddListener(RaiseUp);
 
         onDropped.Invoke();
