@@ -67,6 +67,12 @@ public class ChallengeCoinHunt : MonoBehaviour, IChallenge
         ChallengeSystem.OnChallengeFailed += Callback_OnChallengeFailure;
         ChallengeSystem.OnChallengeFinished += Callback_OnChallengeSuccess;
     }
+    void OnDestroy()
+    {
+        ChallengeSystem.OnChallengeStarted -= Callback_OnChallengeStarted;
+        ChallengeSystem.OnChallengeFailed -= Callback_OnChallengeFailure;
+        ChallengeSystem.OnChallengeFinished -= Callback_OnChallengeSuccess;
+    }
     Coin firstCoin;
     public void SetupChallenge()
     {
