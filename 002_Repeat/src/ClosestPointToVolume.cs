@@ -40,6 +40,8 @@ public class ClosestPointToVolume : MonoBehaviour
             new Vector3(0,0,-lop.z)
             };
             GameObject helpMe = new GameObject();
+            helpMe.transform.rotation = col.transform.rotation;
+            helpMe.transform.localScale = col.transform.lossyScale;
             helpCollider = helpMe.AddComponent<BoxCollider>();
             helpCollider.name = "ClosestPointToVolumeHelpCollider";
             helpCollider.size = col.size;
