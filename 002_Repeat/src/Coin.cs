@@ -81,6 +81,7 @@ public class Coin : MonoBehaviour
             t += Time.deltaTime;
             yield return null;
         }
+        transform.localScale = targetScale;
     }
 
     float GetPickupRange()
@@ -136,7 +137,7 @@ public class Coin : MonoBehaviour
         return -1;
     }
 
-    private static Vector3[] loopingOffsets;
+    private Vector3[] loopingOffsets;
 
     void CheckIsInRange(int loopingIndex)
     {

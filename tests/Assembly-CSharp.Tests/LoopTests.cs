@@ -29,7 +29,7 @@ public static class World
         GameMaster.paused = false;
         GameMaster.playerIsControllable = true;
         foreach (var (t, f) in new[] { (typeof(FoamBehaviour), "foams"), (typeof(BubbleSuitRefiller), "refillers"), (typeof(PlayerForceVolume), "volumes"),
-                     (typeof(PlayerForceVolume), "vel"), (typeof(Coin), "loopingOffsets"), (typeof(Pickup), "loopingOffsets"), (typeof(Checkpoint), "last") })
+                     (typeof(PlayerForceVolume), "vel"), (typeof(Pickup), "loopingOffsets"), (typeof(Checkpoint), "last") })
             Set(t, f, null);
         Set(typeof(SaveAfterTimeout), "hasSaved", true);
         Set(typeof(CoinManager), "coinsCollected", 0);
