@@ -32,6 +32,11 @@ public class ControllerDependentText : MonoBehaviour
         
     }
 
+    void OnDestroy()
+    {
+        InputMaster.OnControllerChange.RemoveListener(ControllerChanged);
+    }
+
     void ControllerChanged()
     {
         currentControllerType = InputMaster.currentControllerType;
