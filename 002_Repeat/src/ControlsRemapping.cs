@@ -17,6 +17,7 @@ public class ControlsRemapping
             .WithBindingGroup("Keyboard")
             .WithCancelingThrough("<Keyboard>/escape")
             .OnCancel(operation => {
+                operation.Dispose();
                 SuccessfulRebinding?.Invoke(null);
             })
             .OnComplete(
@@ -36,6 +37,7 @@ public class ControlsRemapping
             .WithBindingGroup("Gamepad")
             .WithCancelingThrough("<Keyboard>/escape")
             .OnCancel(operation => {
+                operation.Dispose();
                 SuccessfulRebinding?.Invoke(null);
             })
             .OnComplete(
