@@ -32,6 +32,8 @@ public class CubeCanvasMaster : MonoBehaviour
 
     private bool paused;
 
+    private bool coroutineRunning = false;
+
     // Start is called before the first frame update
     void Start()
     {
@@ -73,8 +75,9 @@ public class CubeCanvasMaster : MonoBehaviour
     public void AddToQueue(Subtitle sub)
     {
         subs.Add(sub);
-        if (!shown)
+        if (!coroutineRunning)
         {
+            coroutineRunning = true;
             StartCoroutine(ShowSubtitlesCoroutine());
         }
     }
@@ -89,7 +92,7 @@ public class CubeCanvasMaster : MonoBehaviour
         shown = true;
         anim.SetBool("SubsVisible", shown);
         onSubtitlesShown.Invoke();
-        if (GameMaster.paused)
+        if (!showSubsFinished)
             yield return new WaitUntil(() => (showSubsFinished));
 
         PurgeReports();
@@ -155,6 +158,12 @@ public class CubeCanvasMaster : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
         onSubtitlesHidden.Invoke();
         Debug.Log("SubsHidden, bye");
+        coroutineRunning = false;
+        if (subs.Count > 0)
+        {
+            coroutineRunning = true;
+            StartCoroutine(ShowSubtitlesCoroutine());
+        }
     }
 
     void CreatePrefabObject()

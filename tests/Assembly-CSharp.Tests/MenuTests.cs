@@ -408,6 +408,9 @@ public class MenuTests
         var anim = go.GetComponent<Animator>();
 
         SubtitlesMaster.canvasMaster.AddToQueue(new Subtitle { id = "hello", text = "Hello", time = 1 });
+        Assert.False(anim.GetBool("ShowText"));
+        canvas.ReportShowSubsFinished();
+        StandIn.Step();
         Assert.True(canvas.images[0].enabled && anim.GetBool("SubsVisible") && anim.GetBool("ShowText"));
         Assert.Equal((1, "Hello"), (shown, canvas.proText.text));
         Assert.True(Game.Logged("PlayLine! hello"));
