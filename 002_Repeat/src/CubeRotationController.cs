@@ -7,6 +7,7 @@ public class CubeRotationController : MonoBehaviour
 {
     public bool speaking = false;
     bool remSpeaking;
+    Coroutine speakingRoutine;
     public float speeed = 1;
     // Start is called before the first frame update
     public CubeCanvasMaster canvasMaster;
@@ -32,7 +33,12 @@ public class CubeRotationController : MonoBehaviour
     public void SpeakingStarted()
     {
         speaking = true;
-        StartCoroutine(SpeakingCoroutine());
+        remSpeaking = true;
+        if (speakingRoutine != null)
+        {
+            StopCoroutine(speakingRoutine);
+        }
+        speakingRoutine = StartCoroutine(SpeakingCoroutine());
     }
     public void SpeakingEnded()
     {
