@@ -37,7 +37,7 @@ public class Death : MonoBehaviour
             }
             else
             {
-                if (Vector3.SignedAngle(collision.relativeVelocity, transform.rotation * deathDirection, Physics.gravity) > angleThreshold && !inDeath)
+                if (Mathf.Abs(Vector3.SignedAngle(collision.relativeVelocity, transform.rotation * deathDirection, Physics.gravity)) > angleThreshold && !inDeath)
                 {
                     Debug.Log("Death");
                     StartCoroutine(DeathCoroutine());
