@@ -12,6 +12,7 @@ public class DepthPeelingTransparency : MonoBehaviour
     private Camera targetCamera;
     private Camera sourceCamera;
     private LayerMask initialCullingMask;
+    private CameraClearFlags initialClearFlags;
 
     private readonly Color ClearColor = new Color(1f, 1f, 1f, 0f);
     private readonly Color DepthClearColor = Color.white;
@@ -43,6 +44,7 @@ public class DepthPeelingTransparency : MonoBehaviour
         sourceCamera = GetComponent<Camera>();
 
         initialCullingMask = sourceCamera.cullingMask;
+        initialClearFlags = sourceCamera.clearFlags;
 
         sourceCamera.cullingMask = TransparentLayerOnTopID;
         sourceCamera.clearFlags = CameraClearFlags.Nothing;
@@ -67,6 +69,28 @@ public class DepthPeelingTransparency : MonoBehaviour
         depthCopyMaterial.hideFlags = HideFlags.DontSave;
 
         depthTextures = new RenderTexture[2];
+    }
+
+    void OnDisable()
+    {
+        if (sourceCamera)
+        {
+            sourceCamera.cullingMask = initialCullingMask;
+            sourceCamera.clearFlags = initialClearFlags;
+        }
+        if (compositeCommands != null)
+        {
+            compositeCommands.Release();
+            compositeCommands = null;
+        }
+        if (blendingMaterial)
+        {
+            DestroyImmediate(blendingMaterial);
+        }
+        if (depthCopyMaterial)
+        {
+            DestroyImmediate(depthCopyMaterial);
+        }
     }
 
     void OnDestroy()
