@@ -5,6 +5,7 @@ using UnityEngine;
 public class DiodeController : MonoBehaviour
 {
     Material mat;
+    Coroutine fadeRoutine;
 
 
 
@@ -12,13 +13,19 @@ public class DiodeController : MonoBehaviour
     {
         mat = GetComponent<MeshRenderer>().material;
 
+        if (fadeRoutine != null)
+        {
+            StopCoroutine(fadeRoutine);
+            fadeRoutine = null;
+        }
+
         if (time < 0.1f)
         {
             mat.SetColor("Emission_Color", clr);
             return;
         }
 
-        StartCoroutine(SetColorCoroutine(clr, time));
+        fadeRoutine = StartCoroutine(SetColorCoroutine(clr, time));
 
     }
 
