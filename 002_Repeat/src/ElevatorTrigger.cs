@@ -8,11 +8,13 @@ public class ElevatorTrigger : MonoBehaviour
     [SerializeField] private MovingPlatform mp;
     [SerializeField] private GameObject light;
     public UnityEvent onDrop;
+    private bool triggered;
 
     private void OnTriggerEnter(Collider other)
     {
-        if (other.gameObject.tag == "Player")
+        if (!triggered && other.gameObject.tag == "Player")
         {
+            triggered = true;
             elevator.isKinematic = false;
             light.SetActive(true);
             onDrop.Invoke();
