@@ -18,6 +18,7 @@ public class EventEmitterCallbackListener : MonoBehaviour
     {
         public int currentMusicBar = 0;
         public FMOD.StringWrapper lastMarker = new FMOD.StringWrapper();
+        public EventEmitterCallbackListener listener;
     };
 
 
@@ -40,6 +41,7 @@ public class EventEmitterCallbackListener : MonoBehaviour
     public void StartListening()
     {
         timelineInfo = new TimelineInfo();
+        timelineInfo.listener = this;
         beatCallback = new FMOD.Studio.EVENT_CALLBACK(BeatEventCallback);
         emitterInstance = GetComponent<StudioEventEmitter>().EventInstance;
         if (emitterInstance.isValid() == false)
@@ -58,7 +60,7 @@ public class EventEmitterCallbackListener : MonoBehaviour
 
 
     [MonoPInvokeCallback(typeof(FMOD.Studio.EVENT_CALLBACK))]
-    FMOD.RESULT BeatEventCallback(FMOD.Studio.EVENT_CALLBACK_TYPE type, IntPtr instancePtr, IntPtr parameterPtr)
+    static FMOD.RESULT BeatEventCallback(FMOD.Studio.EVENT_CALLBACK_TYPE type, IntPtr instancePtr, IntPtr parameterPtr)
     {
         FMOD.Studio.EventInstance instance = new FMOD.Studio.EventInstance(instancePtr);
 
@@ -92,7 +94,7 @@ public class EventEmitterCallbackListener : MonoBehaviour
                         timelineInfo.lastMarker = parameter.name;
 
                         string fmodMarkerString = parameter.name;
-                        onCallbackReached.Invoke(fmodMarkerString);
+                        timelineInfo.listener.onCallbackReached.Invoke(fmodMarkerString);
 
                     }
                     break;
