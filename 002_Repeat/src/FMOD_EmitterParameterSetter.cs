@@ -38,6 +38,7 @@ public class FMOD_EmitterParameterSetter : MonoBehaviour
             t += Time.deltaTime;
             yield return null;
         }
+        SetValue(parName, value);
     }
     private float GetValue(string parName)
     {
