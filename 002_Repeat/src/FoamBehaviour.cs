@@ -37,6 +37,14 @@ public class FoamBehaviour : MonoBehaviour
         
     }
 
+    private void OnDestroy()
+    {
+        if (foams != null)
+        {
+            foams.Remove(this);
+        }
+    }
+
     private void Start()
     {
         death = gameObject.AddComponent<Death>();
@@ -52,7 +60,7 @@ public class FoamBehaviour : MonoBehaviour
         if (!playerColliding)
         {
             playerCollidingTime = Mathf.Clamp(
-                playerCollidingTime - Time.fixedDeltaTime * SINK_SPEED * 0.5f,
+                playerCollidingTime - Time.deltaTime * SINK_SPEED * 0.5f,
                 0f,
                 DEATH_TIME_THRESHOLD);
         }
