@@ -11,7 +11,7 @@ public class FollowTransform : MonoBehaviour
     void Start()
     {
         posOffset         = transform.position - target.position;
-        rotOffset         = transform.rotation.eulerAngles - target.rotation.eulerAngles;
+        rotOffset         = (Quaternion.Inverse(target.rotation) * transform.rotation).eulerAngles;
     }
 
     private void FixedUpdate()
