@@ -129,6 +129,8 @@ public class GameState : MonoBehaviour
         PlayerPrefs.SetInt("gemL5", 0);
 
         PlayerPrefs.SetInt("gemsCollectedCount", 0);
+
+        Load();
     }
 
     public static event Action<string> onGemPickedUp;
