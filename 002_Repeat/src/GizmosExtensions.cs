@@ -32,7 +32,7 @@ public class GizmosExtensions : MonoBehaviour
 
     public static void DrawGizmosCircle(Vector3 pos, Vector3 normal, float radius, int numSegments)
     {
-        Vector3 axis1 = normal.x < normal.z ? new Vector3(1, 0, 0) : new Vector3(0, 0, 1);
+        Vector3 axis1 = Mathf.Abs(normal.x) < Mathf.Abs(normal.z) ? new Vector3(1, 0, 0) : new Vector3(0, 0, 1);
         Vector3 axis2 = Vector3.Cross(normal, axis1).normalized;
         Vector3 axis3 = Vector3.Cross(axis2, normal).normalized;
 
