@@ -9,6 +9,7 @@ public class GravityHandler:MonoBehaviour
     Vector3 direction = Vector3.down;
     public List<ObiSolver> solvers;
     float amount;
+    Coroutine lerpRoutine;
     public void Awake() {
         amount = utilityResetGravity.thisLevelDefaultGravity.magnitude;
     }
@@ -16,7 +17,8 @@ public class GravityHandler:MonoBehaviour
     public void Set(Vector3 g, float time)
     {
         Debug.Log("Set gravity to " + g);
-        StartCoroutine(LerpGravity(g, time));
+        if (lerpRoutine != null) StopCoroutine(lerpRoutine);
+        lerpRoutine = StartCoroutine(LerpGravity(g, time));
     }
 
     public void Set(Vector3 g) {
