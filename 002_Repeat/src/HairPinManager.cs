@@ -107,18 +107,16 @@ public class HairPinManager : MonoBehaviour
         float origIntensity = matInstance.GetFloat("_EmissionIntensity");
         Debug.Log("Emission strength " + origIntensity);
         
-        rend.sharedMaterial = new Material(matInstance);
-        
         float t = 0;
         while (t < 0.5f)
         {
             
             Debug.Log("Setting intensity (" + gem.transform.name + ": " + Mathf.Lerp(origIntensity, 100, t/0.5f));
-            rend.material.SetFloat("_EmissionIntensity", Mathf.Lerp(origIntensity, 100, t/0.5f));
+            matInstance.SetFloat("_EmissionIntensity", Mathf.Lerp(origIntensity, 100, t/0.5f));
             t += Time.deltaTime;
             yield return null;
         }
-        rend.material.SetFloat("_EmissionIntensity", 100);
+        matInstance.SetFloat("_EmissionIntensity", 100);
     }
     
     
