@@ -97,6 +97,11 @@ public class HandsHeadMaster : MonoBehaviour
         mainConstraint = GetComponent<ParentConstraint>();
     }
 
+    void OnDestroy()
+    {
+        InputMaster.onThrowHeadPressed.RemoveListener(ThrowHead);
+    }
+
     void Update()
     {
         // Rotate head follow transform
@@ -263,6 +268,10 @@ public class HandsHeadMaster : MonoBehaviour
 
     public void ReturnHead()
     {
+        if (throwCoroutine != null)
+        {
+            StopCoroutine(throwCoroutine);
+        }
         viewmodelAnim.SetTrigger("cancelHeadThrowAnim");
         handsHeadAnimTarget.SetBool("HandsHidden", false);
 
