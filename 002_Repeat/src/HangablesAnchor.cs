@@ -25,11 +25,11 @@ public class HangablesAnchor : MonoBehaviour
         if (attached == null)
 		{
 			Debug.LogWarning("attached on " + transform.name + " is null");
-		} else {
+		} else if (joint != null) {
 			joint.connectedBody = attached.rigidbody;
         }
 
-        if (joint == null && attached != null)
+        if (joint != null && attached != null)
         {
             joint.connectedBody = attached.rigidbody;
         }
