@@ -26,6 +26,7 @@ public class InFrontOfPlayerFollower : MonoBehaviour
 
         RaycastHit[] hits = Physics.RaycastAll(new Ray(playerCamera.transform.position, playerCamera.transform.forward), distanceFromCamera);
         finalDestination = playerCamera.transform.position + playerCamera.transform.forward.normalized * (distanceFromCamera + distanceOffset);
+        System.Array.Sort(hits, (a, b) => b.distance.CompareTo(a.distance));
 
         foreach (RaycastHit hit in hits)
         {
