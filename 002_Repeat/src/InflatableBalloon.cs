@@ -29,6 +29,7 @@ public class InflatableBalloon : MonoBehaviour
 		}
 		else
 		{
+            inflated = true;
             Deflate();
 		}
     }
@@ -49,11 +50,11 @@ public class InflatableBalloon : MonoBehaviour
         // Inflate and deflate:
         if(inflated)
 		{
-            inflationAmount += Time.deltaTime;
+            inflationAmount = Mathf.Clamp01(inflationAmount + Time.deltaTime / inflateDeflateTime);
 		}
         else
 		{
-            inflationAmount -= Time.deltaTime;
+            inflationAmount = Mathf.Clamp01(inflationAmount - Time.deltaTime / inflateDeflateTime);
 		}
 
         // Update bouncyOverride:
