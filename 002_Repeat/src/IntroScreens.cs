@@ -49,7 +49,7 @@ public class IntroScreens : MonoBehaviour
 
             mainMenu.interactable = true;
             mainMenu.GetComponent<MainMenu>().Show(animate: false);
-            UIHelper.CrossFadeCanvasGroup(mainMenu, 1.0f, 0.2f, UIHelper.Ease_InOutCubic);
+            StartCoroutine(UIHelper.CrossFadeCanvasGroup(mainMenu, 1.0f, 0.2f, UIHelper.Ease_InOutCubic));
         }
     }
 
