@@ -70,6 +70,7 @@ public class LevelAudio : MonoBehaviour
             t += Time.deltaTime;
             yield return null;
         }
+        setter.SetParameterValue("Crossfade", endVal);
     }
 
     public void SetInTubeSnapshot(bool state)
