@@ -72,7 +72,7 @@ public class LevelMusic : MonoBehaviour
 
     IEnumerator LerpProgress(float targetVal)
     {
-        while (Mathf.Abs(levelProgress - targetVal) < 0.1f)
+        while (levelProgress < targetVal - 0.1f)
         {
             levelProgress += Time.deltaTime;
             yield return null;
@@ -95,7 +95,7 @@ public class LevelMusic : MonoBehaviour
             }
             else
             {
-                currentTrackId = Random.Range(0, tracks.Count - 1);
+                currentTrackId = Random.Range(0, tracks.Count);
             }
 
             if (instant)
