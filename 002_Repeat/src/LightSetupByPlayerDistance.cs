@@ -15,6 +15,7 @@ public class LightSetupByPlayerDistance : MonoBehaviour
 
     int timer;
 
+    [SerializeField]
     AnimationCurve endingFlashMultiplierCurve;
 
     HDAdditionalLightData hdData;
@@ -44,6 +45,7 @@ public class LightSetupByPlayerDistance : MonoBehaviour
 
     IEnumerator FlashLight(AnimationCurve curve)
     {
+        if (curve == null || curve.length == 0) yield break;
         Keyframe keyframe = curve.keys[curve.keys.Length - 1];
         float time = keyframe.time;
 
