@@ -38,6 +38,7 @@ public class LivesManager : MonoBehaviour
 
             PlayerPrefs.SetInt(LIVES_COUNT_SAVES_ID, currentLivesCount);
             onLifeLost?.Invoke(currentLivesCount);
+            onLifeCountChanged?.Invoke();
         }
     }
 

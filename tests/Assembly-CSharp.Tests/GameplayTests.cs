@@ -156,7 +156,7 @@ public class GameplayTests
         helper.RemoveOne();
         Assert.Equal(2, LivesManager.CurrentLives);
         Assert.Equal(2, PlayerPrefs.GetInt("LivesCount"));
-        Assert.Equal(3, changed);
+        Assert.Equal(4, changed);
     }
 
     [Fact]
