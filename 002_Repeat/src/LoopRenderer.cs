@@ -211,7 +211,7 @@ public class LoopRenderer : MonoBehaviour
     {
         isLoopingEnabled = false;
 
-        SetEnabledGenericBehaviour<ReflectionProbe, ReflectionProbeInfo>(reflectionProbes, Vector3.zero, false);
+        SetEnabledGenericBehaviour<ReflectionProbe, ReflectionProbeInfo>(reflectionProbes, loopAxis, false);
         SetEnabledGenericBehaviour<DecalProjector, DecalInfo>(decals, loopAxis, false);
         SetEnabledGenericBehaviour<LocalVolumetricFog, LocalVolumetricFogInfo>(LocalVolumetricFogs, loopAxis, false);
     }
@@ -258,6 +258,7 @@ public class LoopRenderer : MonoBehaviour
 
     void Start()
     {
+        DestroySpawnedCopies();
         reflectionProbes = GetGenericBehaviours<ReflectionProbe, ReflectionProbeInfo>();
         decals = GetGenericBehaviours<DecalProjector, DecalInfo>();
         LocalVolumetricFogs = GetGenericBehaviours<LocalVolumetricFog, LocalVolumetricFogInfo>();
@@ -347,6 +348,17 @@ public class LoopRenderer : MonoBehaviour
                 current.materials[sub], current.gameObject.layer, null,
                 sub, current.propertyBlock, current.shadowCastingMode, (current.flags & MeshFlags.ReceiveShadows) != 0,
                 current.transform);
+        }
+    }
+
+    private void DestroySpawnedCopies()
+    {
+        for (var i = transform.childCount - 1; i >= 0; i--)
+        {
+            var child = transform.GetChild(i).gameObject;
+            if ((child.hideFlags & HideFlags.DontSave) == 0) continue;
+            if (Application.isPlaying) Destroy(child);
+            else DestroyImmediate(child);
         }
     }
 
