@@ -116,7 +116,7 @@ public class LoopState : MonoBehaviour
     /// </summary>
     public static void ForceAdditiveLoopStateAddState(SelectedLoop selected)
     {
-        AdditiveLoopState.ApplyAdditiveLoop(WallCheck.selected, () => instance.StartCoroutine(instance.NotifyChangeStartedNextFrame(WallCheck.selected)));
+        AdditiveLoopState.ApplyAdditiveLoop(selected, () => instance.StartCoroutine(instance.NotifyChangeStartedNextFrame(selected)));
 
     }
     /// <summary>
