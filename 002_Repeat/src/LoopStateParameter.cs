@@ -16,6 +16,7 @@ public class LoopStateParameter : MonoBehaviour
 
     private void OnEnable()
     {
+        emitter = GetComponent<StudioEventEmitter>();
         LoopState.OnLoopStateChanged += StateChanged;
     }
 
