@@ -97,6 +97,12 @@ public class LoopableObject : MonoBehaviour
         LoopState.OnLoopStateChanged -= OnLoopStateChanged;
     }
 
+    void OnDestroy()
+    {
+        if (OnLoopLoopableObjects != null) OnLoopLoopableObjects.RemoveListener(Loop);
+        if (OnUnLoopLoopableObjects != null) OnUnLoopLoopableObjects.RemoveListener(UnLoop);
+    }
+
     void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
     {
         if (direction != SelectedLoop.None)
