@@ -390,6 +390,12 @@ public class MainMenu : MonoBehaviour
                     buttonSettingsResolution.Select();
                 }
 
+                if (currentCanvasGroup == canvasGroupLanguages)
+                {
+                    StartCoroutine(Navigate(canvasGroupSettings, true));
+                    buttonLanguage.Select();
+                }
+
                 if (currentCanvasGroup == canvasGroupSettings)
                 {
                     OnSettingsBack();
@@ -444,6 +450,7 @@ public class MainMenu : MonoBehaviour
             yield return null;
         }
 
+        SceneSystem.OnSceneChangeStarted -= CancelListenForMapCloseCoroutine;
         canvasGroupMain.gameObject.SetActive(true);
         MapMaster.HideMap();
     }
@@ -451,6 +458,7 @@ public class MainMenu : MonoBehaviour
     void CancelListenForMapCloseCoroutine()
     {
         Debug.Log("CancelListenForMapCloseCoroutine");
+        SceneSystem.OnSceneChangeStarted -= CancelListenForMapCloseCoroutine;
         canvasGroupMain.gameObject.SetActive(true);
         if (waitingForMapClose != null)
         {
