@@ -33,6 +33,11 @@ public class MainMenuControls : MonoBehaviour
     {
     }
 
+    void OnDestroy()
+    {
+        InputMaster.OnControllerChange.RemoveListener(ControlsChanged);
+    }
+
     void ControlsChanged()
     {
     }
