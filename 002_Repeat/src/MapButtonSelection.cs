@@ -33,7 +33,10 @@ public class MapButtonSelection : MonoBehaviour, ISelectHandler, IDeselectHandle
     {
         yield return null;
 
-        if (subButtons.Contains(EventSystem.current.currentSelectedGameObject))
+        while (subButtons.Contains(EventSystem.current.currentSelectedGameObject))
+            yield return null;
+
+        if (EventSystem.current.currentSelectedGameObject == gameObject)
             yield break;
 
         Debug.Log("Deselected " + EventSystem.current);
