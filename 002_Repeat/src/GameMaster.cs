@@ -126,7 +126,7 @@ public class GameMaster : MonoBehaviour
 
     public static void ReportLevelFinished()
     {
-        OnLevelFinished();
+        OnLevelFinished?.Invoke();
         OnDemoFinished.Invoke();
         script.DisablePlayerDelayed(1.0f);
     }

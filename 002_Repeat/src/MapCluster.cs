@@ -14,6 +14,11 @@ public class MapCluster : MonoBehaviour
         CheckForFinished();
     }
 
+    void OnDestroy()
+    {
+        GameMaster.OnLevelFinished -= CheckForFinished;
+    }
+
     void Update()
     {
     }
