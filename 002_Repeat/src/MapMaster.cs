@@ -84,6 +84,11 @@ public class MapMaster : MonoBehaviour
         cooldown = 0;
     }
 
+    void OnDestroy()
+    {
+        MapConnection.onConnectionUsed.RemoveListener(ResetCooldown);
+    }
+
     public void ReportSelected(MapUnit unit)
     {
         lastUnit = selectedUnit;
