@@ -82,7 +82,7 @@ public class MapTimeMaster : MonoBehaviour
         var t = 0f;
         var startRot = obj.transform.localRotation;
 
-        obj.transform.Rotate(obj.transform.forward, angle);
+        obj.transform.Rotate(obj.transform.forward, angle, Space.World);
 
         var endRot = obj.transform.localRotation;
 
@@ -95,7 +95,8 @@ public class MapTimeMaster : MonoBehaviour
 
         obj.transform.localRotation = Quaternion.Slerp(startRot, endRot, 1);
 
-        onAdvanceTimeEnded.Invoke();
+        if (obj == finalRing)
+            onAdvanceTimeEnded.Invoke();
 
         //Finished rotating
         yield return null;

@@ -224,7 +224,7 @@ public class RemainingJobsTests
         Assert.True(MapTimeMaster.rotating);
         Assert.True(Game.Logged("Debug map move") && Game.Logged("MAP progress: 0"));
         StandIn.RunFor(3.2f);
-        Assert.Equal(4, ended);
+        Assert.Equal(1, ended);
         Assert.False(MapTimeMaster.rotating);
         Assert.Equal(45, time.outerRing.transform.localEulerAngles.z, 2);
         Assert.Equal(315, time.midRing.transform.localEulerAngles.z, 2);
