@@ -7,4 +7,9 @@ public class MoveOnAdditiveLoopingChange : MonoBehaviour {
     {
         AdditiveLoopState.OnLoopAdded += movable.Move;
     }
+
+    void OnDestroy()
+    {
+        AdditiveLoopState.OnLoopAdded -= movable.Move;
+    }
 }
