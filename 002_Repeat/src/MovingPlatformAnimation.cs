@@ -46,7 +46,7 @@ public class  MovingPlatformAnimation :  MonoBehaviour {
 
         foreach (var objToRotateAroundX in objectsToRotateAroundX)
         {
-            objToRotateAroundX.transform.localRotation = Quaternion.Euler(objToRotateAroundX.transform.localRotation.eulerAngles - new Vector3(Time.deltaTime * rotationSpeed * dir, 0, 0));
+            objToRotateAroundX.transform.localRotation = objToRotateAroundX.transform.localRotation * Quaternion.Euler(-Time.deltaTime * rotationSpeed * dir, 0, 0);
         }
 
         MaterialPropertyBlock mpb = new MaterialPropertyBlock();
