@@ -1,5 +1,6 @@
 using Helpers;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
 using AOT;
 using FMOD;
@@ -44,6 +45,8 @@ public class MusicTrack : MonoBehaviour
     private static UnityEvent _onMarkerVoiceStartStatic;
     private static UnityEvent _onMarkerVoiceEndStatic;
     private static UnityEvent _onMarkerVoiceContinueStatic;
+    // Markers received on the audio thread, invoked in order on the main thread
+    private static readonly ConcurrentQueue<UnityEvent> _pendingMarkerEvents = new ConcurrentQueue<UnityEvent>();
 
     private TimelineInfo timelineInfo;
     private GCHandle timelineHandle;
@@ -79,6 +82,12 @@ public class MusicTrack : MonoBehaviour
 
     private void Update()
     {
+        UnityEvent pendingMarker;
+        while (_pendingMarkerEvents.TryDequeue(out pendingMarker))
+        {
+            pendingMarker.Invoke();
+        }
+
         if(musicInstance.isValid())
         {
             musicInstance.setParameterByName ("Progress", progress);
@@ -273,17 +282,17 @@ public class MusicTrack : MonoBehaviour
 
                     if (markerText.Contains ("voiceStart"))
                     {
-                        _onMarkerVoiceStartStatic.Invoke ();
+                        _pendingMarkerEvents.Enqueue (_onMarkerVoiceStartStatic);
                     }
 
                     if (markerText.Contains ("voiceEnd"))
                     {
-                        _onMarkerVoiceEndStatic.Invoke ();
+                        _pendingMarkerEvents.Enqueue (_onMarkerVoiceEndStatic);
                     }
 
                     if (markerText == "C")
                     {
-                        _onMarkerVoiceContinueStatic.Invoke ();
+                        _pendingMarkerEvents.Enqueue (_onMarkerVoiceContinueStatic);
                     }
                 }
                     break;

@@ -192,10 +192,12 @@ public partial class AudioTests
         m.PlayTrack(false);
         Assert.Equal(0f, Global("StartTrackWithTapeEffect"));
         Music(m).FireMarker("voiceStart");
+        StandIn.Step();
         Assert.Equal(1f, Global("VoiceVolume"));
         m.DuckVoice();
         Assert.Equal(0f, Global("VoiceVolume"));
         Music(m).FireMarker("voiceStart");
+        StandIn.Step();
         Assert.Equal(0f, Global("VoiceVolume"));
         m.progress = 2;
         StandIn.Step();
@@ -322,6 +324,7 @@ public partial class AudioTests
 
         track.PlayTrack(false);
         Music(track).FireMarker("voiceStart");
+        StandIn.Step();
         Assert.Equal(1f, Global("VoiceVolume"));
         Object.FindObjectOfType<LoopCube>().enabled = false; // its walls are not built here
         Loop(SelectedLoop.ForwardBack);
