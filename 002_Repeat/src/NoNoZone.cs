@@ -58,6 +58,7 @@ public class NoNoZone : ButtonControllable
         {
             return;
         }
+        timer = 0f;
 
         if(!restartLevel)
         {

@@ -233,6 +233,9 @@ public class GameplayTests
         zone.restartLevel = true;
         Move(player, new Vector3(20, 1, 20));
         zone.PlayerEntered();
+        Assert.False(Game.Logged("RestartScene() called"));
+        StandIn.RunFor(0.2f);
+        zone.PlayerEntered();
         StandIn.RunFor(0.3f);
         Assert.True(Game.Logged("RestartScene() called"));
         Near(new Vector3(20, 1, 20), player.transform.position);
