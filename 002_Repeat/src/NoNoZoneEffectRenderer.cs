@@ -26,6 +26,7 @@ public class NoNoZoneEffectRenderer : PostProcessEffectRenderer<NoNoZonePostProc
         int count = 0;
         foreach (NoNoZoneEffect instance in NoNoZoneEffect.Instances)
         {
+            if (count + (LoopState.CurrentIsInLoop ? 9 : 1) > MAX_INSTANCES) break;
             dataArray[count] = new Vector4(instance.data.radius, instance.data.fadeDistance);
             positions[count] = instance.transform.position;
             positions[count].w = 1;
