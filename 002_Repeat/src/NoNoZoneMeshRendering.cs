@@ -34,6 +34,7 @@ public class NoNoZoneMeshRendering : MonoBehaviour
     private void OnDisable()
     {
         camera.RemoveCommandBuffer(CameraEvent.AfterImageEffects, commandBuffer);
+        commandBuffer.Release();
     }
 
     private void LateUpdate()
