@@ -64,6 +64,6 @@ public class ParticleSystemLoopRenderer : MonoBehaviour
         {
             particles[i].position -= translate;
         }
-        targetSystem.SetParticles(particles);
+        targetSystem.SetParticles(particles, count);
     }
 }
