@@ -14,6 +14,12 @@ public class PauseEmitterOnGamePause : MonoBehaviour
         GameMaster.OnUnpause.AddListener(GameUnpaused);
     }
 
+    private void OnDestroy()
+    {
+        GameMaster.OnPause.RemoveListener(GamePaused);
+        GameMaster.OnUnpause.RemoveListener(GameUnpaused);
+    }
+
     private void GamePaused()
     {
         if (emitter.IsPlaying())
