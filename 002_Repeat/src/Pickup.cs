@@ -52,6 +52,8 @@ public class Pickup : MonoBehaviour
 
     public void HeadEntered()
     {
+        if (isPickedUp) return;
+        isPickedUp = true;
         player = GameMaster.currentController.gameObject;
         int index = GetLoopingOffsetIndex();
         Debug.Log(index);
@@ -61,6 +63,8 @@ public class Pickup : MonoBehaviour
     }
     public void PlayerEntered(Collider col)
     {
+        if (isPickedUp) return;
+        isPickedUp = true;
         player = col.gameObject;
         int index = GetLoopingOffsetIndex();
         Debug.Log(index);
