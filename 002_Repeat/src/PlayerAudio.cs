@@ -166,7 +166,7 @@ public class PlayerAudio : MonoBehaviour
         {
             if (HandsHeadMaster.CurrentHeadMode == HeadMode.atPlayer)
             {
-                if (Random.Range(0, 100) > bigHitChance)
+                if (Random.Range(0, 100) < bigHitChance)
                 {
                     PlayHeadEvent(bigHitEvent, false);
                 }
@@ -458,7 +458,7 @@ public class PlayerAudio : MonoBehaviour
 
     private void PlayHeadEventWithChance(EventReference reference, float chance, bool canBeStopped = true)
     {
-        if (Random.Range(0, 100) <= chance)
+        if (Random.Range(0, 100) < chance)
         {
             PlayHeadEvent(reference, canBeStopped);
         }
@@ -489,6 +489,10 @@ public class PlayerAudio : MonoBehaviour
                 {
                     return;
                 }
+            }
+            else
+            {
+                currentHeadInstance.release();
             }
         }
         currentHeadEventReference = reference;
