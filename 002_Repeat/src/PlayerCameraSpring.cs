@@ -31,11 +31,11 @@ public class PlayerCameraSpring : MonoBehaviour
             reverse = -1;
 
 
-        deltaV = Mathf.Lerp(deltaV, r.velocity.magnitude - lastFrameV, Time.deltaTime * speed);
+        deltaV = Mathf.Lerp(deltaV * reverse, r.velocity.magnitude - lastFrameV, Time.deltaTime * speed);
         deltaV *= reverse;
         deltaV = Mathf.Clamp(deltaV, -strength, strength);
         z = Mathf.Lerp(z, deltaV, Time.deltaTime);
         transform.localPosition = new Vector3(origPos.x, origPos.y + yAnimOffset, origPos.z + (z * strength)) + cameraShakeOffset * cameraShakeAmount * 0.01f;
-        lastFrameV = r.velocity.magnitude * reverse;
+        lastFrameV = r.velocity.magnitude;
     }
 }
