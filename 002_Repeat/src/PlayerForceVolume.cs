@@ -24,6 +24,11 @@ public class PlayerForceVolume : MonoBehaviour
         trigger = GetComponent<PlayerTrigger>();
     }
 
+    void OnDestroy()
+    {
+        volumes?.Remove(this);
+    }
+
     void FixedUpdate()
     {
         playerInTrigger = trigger.PlayerInTrigger;
