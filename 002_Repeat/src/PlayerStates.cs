@@ -215,7 +215,7 @@ public class PlayerStates : MonoBehaviour
 
     void CheckRotation()
     {
-        var amount = controller.orientation.transform.rotation.eulerAngles.y - lastFrameOrientationEulerRotY;
+        var amount = Mathf.DeltaAngle(lastFrameOrientationEulerRotY, controller.orientation.transform.rotation.eulerAngles.y);
         lastframesOrientationEulerRotYdeltas.Add(Mathf.Abs(amount));
 
         if(lastframesOrientationEulerRotYdeltas.Count > 15)
