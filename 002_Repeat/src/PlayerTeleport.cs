@@ -229,7 +229,9 @@ public class PlayerTeleport : MonoBehaviour
         destinationTeleport = alternativeTeleport;
         alternativeTeleport = k;
 
+        var c = light.color;
         light.color = alternativeModeColor;
+        alternativeModeColor = c;
     }
 
     private void OnDrawGizmos()
