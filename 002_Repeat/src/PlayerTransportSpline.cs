@@ -50,6 +50,7 @@ public class PlayerTransportSpline : MonoBehaviour
 
         follower.StartFollower();
 
+        follower.onFinished.RemoveListener(ReleasePlayer);
         follower.onFinished.AddListener(ReleasePlayer);
     }
 
