@@ -206,6 +206,7 @@ public class Portal : MonoBehaviour
         IsInWarpEffect = false;
         Shader.SetGlobalFloat(PropertyID_ScreenshotEffectStart, Time.time);
         
+        mainModule.stopAction = ParticleSystemStopAction.Destroy;
         warpSpeedParticleSystem.Stop();
 
         currentPlayingEffect = null;

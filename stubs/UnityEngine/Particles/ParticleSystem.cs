@@ -5,6 +5,7 @@ using Unity.Collections;
 namespace UnityEngine
 {
     public enum ParticleSystemCustomData { Custom1 = 0, Custom2 = 1 }
+    public enum ParticleSystemStopAction { None, Disable, Destroy, Callback }
 
     public sealed class ParticleSystem : Component
     {
@@ -12,12 +13,18 @@ namespace UnityEngine
         readonly Dictionary<ParticleSystemCustomData, List<Vector4>> custom = new();
         uint seeds;
         internal float _startSpeed = 5, _startLifetime = 5; internal int _maxParticles = 1000;
+        internal ParticleSystemStopAction _stopAction;
         public bool isPlaying { get; private set; }
         public int particleCount => particles.Count;
         public MainModule main => new MainModule(this);
 
         public void Play() => isPlaying = true;
-        public void Stop() => isPlaying = false;
+        // Particles are not simulated, so the system is done as it stops and its stop action runs then.
+        public void Stop()
+        {
+            isPlaying = false;
+            if (_stopAction == ParticleSystemStopAction.Destroy) Destroy(gameObject);
+        }
         public void Clear() { particles.Clear(); foreach (var l in custom.Values) l.Clear(); }
         public void Emit(int count) => Emit(new EmitParams(), count);
         public void Emit(EmitParams p, int count)
@@ -75,6 +82,7 @@ namespace UnityEngine
             public MinMaxCurve startSpeed { get => ps._startSpeed; set => ps._startSpeed = value.constant; }
             public MinMaxCurve startLifetime { get => ps._startLifetime; set => ps._startLifetime = value.constant; }
             public int maxParticles { get => ps._maxParticles; set => ps._maxParticles = value; }
+            public ParticleSystemStopAction stopAction { get => ps._stopAction; set => ps._stopAction = value; }
         }
 
         public struct MinMaxCurve
