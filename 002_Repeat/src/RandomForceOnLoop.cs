@@ -13,6 +13,11 @@ public class RandomForceOnLoop : MonoBehaviour
         LoopState.OnLoopStateChanged += LoopStateChanged;
     }
 
+    void OnDestroy()
+    {
+        LoopState.OnLoopStateChanged -= LoopStateChanged;
+    }
+
     // Update is called once per frame
     void Update()
     {
