@@ -175,13 +175,13 @@ namespace Repeat.Core
             var descriptor = new Descriptor();
             var instanceCount = loopCount;
             
-            if (LoopCountPerType.ContainsKey(typeof(T)))
+            if (LoopCountPerType.ContainsKey(source.GetType()))
             {
-                instanceCount = LoopCountPerType[typeof(T)];
+                instanceCount = LoopCountPerType[source.GetType()];
             }
             
             descriptor.source = source;
-            descriptor.sourceType = typeof(T);
+            descriptor.sourceType = source.GetType();
             descriptor.sourceGameObject = source.gameObject;
             descriptor.instancesPositiveX = new Component[instanceCount];
             descriptor.instancesPositiveY = new Component[instanceCount];
@@ -224,7 +224,7 @@ namespace Repeat.Core
         {
             foreach (var entry in instances.Values)
             {
-                var entryInstanceCount = loopCount;
+                var entryInstanceCount = entry.instancesPositiveX.Length;
                 var sourcePosition = (float3)entry.sourceGameObject.transform.position;
 
                 for (var i = 0; i < entryInstanceCount; i++)
@@ -269,11 +269,11 @@ namespace Repeat.Core
                     for (var j = 1; j < entryInstanceCount; j++)
                     {
                         var posXIndex = copyOffset + (j * 6);       
-                        var negXIndex = copyOffset + (entryInstanceCount * 2) + (j * 6);
+                        var negXIndex = copyOffset + (j * 6) + 3;
                         var posYIndex = copyOffset + (j * 6) + 1;       
-                        var negYIndex = copyOffset + (entryInstanceCount * 2) + (j * 6) + 1;
+                        var negYIndex = copyOffset + (j * 6) + 4;
                         var posZIndex = copyOffset + (j * 6) + 2;      
-                        var negZIndex = copyOffset + (entryInstanceCount * 2) + (j * 6) + 2;
+                        var negZIndex = copyOffset + (j * 6) + 5;
                         
                         _funcSetActive(entry.seamInstances[posXIndex], entry.sourceGameObject.activeInHierarchy);
                         _funcSetActive(entry.seamInstances[negXIndex], entry.sourceGameObject.activeInHierarchy);
@@ -328,7 +328,7 @@ namespace Repeat.Core
         {
             foreach (var entry in instances.Values)
             {
-                var entryInstanceCount = loopCount;
+                var entryInstanceCount = entry.instancesPositiveX.Length;
                 var posXInstancesEnabled = LoopState.CurrentLoopDirection == SelectedLoop.LeftRight;
                 var posYInstancesEnabled = LoopState.CurrentLoopDirection == SelectedLoop.UpDown;
                 var posZInstancesEnabled = LoopState.CurrentLoopDirection == SelectedLoop.ForwardBack;
