@@ -236,7 +236,8 @@ namespace Repeat.Core
                 if ((input[i].flags & LoopRendererBRG.LODProxyFlags.RequireFirstUpload) == LoopRendererBRG.LODProxyFlags.RequireFirstUpload) {
                     toUpdate[pos++] = new UpdateTransforms.Input {
                         handle = input[i].handle,
-                        origin = input[i].newOrigin
+                        origin = input[i].newOrigin,
+                        center = input[i].center
                     };
                     continue;
                 }
