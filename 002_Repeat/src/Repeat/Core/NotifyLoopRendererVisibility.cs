@@ -17,8 +17,8 @@ namespace Repeat.Core
         {
             registeredIds = new List<int>();
             loopRenderer = renderer;
-            var meshRenderers = GetComponentsInChildren<MeshRenderer>();
-            var lodGroups = GetComponentsInChildren<LODGroup>();
+            var meshRenderers = GetComponentsInChildren<MeshRenderer>(true);
+            var lodGroups = GetComponentsInChildren<LODGroup>(true);
             // When any enabled LODGroup exists, only LOD groups are registered and every
             // MeshRenderer is ignored, including renderers outside any group.
             if (lodGroups.Length > 0) {
@@ -55,6 +55,7 @@ namespace Repeat.Core
             }
 
             registeredIds = null;
+            isInitialized = false;
         }
         
         private void OnEnable()
