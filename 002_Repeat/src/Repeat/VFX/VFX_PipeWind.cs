@@ -197,6 +197,10 @@ namespace Repeat.VFX {
             }
         }
 
+        void OnDisable() {
+            OnDestroy();
+        }
+
         void OnDestroy() {
             // The job may still be using both arrays, so it must finish before they are disposed.
             handle_update_job.Complete();
@@ -207,6 +211,7 @@ namespace Repeat.VFX {
                 particles.Dispose();
             }
             gpu_buffer?.Release();
+            gpu_buffer = null;
         }
 
         [BurstCompile]
