@@ -41,10 +41,12 @@ public class ScriptedPlayerMovement : MonoBehaviour
         vehicleParent.transform.name = "scripted movement vehicle parent";
 
         player = GameMaster.currentController;
+
+        OnEnable();
     }
 
     void OnEnable() {
-        if (canBeEntered && entryTrigger.PlayerInTrigger) StartMovement();
+        if (vehicleParent != null && canBeEntered && entryTrigger.PlayerInTrigger) StartMovement();
     }
 
     public void StartMovement() {
@@ -123,7 +125,7 @@ public class ScriptedPlayerMovement : MonoBehaviour
         if (playAnimation && animator != null && animationToPlay != "") {
             animator.Play(animationToPlay);
             yield return null;
-            while (remAnim.GetCurrentAnimatorStateInfo(0).normalizedTime < remAnim.GetCurrentAnimatorClipInfo(0).Length) {
+            while (remAnim.GetCurrentAnimatorStateInfo(0).normalizedTime < 1f) {
                 vehicleParent.transform.position = targetTransform.transform.position;
                 player.orientation.transform.forward = Vector3.ProjectOnPlane(targetTransform.transform.forward, Vector3.up);
                 player.cam.transform.localRotation = Quaternion.Euler(targetTransform.transform.rotation.eulerAngles.x, 0, 0);            
