@@ -17,6 +17,22 @@ public class SkinnedMeshLoopRenderer : MonoBehaviour
         propertyBlock  = new MaterialPropertyBlock();
     }
 
+    void OnDisable()
+    {
+        if (cachedMesh)
+        {
+            if (Application.isPlaying)
+            {
+                Destroy(cachedMesh);
+            }
+            else
+            {
+                DestroyImmediate(cachedMesh);
+            }
+            cachedMesh = null;
+        }
+    }
+
     void LateUpdate()
     {
         if (!loopRenderer)
