@@ -265,8 +265,12 @@ public class SlideMaster : MonoBehaviour
     {
         SetColliderState(false);
 
+        _anyVolumeContainsPlayer = false;
         if (currentSlideMaster == this)
+        {
             currentSlideMaster = null;
+            onSlideMasterChange?.Invoke(currentSlideMaster);
+        }
     }
 
     void OnEnable()
