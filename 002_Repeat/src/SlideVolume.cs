@@ -18,15 +18,17 @@ public class SlideVolume : MonoBehaviour
     #region private/statics
     static SlideMaster currentSlideMaster;
 
-    private void Awake()
+    private void Start()
     {
         if(thisSlideMaster != null)
         {
             thisSlideMaster.ReportSlideVolume(this);
             gameObject.layer = thisSlideMaster.gameObject.layer;
         }
-        
+    }
 
+    private void Awake()
+    {
         trigger = GetComponent<Collider>();
         var mesh = GetComponent<MeshCollider>();
         if (mesh != null)
