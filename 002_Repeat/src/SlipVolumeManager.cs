@@ -22,16 +22,16 @@ public class SlipVolumeManager : MonoBehaviour
 
     void AddForce(Slip currentSlip)
     {
-        var pos = transform.InverseTransformPoint(playerRigidbody.position);
+        var pos = currentSlip.transform.InverseTransformPoint(playerRigidbody.position);
         Debug.Log(pos.x);
         Vector3 forceDirection = Vector3.zero;
         switch (currentSlip.direction)
         {
             case Slip.SlipDirection.localX:
-                forceDirection = pos.x < 0 ? - transform.right : transform.right;
+                forceDirection = pos.x < 0 ? - currentSlip.transform.right : currentSlip.transform.right;
                 break;
             case Slip.SlipDirection.localZ:
-                forceDirection = pos.z < 0 ? - transform.forward : transform.forward;
+                forceDirection = pos.z < 0 ? - currentSlip.transform.forward : currentSlip.transform.forward;
                 break;
         }
 
