@@ -14,6 +14,7 @@ public class TreeAnimator : MonoBehaviour
     private float t;
     private float startIntensityMultiplier;
     private float targetIntensityMultiplier;
+    private float baseSpeed;
 
 
     // Start is called before the first frame update
@@ -22,6 +23,7 @@ public class TreeAnimator : MonoBehaviour
         startIntensityMultiplier = intensityMultiplier;
         targetIntensityMultiplier = intensityMultiplier;
         speed = Random.Range(speed - speed * 0.2f, speed + speed * 0.2f);
+        baseSpeed = speed;
 
         branches = new List<BranchParameters>();
         foreach (Transform pivot in pivots)
@@ -40,11 +42,11 @@ public class TreeAnimator : MonoBehaviour
             {
                 case SelectedLoop.None:
                     targetIntensityMultiplier = startIntensityMultiplier * 0.25f;
-                    speed *= 0.5f;
+                    speed = baseSpeed * 0.5f;
                     break;
                 default:
                     targetIntensityMultiplier = startIntensityMultiplier * 4;
-                    speed *= 2;
+                    speed = baseSpeed;
                     break;
             }
         };
