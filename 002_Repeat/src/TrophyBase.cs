@@ -69,7 +69,7 @@ public class TrophyBase : MonoBehaviour
 
         while (t < 6f)
         {
-            ring.transform.rotation = Quaternion.Euler(new Vector3(0f, 0f, 180 + Mathf.Sin(t * 40f) / (t * 60) * 90));
+            ring.transform.rotation = targetRot * Quaternion.Euler(new Vector3(0f, 0f, Mathf.Sin(t * 40f) / (t * 60) * 90));
             t += Time.deltaTime;
             yield return null;
         }
