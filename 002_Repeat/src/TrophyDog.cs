@@ -97,6 +97,10 @@ public class TrophyDog : MonoBehaviour
 	{
 		GameSave.OnGameLoaded -= OnLoaded;
 		AchievementSystem.OnAchievementCollected -= AchievementCollected;
+		if (GameMaster.currentController != null)
+		{
+			GameMaster.currentController.OnPlayerEdgeCross.RemoveListener(OnPlayerPorted);
+		}
 	}
 
 	void Start()
@@ -306,8 +310,8 @@ public class TrophyDog : MonoBehaviour
 
 	void ClampVelocity(float velocity)
 	{
-		// Rescales to exactly this speed. A zero velocity stays zero.
-		r.velocity = r.velocity.normalized * velocity;
+		// Caps the speed at this value. A zero velocity stays zero.
+		r.velocity = Vector3.ClampMagnitude(r.velocity, velocity);
 	}
 
 	void OnPlayerPorted(Vector3 dir)
