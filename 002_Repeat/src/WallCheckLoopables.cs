@@ -34,6 +34,13 @@ public class WallCheckLoopables : MonoBehaviour
                     loopable.ReportLookAt(hit.collider.gameObject);
                 }
             }
+            else if (lastLoopable != null)
+            {
+                Debug.Log("Stopped looking at loopable");
+
+                lastLoopable.ReportLookAtStop();
+                lastLoopable = null;
+            }
         }
         else if (lastLoopable != null)
         {
