@@ -22,13 +22,21 @@ public class WallEdgesParticlesController : MonoBehaviour
 
         psr = GetComponent<ParticleSystemRenderer>();
 
-        instancedMat = new Material(psr.material);
+        instancedMat = new Material(psr.sharedMaterial);
         psr.material = instancedMat;
     }
 
     void OnDestroy()
     {
         LoopState.OnLoopStateChanged -= LoopStateChange;
+
+        if (instancedMat != null)
+        {
+            if (Application.isPlaying)
+                Destroy(instancedMat);
+            else
+                DestroyImmediate(instancedMat);
+        }
     }
 
     // Update is called once per frame
