@@ -62,14 +62,14 @@ public class Walls : MonoBehaviour
     {
         auxes = new List<GameObject>();
 
-        for (int i = 0; i < 5; i++)
+        for (int i = 1; i <= 5; i++)
         {
             GameObject aux3 = Instantiate(gameObject);
             aux3.transform.position += transform.right * 20 * i;
             auxes.Add(aux3);
         }
 
-        for (int i = 0; i < 5; i++)
+        for (int i = 1; i <= 5; i++)
         {
             GameObject aux4 = Instantiate(gameObject);
             aux4.transform.position += transform.right * -20 * i;
