@@ -1,4 +1,5 @@
 using FMODUnity;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 
@@ -37,6 +38,7 @@ public class WindForce : MonoBehaviour
     }
 
     private Throwable throwable;
+    private readonly List<Throwable> throwables = new List<Throwable>();
     private PlayerController.ExternalVelocity currentExternalVelocity;
 
     public UnityEvent onPlayerForced;
@@ -97,6 +99,7 @@ public class WindForce : MonoBehaviour
 
         if (timeToEmission != null && timeToEmission.keys.Length > 1)
         {
+            StopAllCoroutines();
             StartCoroutine(TimeToEmissionCoroutine());
         }
 
@@ -125,16 +128,22 @@ public class WindForce : MonoBehaviour
 
     private void FixedUpdate()
     {
-        if (throwable != null)
+        foreach (Throwable pushed in throwables)
         {
-            throwable.rigidbody.AddForce(transform.rotation * forceNormal * forceStrength * 100, ForceMode.Force);
+            if (pushed != null)
+            {
+                pushed.rigidbody.AddForce(transform.rotation * forceNormal * forceStrength * 100, ForceMode.Force);
+            }
         }
     }
 
     public void FlipToContinuousBehaviour()
     {
         StopAllCoroutines();
-        emitter.SetParameter("WindExhaustVolume", 1);
+        if (emitter != null)
+        {
+            emitter.SetParameter("WindExhaustVolume", 1);
+        }
 
         if (vfxWind != null)
         {
@@ -146,6 +155,7 @@ public class WindForce : MonoBehaviour
 
     public void FlipToTimeToEmissionBehaviour()
     {
+        StopAllCoroutines();
         StartCoroutine(TimeToEmissionCoroutine());
     }
 
@@ -159,8 +169,8 @@ public class WindForce : MonoBehaviour
 
         if (vfxWind != null)
         {
-            minLifetime = vfxWind.settings.lifetime_min;
-            maxLifetime = vfxWind.settings.lifetime_max;
+            minLifetime = originalMinLifetime;
+            maxLifetime = originalMaxLifetime;
         }
 
         while (enabled)
@@ -173,7 +183,10 @@ public class WindForce : MonoBehaviour
                 vfxWind.settings.lifetime_max = maxLifetime * timeToEmissionMultiplier;
             }
 
-            emitter.SetParameter("WindExhaustVolume", timeToEmissionMultiplier);
+            if (emitter != null)
+            {
+                emitter.SetParameter("WindExhaustVolume", timeToEmissionMultiplier);
+            }
 
             t += Time.deltaTime;
             if (t > time)
@@ -201,6 +214,10 @@ public class WindForce : MonoBehaviour
         if (other.gameObject.layer == LayerMask.NameToLayer("CubeThrowable"))
         {
             throwable = other.gameObject.GetComponent<Throwable>();
+            if (throwable != null && !throwables.Contains(throwable))
+            {
+                throwables.Add(throwable);
+            }
         }
 
         if (other.gameObject.layer == LayerMask.NameToLayer("Player"))
@@ -222,7 +239,8 @@ public class WindForce : MonoBehaviour
     {
         if (other.gameObject.layer == LayerMask.NameToLayer("CubeThrowable"))
         {
-            throwable = null;
+            throwables.Remove(other.gameObject.GetComponent<Throwable>());
+            throwable = throwables.Count > 0 ? throwables[throwables.Count - 1] : null;
         }
     }
 
