@@ -61,11 +61,11 @@ public class WreckingBallFollower : MonoBehaviour
         float angleDiff = Vector3.SignedAngle(Vector3.ProjectOnPlane(target.position - hookTip.position, Vector3.up), Vector3.ProjectOnPlane(hookTip.right, Vector3.up), Vector3.up);
         if (angleDiff > 90)
         {
-            angleDiff -= 90;
+            angleDiff -= 180;
         }
         if (angleDiff < -90)
         {
-            angleDiff += 90;
+            angleDiff += 180;
         }
 
         Vector3 targetTorque = new Vector3(0, angleDiff / 180 * turnToPlayerTorqueForce);
