@@ -32,7 +32,7 @@ public class WreckingBallLookAhead : MonoBehaviour
 
         sum = new Vector3(sum.x / averagingFrameCount, sum.y / averagingFrameCount, sum.z / averagingFrameCount);
 
-        transform.position = Vector3.Lerp(transform.position, follower.transform.position + Vector3.ClampMagnitude(aheadAmount * sum, 50f),
+        transform.position = Vector3.Lerp(transform.position, follower.transform.position + Vector3.ClampMagnitude(aheadAmount * sum, maxOffset),
             Time.fixedDeltaTime);
     }
 }
