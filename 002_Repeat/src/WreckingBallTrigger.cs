@@ -20,7 +20,7 @@ public class WreckingBallTrigger : MonoBehaviour
 
     public void OnTriggerEnter(Collider other)
     {
-        if (other.tag == "WreckingBall")
+        if (enabled && other.tag == "WreckingBall")
         {
             hitAmounts++;
             trigger.size *= 2f;
@@ -46,7 +46,7 @@ public class WreckingBallTrigger : MonoBehaviour
 
     public void OnTriggerExit(Collider other)
     {
-        if (other.tag == "WreckingBall")
+        if (enabled && other.tag == "WreckingBall")
         {
             trigger.size /= 2f;
         }
