@@ -49,7 +49,7 @@ public class ZepellinDoggoLightController : MonoBehaviour
             lightVal = watcherTimerToLightVal.Evaluate(0f);
         }
         
-        if (mainSpotlight != null && irisAnim != null)
+        if (mainSpotlight != null && irisAnim != null && laserController != null)
         {
             float spotLightangle = Mathf.Lerp(spotlightAngleMinMax.x, spotlightAngleMinMax.y, lightVal);
             mainSpotlight.spotAngle = spotLightangle;
