@@ -68,6 +68,10 @@ public class ZepellinDoggoPlayerFollower : MonoBehaviour
                 transform.position = spline.EvaluatePosition(percent);
                 
             }
+            else
+            {
+                transform.position = spline.EvaluatePosition(t);
+            }
         }
         else if(movementType == SplinePlayerFollowerMovementType.onlyIncreaseByT)
         {
