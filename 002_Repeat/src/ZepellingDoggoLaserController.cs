@@ -110,6 +110,7 @@ public class ZepellingDoggoLaserController : MonoBehaviour
     {
         CameraFX.StopEffect(CameraFxType.overInflation);
         shootingBuildupEmitter.Stop();
+        fxInProgress = false;
     }
 
     public Vector3 GetLaserEndingPosition()
@@ -128,6 +129,7 @@ public class ZepellingDoggoLaserController : MonoBehaviour
         UiMaster.PlayDeathAnim(DeathType.dogLaser);
         shootingBuildupEmitter.Stop();
         CameraFX.StopEffect(CameraFxType.overInflation);
+        fxInProgress = false;
         yield return new WaitForSeconds(3f);
         Checkpoint.ReturnPlayerToCheckpoint();
         GameMaster.currentController.states.ReportDeathEnd();
