@@ -9,7 +9,7 @@ public class geysir : MonoBehaviour
     {
         float startT = Random.Range(0f, 3);
         
-        Play();
+        Invoke("Play", startT);
 
         
     }

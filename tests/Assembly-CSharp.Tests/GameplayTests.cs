@@ -613,7 +613,7 @@ public class GameplayTests
         Assert.True(Game.Logged("player entered windforce"));
         var geyser = Add<geysir>("geysir");
         geyser.OnPlay.AddListener(() => played++);
-        StandIn.Step();
+        StandIn.RunFor(3.1f);
         Assert.Equal(2, played);
     }
 
