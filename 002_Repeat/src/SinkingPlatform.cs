@@ -51,6 +51,7 @@ public class SinkingPlatform : MonoBehaviour
             raise = false;
         }
 
-        platform.transform.localPosition = origPos - platform.transform.up * depth;
+        Vector3 up = platform.transform.parent != null ? platform.transform.parent.InverseTransformDirection(platform.transform.up) : platform.transform.up;
+        platform.transform.localPosition = origPos - up * depth;
     }
 }
