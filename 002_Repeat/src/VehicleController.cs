@@ -188,9 +188,8 @@ public class VehicleController : MonoBehaviour
             player.transform.position = playerPivot.transform.position;
             player.OnPlayerEdgeCross.Invoke(delta);
 
-            // For a wrap on one axis the normalized delta is a unit axis, so the offset moves by
-            // one loop size. A delta of (-100, 0, 0) adds (-loopSize.x, 0, 0).
-            var newOffset = Shader.GetGlobalVector("_RepeatPlayerOffset") + Vector4.Scale(loopCube.loopSize, (Vector4)delta.normalized);
+            // The offset moves by one loop size on each axis wrapped. A delta of (-100, 0, 0) adds (-loopSize.x, 0, 0).
+            var newOffset = Shader.GetGlobalVector("_RepeatPlayerOffset") + Vector4.Scale(loopCube.loopSize, new Vector3(Mathf.Round(delta.x / loopCube.loopSize.x), Mathf.Round(delta.y / loopCube.loopSize.y), Mathf.Round(delta.z / loopCube.loopSize.z)));
 
             Shader.SetGlobalVector("_RepeatPlayerOffset", newOffset);
         }
