@@ -8,7 +8,7 @@ public class SlideCollider : MonoBehaviour
     public static List<SlideCollider> slideVolumes;
     static SlideMaster currentSlideMaster;
 
-    void Awake() 
+    void Start() 
     {
         thisSlideMaster.ReportSlideCollider(this);
         gameObject.layer = thisSlideMaster.gameObject.layer;
