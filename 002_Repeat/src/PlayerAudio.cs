@@ -466,7 +466,7 @@ public class PlayerAudio : MonoBehaviour
 
     public void PlayHeadEventReference(EventReference reference, float chance = 100, bool canBeStopped = true )
     {
-        if (Random.Range(0, 100) <= chance)
+        if (Random.Range(0, 100) < chance)
         {
             PlayHeadEvent(reference, canBeStopped);
         }
