@@ -28,6 +28,12 @@ public class CubeVoice : MonoBehaviour
         GameMaster.OnUnpause.AddListener(OnPauseStateChange);
     }
 
+    private void OnDestroy()
+    {
+        GameMaster.OnPause.RemoveListener(OnPauseStateChange);
+        GameMaster.OnUnpause.RemoveListener(OnPauseStateChange);
+    }
+
     // Update is called once per frame
     void Update()
     {
