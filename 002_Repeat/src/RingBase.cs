@@ -64,7 +64,7 @@ public class RingBase : MonoBehaviour
 
 		while (t < 6)
 		{
-			ring.transform.rotation = Quaternion.Euler (new Vector3 (0, 0, 180f + Mathf.Sin (t * 40f) / (t * 60f) * 90));
+			ring.transform.rotation = targetRot * Quaternion.Euler (new Vector3 (0, 0, Mathf.Sin (t * 40f) / (t * 60f) * 90));
 			t += Time.deltaTime;
 			yield return null;
 		}
