@@ -39,6 +39,11 @@ public class CraneManager : MonoBehaviour
         p.OnPlayerEdgeCross.AddListener(OnPlayerPorted);
     }
 
+    void OnDestroy()
+    {
+        if (p != null) p.OnPlayerEdgeCross.RemoveListener(OnPlayerPorted);
+    }
+
     void OnPlayerPorted(Vector3 dir)
     {
         transform.position -= dir;
