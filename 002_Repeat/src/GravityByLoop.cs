@@ -9,6 +9,7 @@ public class GravityByLoop : MonoBehaviour
     private GravityHandler handler;
 
     private void OnEnable() {
+        handler = GetComponent<GravityHandler>();
         LoopState.OnLoopStateChanged += LoopChange;
     }
     private void OnDisable() {
