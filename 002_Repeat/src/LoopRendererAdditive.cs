@@ -278,10 +278,21 @@ public class LoopRendererAdditive : MonoBehaviour
 
     private void OnDisableLooping()
     {
-        SetEnabledGenericBehaviour<Light, LightInfo>(lights, Vector3.zero, false);
-        SetEnabledGenericBehaviour<ReflectionProbe, ReflectionProbeInfo>(reflectionProbes, Vector3.zero, false);
+        SetEnabledGenericBehaviour<Light, LightInfo>(lights, loopAxis, false);
+        SetEnabledGenericBehaviour<ReflectionProbe, ReflectionProbeInfo>(reflectionProbes, loopAxis, false);
         SetEnabledGenericBehaviour<DecalProjector, DecalInfo>(decals, loopAxis, false);
         SetEnabledGenericBehaviour<LocalVolumetricFog, LocalVolumetricFogInfo>(LocalVolumetricFogs, loopAxis, false);
+    }
+
+    private void DestroySpawnedCopies()
+    {
+        for (var i = transform.childCount - 1; i >= 0; i--)
+        {
+            var child = transform.GetChild(i).gameObject;
+            if ((child.hideFlags & HideFlags.DontSave) == 0) continue;
+            if (Application.isPlaying) Destroy(child);
+            else DestroyImmediate(child);
+        }
     }
 
     private void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
@@ -318,6 +329,7 @@ public class LoopRendererAdditive : MonoBehaviour
 
     private void Start()
     {
+        DestroySpawnedCopies();
         // Setup behaviours (Lights and such)
         lights = GetGenericBehaviours<Light, LightInfo>();
         reflectionProbes = GetGenericBehaviours<ReflectionProbe, ReflectionProbeInfo>();
