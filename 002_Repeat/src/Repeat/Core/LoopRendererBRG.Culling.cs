@@ -12,7 +12,7 @@ namespace Repeat.Core
 	public partial class LoopRendererBRG
 	{
 		/// <summary>
-		/// Culls every registered group and its repeated copies with the jobs of the .2 file and
+		/// Culls every registered group and its repeated copies with the jobs of LoopRendererBRG.Jobs.cs and
 		/// emits one draw command per visible LOD submesh: the main batch draws the visible copies
 		/// and, for a group crossing seams, the seam batch draws the same copies at each seam.
 		/// </summary>
