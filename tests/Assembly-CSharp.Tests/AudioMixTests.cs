@@ -9,7 +9,7 @@ using UnityEngine.Rendering.HighDefinition;
 using Xunit;
 using static Game;
 
-// The audio scripts that wait on the player, loop state and game master: area D of the jobs.
+// The audio scripts that wait on the player, loop state and game master.
 public partial class AudioTests
 {
     static void Fresh()

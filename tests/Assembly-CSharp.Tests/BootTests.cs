@@ -11,7 +11,7 @@ using UnityEngine.Rendering.HighDefinition;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Area A: pause and scene-change reset, level finish, exit portal, level loads, loading screens, boot.</summary>
+/// <summary>Pause and scene-change reset, level finish, exit portal, level loads, loading screens, boot.</summary>
 public class BootTests
 {
     const string Entry = "Assets/Scenes/Level1.unity", Other = "Assets/Scenes/Level2.unity";

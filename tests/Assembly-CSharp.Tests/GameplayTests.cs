@@ -14,7 +14,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Game;
 
-/// <summary>Area C, player gameplay: states, deaths and lives, hazards, pickups, suit, head, forces, platforms, triggers.</summary>
+/// <summary>Player gameplay: states, deaths and lives, hazards, pickups, suit, head, forces, platforms, triggers.</summary>
 public class GameplayTests
 {
     const BindingFlags I = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;

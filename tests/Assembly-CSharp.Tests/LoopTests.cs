@@ -128,7 +128,7 @@ public static class World
     }
 }
 
-/// <summary>Area C, loop mechanic: loop state, aim, doors, counters, loop forces, additive loops, loopables, gravity.</summary>
+/// <summary>The loop mechanic: loop state, aim, doors, counters, loop forces, additive loops, loopables, gravity.</summary>
 public class LoopTests
 {
     static readonly (SelectedLoop, Vector3) None = (SelectedLoop.None, Vector3.zero);

@@ -14,7 +14,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Game;
 
-/// <summary>Area I, set pieces: crane and bag, vehicles, spaceship, filling machine, reactor, trophy dog, automats, cube, flapper, crystal.</summary>
+/// <summary>Set pieces: crane and bag, vehicles, spaceship, filling machine, reactor, trophy dog, automats, cube, flapper, crystal.</summary>
 public class SetPieceTests2
 {
     const BindingFlags I = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -55,7 +55,7 @@ public class SetPieceTests2
         return move;
     }
 
-    // I11
+    // crane and bag
     [Fact]
     public void CraneRollsOnItsRailTowardsAPlayerMoreThan250Away()
     {
@@ -154,7 +154,7 @@ public class SetPieceTests2
         Assert.Equal(4, escape.movable.transform.position.y);
     }
 
-    // I12
+    // vehicles
     static T Vehicle<T>(PlayerController player, Vector3 at, out Rigidbody body) where T : Component
     {
         var v = Inactive<T>("vehicle", out var go);
@@ -228,7 +228,7 @@ public class SetPieceTests2
         Assert.InRange(player.transform.position.x, 90, 100);
     }
 
-    // I13
+    // spaceship
     [Fact]
     public void SpaceshipFliesUpBoostsOnJumpRollsAndConfinesTheCursor()
     {
@@ -258,7 +258,7 @@ public class SetPieceTests2
         Assert.InRange(roll.localEulerAngles.y, 300, 355);
     }
 
-    // I14
+    // filling machine
     [Fact]
     public void FillingMachineReportsMovingAndItsFollowerKeepsItsOffsetOverLoops()
     {
@@ -289,7 +289,7 @@ public class SetPieceTests2
         Assert.Equal(86, f.transform.position.z, 3);
     }
 
-    // I16
+    // reactor
     static GameObject Lit(string name)
     {
         var go = new GameObject(name);
@@ -351,7 +351,7 @@ public class SetPieceTests2
         Assert.Equal(0, reactor.leftDoor.transform.localPosition.x);
     }
 
-    // I18
+    // trophy dog
     static (TrophyDog dog, AchievementRing ring, RingBase stand, Data data) Dog(Vector3 at)
     {
         World.Fresh();
@@ -422,7 +422,7 @@ public class SetPieceTests2
         Assert.False(ring.attachment.GetComponent<MeshRenderer>().enabled);
     }
 
-    // I20, I21
+    // vending machine and its shop
     static (AutomatMaster automat, PlayerController player) Automat(Vector3 tip)
     {
         var player = Player(new Vector3(50, 1, 50));
@@ -500,7 +500,7 @@ public class SetPieceTests2
         Assert.True(Game.Logged("Leave mat") && GameMaster.playerIsControllable);
     }
 
-    // I22
+    // ability card shop
     [Fact]
     public void AbilityCardShopBuysTheCardTurnedToTheMiddle()
     {
@@ -538,7 +538,7 @@ public class SetPieceTests2
         Assert.True(Game.Logged("Set bought called a2 True"));
     }
 
-    // I23
+    // cube
     [Fact]
     public void CubeFliesFreeToADestinationAndReturnsToThePlayer()
     {
@@ -589,7 +589,7 @@ public class SetPieceTests2
         Assert.False(piece.activeSelf);
     }
 
-    // I24
+    // flapper
     [Fact]
     public void FlapperDropsOnceOnEntryAndRaisesOnlyWhenDropped()
     {
@@ -621,7 +621,7 @@ public class SetPieceTests2
         Assert.False(raise.IsPlaying());
     }
 
-    // I25
+    // crystal
     [Fact]
     public void CrystalSlotsInAfterThePlayerTouchesItThenTurnsItsWindOn()
     {

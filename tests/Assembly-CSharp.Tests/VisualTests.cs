@@ -7,7 +7,7 @@ using Xunit;
 using static Game;
 using Object = UnityEngine.Object;
 
-/// <summary>Area E: loop copies, wall fade, loop-change visuals, camera FX, lights, player animation, pipe wind.</summary>
+/// <summary>Loop copies, wall fade, loop-change visuals, camera FX, lights, player animation, pipe wind.</summary>
 public class VisualTests
 {
     static Mesh Box() => new Mesh { vertices = new[] { -Vector3.one / 2, Vector3.one / 2 } };

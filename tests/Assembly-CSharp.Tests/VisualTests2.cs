@@ -13,7 +13,7 @@ using Xunit;
 using static Game;
 using Object = UnityEngine.Object;
 
-/// <summary>Area E, the rest: HDRP passes, sky and post, camera rigs and shake, shader properties, ambient motion, player hands/head.</summary>
+/// <summary>HDRP passes, sky and post, camera rigs and shake, shader properties, ambient motion, player hands/head.</summary>
 public class VisualTests2
 {
     const BindingFlags I = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;

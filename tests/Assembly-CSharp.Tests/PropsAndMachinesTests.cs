@@ -9,9 +9,8 @@ using UnityEngine.UI;
 using Xunit;
 using static Game;
 
-/// <summary>The jobs tested last: cables (I2), guide cube (I4), step-on button (I10), button visuals (I8),
-/// map cosmetics (F14), machine and prop sounds (D9).</summary>
-public class RemainingJobsTests
+/// <summary>Props and machines: cables, guide cube, step-on button, button visuals, map cosmetics, machine and prop sounds.</summary>
+public class PropsAndMachinesTests
 {
     const BindingFlags I = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
@@ -25,7 +24,7 @@ public class RemainingJobsTests
         return p;
     }
 
-    // I2
+    // cables
     [Fact]
     public void ACableBuildsATubeAlongItsPathDrawsItWithSeamCopiesAndCombinesIntoOneMesh()
     {
@@ -63,7 +62,7 @@ public class RemainingJobsTests
         Assert.NotNull(go.GetComponent<NotifyLoopRenderer>());
     }
 
-    // I4
+    // guide cube
     [Fact]
     public void TheGuideCubeStartsTheLevelAfterTwoSecondsAndFiresOnceWhenThePlayerMeetsItAtItsDestination()
     {
@@ -94,7 +93,7 @@ public class RemainingJobsTests
         Assert.False(chase.GetComponent<Collider>().enabled);
     }
 
-    // I10
+    // step-on button
     [Fact]
     public void AStepOnButtonFiresOnEntryThenWithDelayAndOnlyAgainAfterAReset()
     {
@@ -126,7 +125,7 @@ public class RemainingJobsTests
         Assert.Equal((2, 2), (reset, now));
     }
 
-    // I8
+    // button visuals
     [Fact]
     public void PressingAButtonMovesItsKnobCageAndLeverLightsDownAndStartsItsCable()
     {
@@ -197,7 +196,7 @@ public class RemainingJobsTests
         Assert.True(Game.Logged("STart trail called on coil"));
     }
 
-    // F14
+    // map cosmetics
     [Fact]
     public void TheMapWigglesAndWhilePausedItsDebugKeysTurnTheCubesAndRings()
     {
@@ -273,7 +272,7 @@ public class RemainingJobsTests
 
     class FogProbe : MonoBehaviour { public System.Action read; void OnPreRender() => read(); }
 
-    // D9
+    // machine and prop sounds
     [Fact]
     public void MachineSoundsFollowTheirMachinesMovement()
     {
