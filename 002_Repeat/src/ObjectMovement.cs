@@ -1,15 +1,13 @@
  using System;
-using System.Numerics;
 using Help;
 using UnityEngine;
-using VECTOR3 = UnityEngine.Vector3;
 
 public class ObjectMovement : MonoBehaviour
 {
     [SerializeField]
-    public VECTOR3 movementVector;
-    public VECTOR3 accelerationVector;
-    public VECTOR3 angularVelocity;
+    public Vector3 movementVector;
+    public Vector3 accelerationVector;
+    public Vector3 angularVelocity;
     [Header("randomization")]
     public bool randomizeAngularVelocity;
 
