@@ -7,8 +7,8 @@ public class LevelSettings : MonoBehaviour
 {
     public static NativeSlice<SelectedLoop> SelectedLoopOptionsToSelectedLoopArray(SelectedLoopOptions options, Allocator allocator = Allocator.Temp)
     {
-        int slice = Common.PopulationCount((uint)options);
-        var directions = new NativeArray<SelectedLoop>(slice, allocator, NativeArrayOptions.UninitializedMemory);
+        int directionCount = Common.PopulationCount((uint)options);
+        var directions = new NativeArray<SelectedLoop>(directionCount, allocator, NativeArrayOptions.UninitializedMemory);
 
         int index = 0;
         if (options.HasFlag(SelectedLoopOptions.LeftRight))

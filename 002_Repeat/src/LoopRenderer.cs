@@ -367,22 +367,22 @@ public class LoopRenderer : MonoBehaviour
     {
         var replicatedCount = Mathf.Max(repeatTimes.x, Mathf.Max(repeatTimes.y, repeatTimes.z)) * 2;
 
-        foreach (var light in infos)
+        foreach (var info in infos)
         {
-            light.instanced = new TObject[replicatedCount];
+            info.instanced = new TObject[replicatedCount];
 
-            var sourceTransform = light.source.transform;
-            var sourceGameObject = light.source.gameObject;
+            var sourceTransform = info.source.transform;
+            var sourceGameObject = info.source.gameObject;
 
             for (var i = 0; i < replicatedCount; i++)
             {
                 var newObj = Instantiate(sourceGameObject, sourceTransform.position, sourceTransform.rotation,
                     transform);
                 newObj.hideFlags = HideFlags.HideInHierarchy | HideFlags.DontSave;
-                var newLight = newObj.GetComponent<TObject>();
-                newLight.enabled = false;
+                var newInstance = newObj.GetComponent<TObject>();
+                newInstance.enabled = false;
 
-                light.instanced[i] = newLight;
+                info.instanced[i] = newInstance;
             }
         }
     }
@@ -422,12 +422,12 @@ public class LoopRenderer : MonoBehaviour
     {
         var replicatedCount = Mathf.Max(repeatTimes.x, Mathf.Max(repeatTimes.y, repeatTimes.z)) * 2;
 
-        foreach (var renderer in infos)
+        foreach (var info in infos)
         {
-            renderer.instanced = new TObject[replicatedCount];
+            info.instanced = new TObject[replicatedCount];
 
-            var sourceTransform = renderer.source.transform;
-            var sourceGameObject = renderer.source.gameObject;
+            var sourceTransform = info.source.transform;
+            var sourceGameObject = info.source.gameObject;
 
             for (var i = 0; i < replicatedCount; i++)
             {
@@ -437,7 +437,7 @@ public class LoopRenderer : MonoBehaviour
                 var newRenderer = newObj.GetComponent<TObject>();
                 newRenderer.enabled = false;
 
-                renderer.instanced[i] = newRenderer;
+                info.instanced[i] = newRenderer;
             }
         }
     }
@@ -558,16 +558,16 @@ public class LoopRenderer : MonoBehaviour
         where T : Behaviour
         where TInfo : GenericInstancingInfo<T>, new()
     {
-        var rendererArray = transform.GetComponentsInChildren<T>().Where(i => i.enabled).ToArray();
-        var infoArray = new TInfo[rendererArray.Length];
+        var sources = transform.GetComponentsInChildren<T>().Where(i => i.enabled).ToArray();
+        var infoArray = new TInfo[sources.Length];
 
-        for (var i = 0; i < rendererArray.Length; i++)
+        for (var i = 0; i < sources.Length; i++)
         {
-            var obj = rendererArray[i];
+            var source = sources[i];
             infoArray[i] = new TInfo
             {
                 axis = Vector3.zero,
-                source = obj,
+                source = source,
                 instanced = null
             };
         }
@@ -640,11 +640,11 @@ public class LoopRenderer : MonoBehaviour
         target = transformOverride.GetTransformationMatrix(offset);
     }
 
-    void RenderLoop(int offset, int repeatCount, float loopSize, Vector3 loopAxis)
+    void RenderLoop(int repeatIndex, int repeatCount, float loopSize, Vector3 loopAxis)
     {
         var axes = new NativeArray<Vector3>(MaxSeamDirections, Allocator.Temp);
         
-        for (var j = 0; (uint)j < meshRendererCount; j++)
+        for (var j = 0; j < meshRendererCount; j++)
         {
             var current = meshRenderers[j];
             if (!current.gameObject ||
@@ -663,8 +663,8 @@ public class LoopRenderer : MonoBehaviour
             // Apply replication offset
             var matrixCopyP = transformMatrix;
             var matrixCopyM = transformMatrix;
-            var offsetP = loopAxis * loopSize * offset;
-            var offsetM = loopAxis * -loopSize * offset;
+            var offsetP = loopAxis * loopSize * repeatIndex;
+            var offsetM = loopAxis * -loopSize * repeatIndex;
 
             if (current.transformOverride == null)
             {
@@ -703,7 +703,7 @@ public class LoopRenderer : MonoBehaviour
             var shadowMode = current.shadowCastingMode;
             var probeUsage = LightProbeUsage.Off;
 
-            if (offset == repeatCount)
+            if (repeatIndex == repeatCount)
             {
                 drawShadows = false;
                 shadowMode = ShadowCastingMode.Off;

@@ -400,62 +400,55 @@ public class LoopRendererAdditive : MonoBehaviour
             }
         }
  
-        var total = height;
-        var lengthOffset = GetLoopSizeAlongAxis(loopAxis);
+        var sizeAlongAxis = GetLoopSizeAlongAxis(loopAxis);
         
         if (IsLoopingEnabled)
         {
             for (int i = 1; i <= height - currentPlayerPosition.y; ++i)
             {
-                RenderLoop(i, lengthOffset, loopAxis);
+                RenderLoop(i, sizeAlongAxis, loopAxis);
             }
 
             for (int i = 1; i <= currentPlayerPosition.y; ++i)
             {
-                RenderLoop(-i, lengthOffset, loopAxis);
+                RenderLoop(-i, sizeAlongAxis, loopAxis);
             }
         }
         
-        for (int loop = 1; loop <= total; ++loop)
+        for (int loop = 1; loop <= height; ++loop)
         {
             for (int lightIndex = 0; lightIndex < lights.Length; ++lightIndex)
             {
                 ref var info = ref lights[lightIndex];
         
-                var instanceCount = total;
                 var positiveIndex = loop - 1;
-                var negativeIndex = positiveIndex + instanceCount;
+                var negativeIndex = positiveIndex + height;
 
-                var hdVolume = info.instanced[positiveIndex];
-                var hdVolumeShadow = info.instanced[negativeIndex];
-            
-                var hdLight = info.instancedHDLights[positiveIndex];
-                var hdLightShadow = info.instancedHDLights[negativeIndex];
+                var positiveLight = info.instanced[positiveIndex];
+                var negativeLight = info.instanced[negativeIndex];
 
                 if (IsLoopingEnabled)
                 {
-                    hdVolume.enabled = info.source.isActiveAndEnabled;
-                    hdVolumeShadow.enabled = info.source.isActiveAndEnabled;
+                    positiveLight.enabled = info.source.isActiveAndEnabled;
+                    negativeLight.enabled = info.source.isActiveAndEnabled;
                 }
                 else
                 {
-                    hdVolume.enabled = false;
-                    hdVolumeShadow.enabled = false;
+                    positiveLight.enabled = false;
+                    negativeLight.enabled = false;
                 }
             
-                hdVolume.intensity = info.source.intensity;
-                hdVolumeShadow.intensity = info.source.intensity;
+                positiveLight.intensity = info.source.intensity;
+                negativeLight.intensity = info.source.intensity;
                 
-                var last = lights[lightIndex];
-
-                hdVolume.transform.SetPositionAndRotation(
-                    last.source.transform.position + loopAxis * lengthOffset * (positiveIndex + 1),
-                    last.source.transform.rotation
+                positiveLight.transform.SetPositionAndRotation(
+                    info.source.transform.position + loopAxis * sizeAlongAxis * (positiveIndex + 1),
+                    info.source.transform.rotation
                 );
 
-                hdVolumeShadow.transform.SetPositionAndRotation(
-                    last.source.transform.position + loopAxis * -lengthOffset * (positiveIndex + 1),
-                    last.source.transform.rotation
+                negativeLight.transform.SetPositionAndRotation(
+                    info.source.transform.position + loopAxis * -sizeAlongAxis * (positiveIndex + 1),
+                    info.source.transform.rotation
                 );
             }
         }
@@ -714,16 +707,16 @@ public class LoopRendererAdditive : MonoBehaviour
         where T : Behaviour
         where TInfo : GenericInstancingInfo<T>, new()
     {
-        var instances = GetComponentsInChildren<T>().Where(i => i.enabled).ToArray();
-        var list = new TInfo[instances.Length];
+        var sources = GetComponentsInChildren<T>().Where(i => i.enabled).ToArray();
+        var list = new TInfo[sources.Length];
 
-        for (int i = 0; i < instances.Length; ++i)
+        for (int i = 0; i < sources.Length; ++i)
         {
-            var instance = instances[i];
+            var source = sources[i];
             list[i] = new TInfo()
             { 
                 axis = Vector3.zero,
-                source = instance,
+                source = source,
                 instanced = null
             };
         }
@@ -735,16 +728,16 @@ public class LoopRendererAdditive : MonoBehaviour
         where T : Renderer
         where TInfo : GenericInstancingInfo<T>, new()
     {
-        var instances = GetComponentsInChildren<T>().Where(i => i.enabled).ToArray();
-        var list = new TInfo[instances.Length];
+        var sources = GetComponentsInChildren<T>().Where(i => i.enabled).ToArray();
+        var list = new TInfo[sources.Length];
         
-        for (int i = 0; i < instances.Length; ++i)
+        for (int i = 0; i < sources.Length; ++i)
         {
-            var instance = instances[i];
+            var source = sources[i];
             list[i] = new TInfo
             {
                 axis = Vector3.zero,
-                source = instance,
+                source = source,
                 instanced = null
             };
         }
@@ -814,10 +807,9 @@ public class LoopRendererAdditive : MonoBehaviour
             var position = current.renderer.bounds.center;
             var extents = current.renderer.bounds.extents;
 
-            var transformation = current.transform.localToWorldMatrix;
             var crossSeams = IsCrossingSeam(position, extents, ref outAxes);
 
-            var matrix = transformation;
+            var matrix = current.transform.localToWorldMatrix;
             var offset = loopAxis * loopSize * offsetPosition;
             
             if (current.transformOverride == null)

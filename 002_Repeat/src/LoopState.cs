@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Unity.Mathematics;
 using UnityEngine;
 using UnityEngine.Events;
 
@@ -57,11 +56,11 @@ public class LoopState : MonoBehaviour
         switch (loop)
         {
             case SelectedLoop.LeftRight:
-                return math.abs(Vector3.right);
+                return Vector3.right;
             case SelectedLoop.ForwardBack:
-                return math.abs(Vector3.forward);
+                return Vector3.forward;
             case SelectedLoop.UpDown:
-                return math.abs(Vector3.up);
+                return Vector3.up;
             default:
                 return Vector3.zero;
         }

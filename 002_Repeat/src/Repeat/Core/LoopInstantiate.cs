@@ -63,8 +63,7 @@ namespace Repeat.Core
                 return;
             }
 
-            var rootObject = groupIdToRootObject[instanceGroupId];
-            SetInstanceEnabled(rootObject, isEnabled);
+            SetInstanceEnabled(groupIdToRootObject[instanceGroupId], isEnabled);
         }
         
         public void SetInstanceEnabled(GameObject gameObject, bool value)
@@ -145,9 +144,7 @@ namespace Repeat.Core
 
                 foreach (var instance in instancesOfType)
                 {
-                    var shouldBeInstanced = MeetsCriteriaForInstancing(type, instance);
-                    
-                    if (shouldBeInstanced)
+                    if (MeetsCriteriaForInstancing(type, instance))
                     {
                         SpawnInstances(instance);
                     }
@@ -164,12 +161,12 @@ namespace Repeat.Core
 
         private void SpawnInstances<T>(T source) where T : Component
         {
-            var sourceLoopRenderer = source.GetComponent<NotifyLoopInstantiate>();
+            var notifier = source.GetComponent<NotifyLoopInstantiate>();
 
-            if (sourceLoopRenderer)
+            if (notifier)
             {
-                sourceLoopRenderer.instanceGroupId = (ulong)source.GetInstanceID();
-                groupIdToRootObject[sourceLoopRenderer.instanceGroupId] = source.gameObject;
+                notifier.instanceGroupId = (ulong)source.GetInstanceID();
+                groupIdToRootObject[notifier.instanceGroupId] = source.gameObject;
             }
 
             var descriptor = new Descriptor();
@@ -229,12 +226,12 @@ namespace Repeat.Core
 
                 for (var i = 0; i < entryInstanceCount; i++)
                 {
-                    entry.instancesPositiveX[i].transform.position = (Vector3)(sourcePosition + math.float3(1, 0, 0) * loopCube.loopSize * (i + 1));
-                    entry.instancesNegativeX[i].transform.position = (Vector3)(sourcePosition + math.float3(-1, 0, 0) * loopCube.loopSize * (i + 1));
-                    entry.instancesPositiveY[i].transform.position = (Vector3)(sourcePosition + math.float3(0, 1, 0) * loopCube.loopSize * (i + 1));
-                    entry.instancesNegativeY[i].transform.position = (Vector3)(sourcePosition + math.float3(0, -1, 0) * loopCube.loopSize * (i + 1));
-                    entry.instancesPositiveZ[i].transform.position = (Vector3)(sourcePosition + math.float3(0, 0, 1) * loopCube.loopSize * (i + 1));
-                    entry.instancesNegativeZ[i].transform.position = (Vector3)(sourcePosition + math.float3(0, 0, -1) * loopCube.loopSize * (i + 1));
+                    entry.instancesPositiveX[i].transform.position = sourcePosition + math.float3(1, 0, 0) * loopCube.loopSize * (i + 1);
+                    entry.instancesNegativeX[i].transform.position = sourcePosition + math.float3(-1, 0, 0) * loopCube.loopSize * (i + 1);
+                    entry.instancesPositiveY[i].transform.position = sourcePosition + math.float3(0, 1, 0) * loopCube.loopSize * (i + 1);
+                    entry.instancesNegativeY[i].transform.position = sourcePosition + math.float3(0, -1, 0) * loopCube.loopSize * (i + 1);
+                    entry.instancesPositiveZ[i].transform.position = sourcePosition + math.float3(0, 0, 1) * loopCube.loopSize * (i + 1);
+                    entry.instancesNegativeZ[i].transform.position = sourcePosition + math.float3(0, 0, -1) * loopCube.loopSize * (i + 1);
                 }
                 
                 var offsets = (float3*)UnsafeUtility.Malloc(sizeof(float3) * 7, 4, Allocator.Temp);
@@ -282,18 +279,18 @@ namespace Repeat.Core
                         _funcSetActive(entry.seamInstances[posZIndex], entry.sourceGameObject.activeInHierarchy);
                         _funcSetActive(entry.seamInstances[negZIndex], entry.sourceGameObject.activeInHierarchy);
                         
-                        entry.seamInstances[posXIndex].transform.position = (Vector3)(offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition + math.float3(1, 0, 0) * loopCube.loopSize * (j)));
-                        entry.seamInstances[negXIndex].transform.position = (Vector3)(offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition - math.float3(1, 0, 0) * loopCube.loopSize * (j)));
-                        entry.seamInstances[posYIndex].transform.position = (Vector3)(offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition + math.float3(0, 1, 0) * loopCube.loopSize * (j)));
-                        entry.seamInstances[negYIndex].transform.position = (Vector3)(offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition - math.float3(0, 1, 0) * loopCube.loopSize * (j)));
-                        entry.seamInstances[posZIndex].transform.position = (Vector3)(offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition + math.float3(0, 0, 1) * loopCube.loopSize * (j)));
-                        entry.seamInstances[negZIndex].transform.position = (Vector3)(offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition - math.float3(0, 0, 1) * loopCube.loopSize * (j)));
+                        entry.seamInstances[posXIndex].transform.position = offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition + math.float3(1, 0, 0) * loopCube.loopSize * (j));
+                        entry.seamInstances[negXIndex].transform.position = offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition - math.float3(1, 0, 0) * loopCube.loopSize * (j));
+                        entry.seamInstances[posYIndex].transform.position = offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition + math.float3(0, 1, 0) * loopCube.loopSize * (j));
+                        entry.seamInstances[negYIndex].transform.position = offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition - math.float3(0, 1, 0) * loopCube.loopSize * (j));
+                        entry.seamInstances[posZIndex].transform.position = offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition + math.float3(0, 0, 1) * loopCube.loopSize * (j));
+                        entry.seamInstances[negZIndex].transform.position = offsets[i_offsetCount] * loopCube.loopSize + (sourcePosition - math.float3(0, 0, 1) * loopCube.loopSize * (j));
                     }
 
                     var mainInstanceIndex = i_offsetCount * entryInstanceCount * 6;
                     
                     _funcSetActive(entry.seamInstances[mainInstanceIndex], true);
-                    entry.seamInstances[mainInstanceIndex].transform.position = (Vector3)(offsets[i_offsetCount] * loopCube.loopSize + sourcePosition);
+                    entry.seamInstances[mainInstanceIndex].transform.position = offsets[i_offsetCount] * loopCube.loopSize + sourcePosition;
                 }
 
                 // Update state of currently enabled instances
@@ -315,9 +312,7 @@ namespace Repeat.Core
 
                 for (var i = 0; i < toDisableInstances.Count; i++)
                 {
-                    var instance = toDisableInstances[i];
-                    
-                    instance.gameObject.SetActive(false);
+                    toDisableInstances[i].gameObject.SetActive(false);
                 }
                 
                 entry.enabledSeamInstances = enabledInstances;
@@ -329,18 +324,18 @@ namespace Repeat.Core
             foreach (var entry in instances.Values)
             {
                 var entryInstanceCount = entry.instancesPositiveX.Length;
-                var posXInstancesEnabled = LoopState.CurrentLoopDirection == SelectedLoop.LeftRight;
-                var posYInstancesEnabled = LoopState.CurrentLoopDirection == SelectedLoop.UpDown;
-                var posZInstancesEnabled = LoopState.CurrentLoopDirection == SelectedLoop.ForwardBack;
+                var xInstancesEnabled = LoopState.CurrentLoopDirection == SelectedLoop.LeftRight;
+                var yInstancesEnabled = LoopState.CurrentLoopDirection == SelectedLoop.UpDown;
+                var zInstancesEnabled = LoopState.CurrentLoopDirection == SelectedLoop.ForwardBack;
 
                 for (var i = 0; i < entryInstanceCount; i++)
                 {
-                    entry.instancesPositiveX[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & posXInstancesEnabled);
-                    entry.instancesNegativeX[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & posXInstancesEnabled);
-                    entry.instancesPositiveY[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & posYInstancesEnabled);
-                    entry.instancesNegativeY[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & posYInstancesEnabled);
-                    entry.instancesPositiveZ[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & posZInstancesEnabled);
-                    entry.instancesNegativeZ[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & posZInstancesEnabled);
+                    entry.instancesPositiveX[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & xInstancesEnabled);
+                    entry.instancesNegativeX[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & xInstancesEnabled);
+                    entry.instancesPositiveY[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & yInstancesEnabled);
+                    entry.instancesNegativeY[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & yInstancesEnabled);
+                    entry.instancesPositiveZ[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & zInstancesEnabled);
+                    entry.instancesNegativeZ[i].gameObject.SetActive(entry.sourceGameObject.activeInHierarchy & zInstancesEnabled);
                 }
             }
         }

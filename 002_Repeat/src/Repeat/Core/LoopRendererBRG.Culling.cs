@@ -62,7 +62,7 @@ namespace Repeat.Core
 			}
 
 			var visibleInstances = new NativeArray<VisibleInstance>(visible.ToArray(), Allocator.TempJob);
-			var scaledLoopDirection = (float3)Vector3.Scale(loopCube.loopSize, math.abs((float3)loopDirection));
+			var scaledLoopDirection = (float3)Vector3.Scale(loopCube.loopSize, math.abs(loopDirection));
 			var culled = new NativeArray<CullingOutputEntry>(groups.Count, Allocator.TempJob);
 			JobHandle cull;
 			if (isLight)
@@ -162,7 +162,7 @@ namespace Repeat.Core
 				}
 			}
 
-			var output = new BatchCullingOutputDrawCommands
+			cullingOutput.drawCommands[0] = new BatchCullingOutputDrawCommands
 			{
 				drawCommandCount = commands.Count,
 				drawRangeCount = ranges.Count,
@@ -171,7 +171,6 @@ namespace Repeat.Core
 				drawRanges = Copy(ranges),
 				visibleInstances = Copy(instances),
 			};
-			cullingOutput.drawCommands[0] = output;
 
 			packets.Dispose();
 			splitCounts.Dispose();
@@ -194,7 +193,7 @@ namespace Repeat.Core
 		// The axis of DirectionVectorFromIndex that loopDirection follows.
 		int LoopAxisIndex()
 		{
-			var d = math.abs((float3)loopDirection);
+			var d = math.abs(loopDirection);
 			return d.x >= d.y && d.x >= d.z ? 1 : d.y >= d.z ? 2 : 0;
 		}
 

@@ -186,8 +186,7 @@ namespace Repeat.Core
         {
             // For example, entry 2 writes its seams starting at seams + 14.
             var seamsPtr = seams + (7 * i);
-            var count = LoopRendererBRG.IsCrossingSeam(loopingEnabled, seamOffset, loopDirection, loopSize, bounds[i].Center, bounds[i].Extents, seamsPtr, loopSettings);
-            seamCount[i] = count;
+            seamCount[i] = LoopRendererBRG.IsCrossingSeam(loopingEnabled, seamOffset, loopDirection, loopSize, bounds[i].Center, bounds[i].Extents, seamsPtr, loopSettings);
         }
     }
 
@@ -342,10 +341,10 @@ namespace Repeat.Core
         
         public unsafe void Execute(int i)
         {
-            var imSH = (SphericalHarmonicsL2*)immediateSH[i];
-            var imOcc = (float4*)immediateProbesOcclusion[i];
-            var outSH = (SHCoefficients*)outputSH[i];
-            var outOcc = (float4*)outputProbesOcclusion[i];
+            var imSH = immediateSH[i];
+            var imOcc = immediateProbesOcclusion[i];
+            var outSH = outputSH[i];
+            var outOcc = outputProbesOcclusion[i];
             
             for (var j = 0; j < entryCount[i]; j++) {
                 outSH[j] = new SHCoefficients(imSH[j]);

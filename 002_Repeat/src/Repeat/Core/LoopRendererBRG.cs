@@ -118,8 +118,7 @@ namespace Repeat.Core
 
 			public static long GetLightmapSize()
 			{
-				long size = UnsafeUtility.SizeOf<float4>() * 2;
-				return size;
+				return UnsafeUtility.SizeOf<float4>() * 2;
 			}
 
 			public unsafe InstanceGPUData(uint inInstanceCount, Allocator inAllocator = Allocator.Persistent)
@@ -235,7 +234,7 @@ namespace Repeat.Core
 		[Header("Settings")]
 		public int repeatTimes = 4;
 
-		public UnityEngine.Vector3 loopDirection = (UnityEngine.Vector3)math.abs((float3)UnityEngine.Vector3.left);
+		public UnityEngine.Vector3 loopDirection = math.abs(UnityEngine.Vector3.left);
 
 		public float seamOffset = -3f;
 
@@ -377,8 +376,8 @@ namespace Repeat.Core
 				flags = additionalFlags | LODProxyFlags.RequireFirstUpload,
 				bounds = new AABB
 				{
-					Center = (float3)lods[0].renderers[0].bounds.center,
-					Extents = (float3)lods[0].renderers[0].bounds.extents,
+					Center = lods[0].renderers[0].bounds.center,
+					Extents = lods[0].renderers[0].bounds.extents,
 				},
 				localReferencePoint = lodGroup.localReferencePoint,
 				localSize = lodGroup.size,
@@ -416,7 +415,7 @@ namespace Repeat.Core
 				proxy.mesh = rendererGroup.RegisterMesh(meshFilter.sharedMesh);
 				proxy.materials = new BatchMaterialID[(int)proxy.submeshCount];
 
-				for (int i = 0; i < (long)proxy.submeshCount; i++)
+				for (int i = 0; i < proxy.submeshCount; i++)
 					proxy.materials[i] = rendererGroup.RegisterMaterial(meshRenderer.sharedMaterials[i]);
 
 				proxy.fadeTransitionWidth = lod.fadeTransitionWidth;
@@ -463,12 +462,12 @@ namespace Repeat.Core
 				buffer = new GraphicsBuffer(GraphicsBuffer.Target.Raw, (int)InstanceGPUData.GetSize(instanceCount) / 4, 4),
 				bounds = new AABB
 				{
-					Center = (float3)renderer.bounds.center,
-					Extents = (float3)renderer.bounds.extents,
+					Center = renderer.bounds.center,
+					Extents = renderer.bounds.extents,
 				},
 			};
 
-			var meshRenderer = new LODProxy
+			var proxy = new LODProxy
 			{
 				layer = (byte)renderer.gameObject.layer,
 				layerMask = renderer.renderingLayerMask,
@@ -482,12 +481,12 @@ namespace Repeat.Core
 			};
 
 
-			meshRenderer.skinnedMesh.MarkDynamic();
-			meshRenderer.mesh = rendererGroup.RegisterMesh(meshRenderer.skinnedMesh);
-			meshRenderer.materials = new BatchMaterialID[(int)meshRenderer.submeshCount];
+			proxy.skinnedMesh.MarkDynamic();
+			proxy.mesh = rendererGroup.RegisterMesh(proxy.skinnedMesh);
+			proxy.materials = new BatchMaterialID[(int)proxy.submeshCount];
 
-			for (int i = 0; i < (long)meshRenderer.submeshCount; i++)
-				meshRenderer.materials[i] = rendererGroup.RegisterMaterial(renderer.sharedMaterials[i]);
+			for (int i = 0; i < proxy.submeshCount; i++)
+				proxy.materials[i] = rendererGroup.RegisterMaterial(renderer.sharedMaterials[i]);
 
 			group.flags = additionalFlags | LODProxyFlags.RequireFirstUpload |
 										  LODProxyFlags.HasSkinning;
@@ -511,14 +510,14 @@ namespace Repeat.Core
 				}
 			}
 
-			meshRenderer.fadeTransitionWidth = 0;
-			meshRenderer.screenRelativeTransitionHeight = 1.0f;
+			proxy.fadeTransitionWidth = 0;
+			proxy.screenRelativeTransitionHeight = 1.0f;
 
-			meshRenderer.batch = rendererGroup.AddBatch(group.instanceData.GetMetadata(), group.buffer.bufferHandle);
+			proxy.batch = rendererGroup.AddBatch(group.instanceData.GetMetadata(), group.buffer.bufferHandle);
 
 			renderer.forceRenderingOff = true;
 
-			group.lods[0] = meshRenderer;
+			group.lods[0] = proxy;
 
 			registeredMeshes.Add(group.handle, group);
 		}
@@ -556,12 +555,12 @@ namespace Repeat.Core
 				buffer = new GraphicsBuffer(GraphicsBuffer.Target.Raw, (int)InstanceGPUData.GetSize(instanceCount) / 4, 4),
 				bounds = new AABB
 				{
-					Center = (float3)renderer.bounds.center,
-					Extents = (float3)renderer.bounds.extents,
+					Center = renderer.bounds.center,
+					Extents = renderer.bounds.extents,
 				},
 			};
 
-			var meshRenderer = new LODProxy
+			var proxy = new LODProxy
 			{
 				layer = (byte)renderer.gameObject.layer,
 				layerMask = renderer.renderingLayerMask,
@@ -569,10 +568,10 @@ namespace Repeat.Core
 			};
 
 
-			meshRenderer.mesh = rendererGroup.RegisterMesh(meshFilter.sharedMesh);
-			meshRenderer.materials = new BatchMaterialID[(int)meshRenderer.submeshCount];
+			proxy.mesh = rendererGroup.RegisterMesh(meshFilter.sharedMesh);
+			proxy.materials = new BatchMaterialID[(int)proxy.submeshCount];
 
-			for (int i = 0; i < (long)meshRenderer.submeshCount; i++)
+			for (int i = 0; i < proxy.submeshCount; i++)
 			{
 				var material = renderer.sharedMaterials[i];
 				if (!additionalFlags.HasFlag(LODProxyFlags.DeferLightmapMaterial)
@@ -583,7 +582,7 @@ namespace Repeat.Core
 						$"Resolving lightmapped material for object {renderer.transform.name} with lightmap index {renderer.lightmapIndex}");
 				}
 
-				meshRenderer.materials[i] = rendererGroup.RegisterMaterial(material);
+				proxy.materials[i] = rendererGroup.RegisterMaterial(material);
 			}
 
 			group.flags = additionalFlags | LODProxyFlags.RequireFirstUpload;
@@ -615,14 +614,14 @@ namespace Repeat.Core
 			*group.instanceData.lightmapIndex = renderer.lightmapIndex;
 			*group.instanceData.lightmapST = renderer.lightmapScaleOffset;
 
-			meshRenderer.fadeTransitionWidth = 0;
-			meshRenderer.screenRelativeTransitionHeight = 1.0f;
+			proxy.fadeTransitionWidth = 0;
+			proxy.screenRelativeTransitionHeight = 1.0f;
 
-			meshRenderer.batch = rendererGroup.AddBatch(group.instanceData.GetMetadata(), group.buffer.bufferHandle);
+			proxy.batch = rendererGroup.AddBatch(group.instanceData.GetMetadata(), group.buffer.bufferHandle);
 
-			meshRenderer.renderer = renderer;
+			proxy.renderer = renderer;
 			renderer.forceRenderingOff = true;
-			group.lods[0] = meshRenderer;
+			group.lods[0] = proxy;
 
 			registeredMeshes.Add(group.handle, group);
 		}
@@ -792,8 +791,8 @@ namespace Repeat.Core
 
 			proxy.bounds = new AABB
 			{
-				Center = (float3)proxy.lods[0].skinnedRenderer.bounds.center,
-				Extents = (float3)proxy.lods[0].skinnedRenderer.bounds.extents,
+				Center = proxy.lods[0].skinnedRenderer.bounds.center,
+				Extents = proxy.lods[0].skinnedRenderer.bounds.extents,
 			};
 		}
 
@@ -821,17 +820,17 @@ namespace Repeat.Core
 			var registeredMeshesKeys = registeredMeshes.Keys.ToArray();
 			for (var i = 0; i < registeredMeshesKeys.Length; i++)
 			{
-				var value = registeredMeshesKeys[i];
-				var proxy = registeredMeshes[value];
+				var handle = registeredMeshesKeys[i];
+				var proxy = registeredMeshes[handle];
 				if (proxy.flags.HasFlag(LODProxyFlags.DynamicMesh))
 				{
 					UpdateDynamicMesh(ref proxy);
-					registeredMeshes[value] = proxy;
+					registeredMeshes[handle] = proxy;
 				}
 				else if (proxy.flags.HasFlag(LODProxyFlags.HasSkinning))
 				{
 					UpdateSkinnedMesh(ref proxy);
-					registeredMeshes[value] = proxy;
+					registeredMeshes[handle] = proxy;
 				}
 			}
 
@@ -848,9 +847,8 @@ namespace Repeat.Core
 
 			staticMeshesRefreshSH = false;
 			int index = 0;
-			foreach (var registeredMesh in registeredMeshes.Values)
+			foreach (var proxy in registeredMeshes.Values)
 			{
-				var proxy = registeredMesh;
 				Transform transform = null;
 				if (proxy.lods[0].renderer)
 				{
@@ -875,14 +873,12 @@ namespace Repeat.Core
 					};
 			}
 
-			var gatherDirty = gatherDirtyJob.Schedule();
-
-			gatherDirty.Complete();
+			gatherDirtyJob.Schedule().Complete();
 
 			gatherDirtyJob.input.Dispose();
 
-			int halftimes = repeatTimes * 2;
-			int instancesPerRenderer = 1 + 3 * halftimes;
+			int perAxis = repeatTimes * 2;
+			int instancesPerRenderer = 1 + 3 * perAxis;
 			updateJob = new UpdateTransforms
 			{
 				info = gatherDirtyJob.info,
@@ -905,14 +901,14 @@ namespace Repeat.Core
 		{
 			updateJobHandle.Complete();
 
-			int halftimes = repeatTimes * 2;
-			int instancesPerRenderer = 1 + 3 * halftimes;
+			int perAxis = repeatTimes * 2;
+			int instancesPerRenderer = 1 + 3 * perAxis;
 
 			var checkCrossingSeams = new CheckCrossingSeams
 			{
 				loopingEnabled = loopingEnabled,
 				seamOffset = seamOffset,
-				loopDirection = math.abs((float3)loopDirection),
+				loopDirection = math.abs(loopDirection),
 				loopSize = loopCube.loopSize,
 				loopSettings = LevelSettings.Loop,
 				bounds = new NativeArray<AABB>(updateJob.input.Length, Allocator.TempJob),
@@ -1042,8 +1038,8 @@ namespace Repeat.Core
 					var renderer = group.lods[0].renderer ? (Renderer)group.lods[0].renderer : group.lods[0].skinnedRenderer;
 
 					group.origin = input.origin;
-					group.bounds.Center = (float3)renderer.bounds.center;
-					group.bounds.Extents = (float3)renderer.bounds.extents;
+					group.bounds.Center = renderer.bounds.center;
+					group.bounds.Extents = renderer.bounds.extents;
 					
 					group.flags = group.flags & ~LODProxyFlags.RequireFirstUpload;
 					
@@ -1109,9 +1105,7 @@ namespace Repeat.Core
 				}
 			}
 
-			var handle = arrangeSH.Schedule(count, 1, default);
-
-			handle.Complete();
+			arrangeSH.Schedule(count, 1, default).Complete();
 
 			query2.Dispose();
 
@@ -1212,17 +1206,17 @@ namespace Repeat.Core
 				loopCube = FindObjectOfType<LoopCube>();
 			}
 
-			if ((int)LevelSettings.Loop.onStartLoopState != 0)
+			if (LevelSettings.Loop.onStartLoopState != SelectedLoop.None)
 			{
 				loopDirection =
-					(Vector3)math.abs((float3)LoopState.SelectedLoopToDirectionVector(LevelSettings.Loop
+					math.abs(LoopState.SelectedLoopToDirectionVector(LevelSettings.Loop
 																							  .onStartLoopState));
 			}
 
 			rootCubeAABB = new AABB
 			{
-				Center = (float3)((loopCube.loopSize + Vector3.one) / 2f),
-				Extents = (float3)((loopCube.loopSize + Vector3.one) / 2f),
+				Center = (loopCube.loopSize + Vector3.one) / 2f,
+				Extents = (loopCube.loopSize + Vector3.one) / 2f,
 			};
 
 			registeredMeshes = new Dictionary<int, LODGroupProxy>();
@@ -1291,7 +1285,7 @@ namespace Repeat.Core
 
 		private void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
 		{
-			loopingEnabled = (int)direction != 0;
+			loopingEnabled = direction != SelectedLoop.None;
 			if (loopingEnabled)
 				loopDirection = directionVector;
 			staticMeshesRefreshSH = true;
@@ -1344,16 +1338,15 @@ namespace Repeat.Core
 										 LevelSettings.LoopSettings loopSettings)
 		{
 			int colliding = 0;
-			float seamOffsetValue = seamOffset;
 			bool isLeftRightLoop = math.any(
 				math.abs(loopDirection) != math.abs(math.right())) &&
 				(loopSettings.enabledSeamDirections & SelectedLoopOptions.LeftRight) == SelectedLoopOptions.LeftRight;
 			if (isLeftRightLoop)
 			{
-				if (position.x < 0 + extents.x - seamOffsetValue)
+				if (position.x < 0 + extents.x - seamOffset)
 					axes[colliding++] = math.right();
 
-				if (position.x > loopSize.x - extents.x + seamOffsetValue)
+				if (position.x > loopSize.x - extents.x + seamOffset)
 					axes[colliding++] = -math.right();
 			}
 
@@ -1362,10 +1355,10 @@ namespace Repeat.Core
 										 SelectedLoopOptions.UpDown;
 			if (isUpDownLoop)
 			{
-				if (position.y < 0 + extents.y - seamOffsetValue)
+				if (position.y < 0 + extents.y - seamOffset)
 					axes[colliding++] = math.up();
 
-				if (position.y > loopSize.y - extents.y + seamOffsetValue)
+				if (position.y > loopSize.y - extents.y + seamOffset)
 					axes[colliding++] = -math.up();
 			}
 
@@ -1374,10 +1367,10 @@ namespace Repeat.Core
 											  SelectedLoopOptions.ForwardBack;
 			if (isForwardBackLoop)
 			{
-				if (position.z < 0 + extents.z - seamOffsetValue)
+				if (position.z < 0 + extents.z - seamOffset)
 					axes[colliding++] = math.forward();
 
-				if (position.z > loopSize.z - extents.z + seamOffsetValue)
+				if (position.z > loopSize.z - extents.z + seamOffset)
 					axes[colliding++] = -math.forward();
 			}
 

@@ -20,7 +20,6 @@ namespace Repeat.Core
 		{
 			player = FindObjectOfType<PlayerController>();
 			player.OnPlayerEdgeCross.AddListener(OnPlayerEdgeCross);
-			var playerStates = GetComponent<PlayerStates>();
 			loopRendererInstance = FindObjectOfType<LoopRendererBRG>();
 		}
 

@@ -91,20 +91,20 @@ namespace Repeat.VFX {
         /// spawn_offset box.
         /// </summary>
         static Particle ResetParticle(uint seed, Particle p, Settings settings) {
-            var rnd_config = new Unity.Mathematics.Random(seed);
+            var random = new Unity.Mathematics.Random(seed);
 
             p.lifetime = 0;
-            p.position = rnd_config.NextFloat3(settings.spawn_offset_min, settings.spawn_offset_max);
+            p.position = random.NextFloat3(settings.spawn_offset_min, settings.spawn_offset_max);
 
             // Forward speed, plus sideways noise on x and y. With the defaults, forward is 1 to 5
             // and sideways is up to 1.1 each way.
-            p.velocity = Vector3.forward * rnd_config.NextFloat(settings.velocity_forward_min, settings.velocity_forward_max)
-                + Vector3.left * rnd_config.NextFloat(-settings.velocity_noise, settings.velocity_noise)
-                + Vector3.up * rnd_config.NextFloat(-settings.velocity_noise, settings.velocity_noise);
+            p.velocity = Vector3.forward * random.NextFloat(settings.velocity_forward_min, settings.velocity_forward_max)
+                + Vector3.left * random.NextFloat(-settings.velocity_noise, settings.velocity_noise)
+                + Vector3.up * random.NextFloat(-settings.velocity_noise, settings.velocity_noise);
 
-            p.total_lifetime = rnd_config.NextFloat(settings.lifetime_min, settings.lifetime_max);
-            p.roll_angle = rnd_config.NextFloat(0, Mathf.PI);
-            p.scale = rnd_config.NextFloat(settings.scale_min, settings.scale_max);
+            p.total_lifetime = random.NextFloat(settings.lifetime_min, settings.lifetime_max);
+            p.roll_angle = random.NextFloat(0, Mathf.PI);
+            p.scale = random.NextFloat(settings.scale_min, settings.scale_max);
 
             return p;
         }
