@@ -142,12 +142,12 @@ public class ParticlesFollowSpline : MonoBehaviour
 
             // Third axis, perpendicular to up and tangent, so the offsets fill a box around the
             // sample.
-            Vector3 randomTangent = Vector3.Cross(sampledSpline[sampleIndex].up.normalized, sampledSpline[sampleIndex].tangent.normalized);
+            Vector3 binormal = Vector3.Cross(sampledSpline[sampleIndex].up.normalized, sampledSpline[sampleIndex].tangent.normalized);
 
             Vector3 targetPosition = sampledSpline[sampleIndex].position
                                      + UnityEngine.Random.Range(-offsetRange,offsetRange) * sampledSpline[sampleIndex].up
                                      + UnityEngine.Random.Range(-offsetRange, offsetRange) * sampledSpline[sampleIndex].tangent.normalized
-                                     + UnityEngine.Random.Range(-offsetRange, offsetRange) * randomTangent;
+                                     + UnityEngine.Random.Range(-offsetRange, offsetRange) * binormal;
 
             Vector3 relaxedVelocity = particle.velocity;
             
@@ -205,14 +205,12 @@ public class ParticlesFollowSpline : MonoBehaviour
             // localToWorldMatrix.
             SplineUtility.Evaluate(spline, t*i, out float3 pos, out float3 tangent, out float3 up);
 
-            var sample = new SplineSample
+            newSplineSamples[i] = new SplineSample
             {
                 position = pos,
                 tangent = tangent,
                 up = up
             };
-
-            newSplineSamples[i] = sample;
         }
 
         // Swapped in whole, so readers never see a half-filled array.

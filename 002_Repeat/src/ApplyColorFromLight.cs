@@ -32,7 +32,7 @@ public class ApplyColorFromLight : MonoBehaviour
 
         meshRenderer.GetPropertyBlock(propertyBlock);
 
-        propertyBlock.SetColor("_EmissiveColor", source.color);
+        propertyBlock.SetColor(PropertyID_EmissiveColor, source.color);
 
         meshRenderer.SetPropertyBlock(propertyBlock);
     }

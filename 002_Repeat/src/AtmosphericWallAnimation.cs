@@ -141,7 +141,7 @@ public class AtmosphericWallAnimation : MonoBehaviour
         {
             yield return null;
 
-            alpha = Mathf.Lerp(startAlpha, targetAlpha, 1 - (Mathf.Clamp01((end - Time.time) / (float)duration)));
+            alpha = Mathf.Lerp(startAlpha, targetAlpha, 1 - (Mathf.Clamp01((end - Time.time) / duration)));
             foreach (var wall in walls)
             {
                 wall.parameters.meanFreePath = Mathf.Lerp(hiddenFogDistance, visibleFogDistance, alpha);

@@ -40,7 +40,7 @@ public class AutomatCard : MonoBehaviour {
   // Update is called once per frame
   void Update() {
     if(orderSetter != null) {
-      orderSetter.SetOrder((int)currentPositionIdToOrder.Evaluate((float)currentPositionId));
+      orderSetter.SetOrder((int)currentPositionIdToOrder.Evaluate(currentPositionId));
     }
   }
 
@@ -129,8 +129,7 @@ public class AutomatCard : MonoBehaviour {
       transform.rotation = Quaternion.Lerp(startRotation, Quaternion.Euler(targetPosition.transform.rotation.eulerAngles + rotationOffset), climb);
 
       for (int i = 0; i < colors.Count; i++) {
-        Color newColor = Color.Lerp(spriteColors[i], targetPosition.color, climb);
-        spriteRends[i].color = newColor;
+        spriteRends[i].color = Color.Lerp(spriteColors[i], targetPosition.color, climb);
       }
 
       if (t > time / 2 && flipOnce) {

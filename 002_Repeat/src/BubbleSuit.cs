@@ -154,7 +154,7 @@ public class BubbleSuit : MonoBehaviour
     {
         if (bouncyInflated)
         {
-            bouncyInflatedAmountTarget = ((float)bouncyChargeCounter / (float)bouncyMaxCharges) * 100;
+            bouncyInflatedAmountTarget = ((float)bouncyChargeCounter / bouncyMaxCharges) * 100;
         }
         else
         {
@@ -229,7 +229,7 @@ public class BubbleSuit : MonoBehaviour
         {
             t += Time.deltaTime;
 
-            basicInflationAmount = inflateCurve.Evaluate(t) * (float)maxInflationFromBasic * 0.01f;
+            basicInflationAmount = inflateCurve.Evaluate(t) * maxInflationFromBasic * 0.01f;
             yield return null;
         }
     }
@@ -256,7 +256,7 @@ public class BubbleSuit : MonoBehaviour
         {
             t += Time.deltaTime;
 
-            basicInflationAmount = deflateCurve.Evaluate(t) * (float)maxInflationFromBasic * 0.01f;
+            basicInflationAmount = deflateCurve.Evaluate(t) * maxInflationFromBasic * 0.01f;
             yield return null;
         }
     }

@@ -47,11 +47,11 @@ public class ButtonObjectAnim : MonoBehaviour
     {
         float t = 0;
         float time = 0.2f;
-        Vector3 rotStart = child.transform.localPosition;
+        Vector3 startPos = child.transform.localPosition;
         while (t < time)
         {
             t += Time.deltaTime;
-            child.transform.localPosition = Vector3.Lerp(rotStart, new Vector3(0, 0.224f, 0), t / time);
+            child.transform.localPosition = Vector3.Lerp(startPos, new Vector3(0, 0.224f, 0), t / time);
             yield return null;
 
         }
@@ -62,18 +62,18 @@ public class ButtonObjectAnim : MonoBehaviour
     {
         float t = 0;
         float time = 0.1f;
-        Vector3 rotStart = child.transform.localPosition;
-        Vector3 rotEnd = new Vector3(0, 0.252f, 0);
+        Vector3 startPos = child.transform.localPosition;
+        Vector3 endPos = new Vector3(0, 0.252f, 0);
         if (state)
-            rotEnd = new Vector3(0, 0.174f, 0);
+            endPos = new Vector3(0, 0.174f, 0);
         while (t < time)
         {
             t += Time.deltaTime;
-            child.transform.localPosition = Vector3.Lerp(rotStart, rotEnd, t / time);
+            child.transform.localPosition = Vector3.Lerp(startPos, endPos, t / time);
             yield return null;
 
         }
-        child.transform.localPosition = rotEnd;
+        child.transform.localPosition = endPos;
     }
     
     

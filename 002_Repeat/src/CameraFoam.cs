@@ -16,8 +16,7 @@ public class CameraFoam : MonoBehaviour
         {
             // we override the foam value
             currentTime = f;
-            float val = f / 2;
-            anim.clip.SampleAnimation(anim.gameObject, val);
+            anim.clip.SampleAnimation(anim.gameObject, f / 2);
         }
         else
         {

@@ -141,7 +141,7 @@ public class ChallengeCoinHunt : MonoBehaviour, IChallenge
         spawnSpline.GetComponent<StaticObject>().Reset();
         while (t < length)
         {
-            Vector3 position = spawnSpline.transform.TransformPoint(spawnSpline.Spline.EvaluatePosition((float)t/length));
+            Vector3 position = spawnSpline.transform.TransformPoint(spawnSpline.Spline.EvaluatePosition(t/length));
             t+= spawnAlongSplineDistance;
             Coin spawnedCoin = Instantiate(staticCoinPrefab, position, Quaternion.identity, transform).GetComponent<Coin>();
             spawnedCoin.onPickedUp += ChallengeCoinPickedUp;

@@ -12,8 +12,8 @@ public class ChallengeCoinHuntTrail : MonoBehaviour
         challenge.OnChallengeStarted.AddListener(() => {
             trail.transform.position = challenge.startCoinSpawner.transform.position;
             trail.Clear();
-            trail.time = (float)challenge.time/2;
-            follower.durationInSecond = (float)challenge.time/2;
+            trail.time = challenge.time/2;
+            follower.durationInSecond = challenge.time/2;
             follower.StartFollower();
         });
         challenge.OnChallengeFailed.AddListener(() => {

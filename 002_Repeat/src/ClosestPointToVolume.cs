@@ -29,15 +29,15 @@ public class ClosestPointToVolume : MonoBehaviour
 
         if (considerLooping)
         {
-            Vector3 lop = LoopCube.CurrentSize;
+            Vector3 loopSize = LoopCube.CurrentSize;
             loopOffsets = new Vector3[] {
             new Vector3(0,0,0),
-            new Vector3(lop.x,0,0),
-            new Vector3(-lop.x,0,0),
-            new Vector3(0,lop.y,0),
-            new Vector3(0,-lop.y,0),
-            new Vector3(0,0,lop.z),
-            new Vector3(0,0,-lop.z)
+            new Vector3(loopSize.x,0,0),
+            new Vector3(-loopSize.x,0,0),
+            new Vector3(0,loopSize.y,0),
+            new Vector3(0,-loopSize.y,0),
+            new Vector3(0,0,loopSize.z),
+            new Vector3(0,0,-loopSize.z)
             };
             GameObject helpMe = new GameObject();
             helpMe.transform.rotation = col.transform.rotation;

@@ -102,7 +102,7 @@ public class Coin : MonoBehaviour
 
     private void SetLoopingOffsets()
     {
-        var loopingCube = LoopCube.CurrentSize;
+        var loopSize = LoopCube.CurrentSize;
         if (gameObject.layer == LayerMask.NameToLayer("IgnoreAdditionalColliders"))
         {
             loopingOffsets = new Vector3[] {
@@ -113,12 +113,12 @@ public class Coin : MonoBehaviour
         {
             loopingOffsets = new Vector3[] {
                 new Vector3(0,0,0),
-                new Vector3(loopingCube.x,0,0),
-                new Vector3(-loopingCube.x,0,0),
-                new Vector3(0,loopingCube.y,0),
-                new Vector3(0,-loopingCube.y,0),
-                new Vector3(0,0,loopingCube.z),
-                new Vector3(0,0,-loopingCube.z)
+                new Vector3(loopSize.x,0,0),
+                new Vector3(-loopSize.x,0,0),
+                new Vector3(0,loopSize.y,0),
+                new Vector3(0,-loopSize.y,0),
+                new Vector3(0,0,loopSize.z),
+                new Vector3(0,0,-loopSize.z)
                 
                 };
         }
@@ -178,7 +178,6 @@ public class Coin : MonoBehaviour
         float t = 0;
         float time = 1;
 
-        var startPos = transform.position;
         var startScale = transform.localScale;
         float startWidth = trailRenderer.startWidth;
 
@@ -213,7 +212,6 @@ public class Coin : MonoBehaviour
     {
         float t = 0;
         float time = 1; //HARD CODE
-        var startPos = transform.position;
         var startScale = transform.localScale;
         float startWidth = trailRenderer.startWidth;
 

@@ -120,8 +120,7 @@ public class CubeScriptAnimation : MonoBehaviour
 
     private void SetHintOffsets()
     {
-        var currentLoop = WallCheck.selected;
-        switch (currentLoop)
+        switch (WallCheck.selected)
         {
             case SelectedLoop.None:
                 for (int i = 0; i < cornerHintOffsets.Count; i++)

@@ -47,8 +47,7 @@ public class CubeVoice : MonoBehaviour
             dsp.setMeteringEnabled(true, true);
             FMOD.DSP_METERING_INFO meteringInfo;
             dsp.getMeteringInfo((System.IntPtr)0, out meteringInfo);
-            float rms = meteringInfo.rmslevel[0] + meteringInfo.rmslevel[1];
-            cubeVoiceRMS = rms;
+            cubeVoiceRMS = meteringInfo.rmslevel[0] + meteringInfo.rmslevel[1];
         }
     }
 

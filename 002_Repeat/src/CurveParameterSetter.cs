@@ -52,9 +52,9 @@ public class CurveParameterSetter : MonoBehaviour
         }
 
         float t = 0f;
-        float bye = parameterCurve.keys[parameterCurve.keys.Length - 1].time;
+        float curveEndTime = parameterCurve.keys[parameterCurve.keys.Length - 1].time;
 
-        while (t < bye)
+        while (t < curveEndTime)
         {
             t += Time.deltaTime;
             if (isGlobal)
@@ -69,20 +69,20 @@ public class CurveParameterSetter : MonoBehaviour
 
             yield return null;
 
-            if (t > bye && loop)
+            if (t > curveEndTime && loop)
             {
-                t -= bye;
+                t -= curveEndTime;
             }
                 
         }
 
         if (isGlobal)
         {
-            RuntimeManager.StudioSystem.setParameterByName(parameterName, parameterCurve.Evaluate(bye));
+            RuntimeManager.StudioSystem.setParameterByName(parameterName, parameterCurve.Evaluate(curveEndTime));
         }
         else
         {
-            emitter.SetParameter(parameterName, parameterCurve.Evaluate(bye));
+            emitter.SetParameter(parameterName, parameterCurve.Evaluate(curveEndTime));
         }
     }
 }

@@ -69,11 +69,11 @@ public class DemoOutroScreen : MonoBehaviour
 
     void CheckAndSet()
     {
-        HashSet<Data> canvas = AchievementSystem.CollectedAchievements;
+        HashSet<Data> collectedAchievements = AchievementSystem.CollectedAchievements;
 
         int count = 0;
 
-        foreach (var achiev in canvas)
+        foreach (var achiev in collectedAchievements)
         {
             if(achiev.codename == "L1DEMO_AllCoins")
             {

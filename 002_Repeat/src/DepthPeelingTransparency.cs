@@ -27,13 +27,13 @@ public class DepthPeelingTransparency : MonoBehaviour
     private RenderTexture opaqueTexture;
     private RenderTexture opaqueDepth;
 
-    private int TransparentLayerID;
-    private int TransparentLayerOnTopID;
+    private int transparentLayerMask;
+    private int transparentOnTopLayerMask;
 
     void Awake()
     {
-        TransparentLayerID = 1 << LayerMask.NameToLayer("TransparentFX");
-        TransparentLayerOnTopID = 1 << LayerMask.NameToLayer("Transparent_OnTop");
+        transparentLayerMask = 1 << LayerMask.NameToLayer("TransparentFX");
+        transparentOnTopLayerMask = 1 << LayerMask.NameToLayer("Transparent_OnTop");
     }
 
     void OnEnable()
@@ -46,7 +46,7 @@ public class DepthPeelingTransparency : MonoBehaviour
         initialCullingMask = sourceCamera.cullingMask;
         initialClearFlags = sourceCamera.clearFlags;
 
-        sourceCamera.cullingMask = TransparentLayerOnTopID;
+        sourceCamera.cullingMask = transparentOnTopLayerMask;
         sourceCamera.clearFlags = CameraClearFlags.Nothing;
 
         if (!targetCamera)
@@ -148,7 +148,7 @@ public class DepthPeelingTransparency : MonoBehaviour
             targetCamera.SetTargetBuffers(new RenderBuffer[] { opaqueTexture.colorBuffer, opaqueDepth.colorBuffer }, opaqueTexture.depthBuffer);
             targetCamera.backgroundColor = sourceCamera.backgroundColor;
             targetCamera.clearFlags = CameraClearFlags.Color;
-            targetCamera.cullingMask = initialCullingMask.value & ~TransparentLayerOnTopID & ~TransparentLayerID;
+            targetCamera.cullingMask = initialCullingMask.value & ~transparentOnTopLayerMask & ~transparentLayerMask;
             targetCamera.Render();
             Shader.DisableKeyword("DEPTH_PEELING_OPAQUE");
 
@@ -157,7 +157,7 @@ public class DepthPeelingTransparency : MonoBehaviour
             // Render transparencies - first layer
             targetCamera.SetTargetBuffers(colorRBs, opaqueTexture.depthBuffer);
             targetCamera.clearFlags = CameraClearFlags.Nothing;
-            targetCamera.cullingMask = TransparentLayerID;
+            targetCamera.cullingMask = transparentLayerMask;
             targetCamera.Render();
         }
 
@@ -180,7 +180,7 @@ public class DepthPeelingTransparency : MonoBehaviour
 
             targetCamera.SetTargetBuffers(colorRBs, colorTextures[i].depthBuffer);
             targetCamera.clearFlags = CameraClearFlags.Nothing;
-            targetCamera.cullingMask = TransparentLayerID;
+            targetCamera.cullingMask = transparentLayerMask;
             Shader.SetGlobalInt("_DepthPeelingLayer", i);
             Shader.SetGlobalTexture("_PrevDepthTex", depthTextures[1 - i % 2]);
             targetCamera.Render();

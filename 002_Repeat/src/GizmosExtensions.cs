@@ -26,8 +26,7 @@ public class GizmosExtensions : MonoBehaviour
     private static float GetAnglesFromDir(Vector3 position, Vector3 dir)
     {
         var forwardLimitPos = position + dir;
-        var srcAngles = Mathf.Rad2Deg * Mathf.Atan2(forwardLimitPos.z - position.z, forwardLimitPos.x - position.x);
-        return srcAngles;
+        return Mathf.Rad2Deg * Mathf.Atan2(forwardLimitPos.z - position.z, forwardLimitPos.x - position.x);
     }
 
     public static void DrawGizmosCircle(Vector3 pos, Vector3 normal, float radius, int numSegments)

@@ -115,23 +115,23 @@ public class HandsAnimationController : MonoBehaviour
 
     private void SetGloveColor()
     {
-        float finalRed = 0f;
-        float finalGreen = 0f;
-        float finalBlue = 0f;
+        float hue = 0f;
+        float saturation = 0f;
+        float value = 0f;
         Color gloveColour = gloveMat.GetColor("_EmissiveColor");
         if (suit.bouncyInflated)
         {
-            Color.RGBToHSV(gloveBouncyColor, out finalRed, out finalGreen, out finalBlue);
-            finalBlue = bubbleSuit.bouncyInflatedAmount * gloveValueCurve.Evaluate(bubbleSuit.bouncyInflatedAmount);
+            Color.RGBToHSV(gloveBouncyColor, out hue, out saturation, out value);
+            value = bubbleSuit.bouncyInflatedAmount * gloveValueCurve.Evaluate(bubbleSuit.bouncyInflatedAmount);
         }
 
         if (suit.floatyInflated)
         {
-            Color.RGBToHSV(gloveFloatyColor, out finalRed, out finalGreen, out finalBlue);
-            finalBlue = bubbleSuit.floatyInflatedAmount * gloveValueCurve.Evaluate(bubbleSuit.floatyInflatedAmount);
+            Color.RGBToHSV(gloveFloatyColor, out hue, out saturation, out value);
+            value = bubbleSuit.floatyInflatedAmount * gloveValueCurve.Evaluate(bubbleSuit.floatyInflatedAmount);
         }
 
-        gloveColour = Color.HSVToRGB(finalRed, finalGreen, finalBlue);
+        gloveColour = Color.HSVToRGB(hue, saturation, value);
         gloveMat.SetColor("_EmissiveColor", gloveColour);
         leftGloveSkinnedMeshRend.material = gloveMat;
         rightGloveSkinnedMeshRend.material = gloveMat;

@@ -44,12 +44,11 @@ public class LFO : MonoBehaviour
 
         float time = 0f;
 
-        float invertion = 0f;
+        float lfoOffset = 0f;
         while (lfoEnabled)
         {
-            Color currentColor = cr.insideColor;
-            invertion = Mathf.Sin(time * speed + timeOffset) * amount + offset;
-            cr.insideColor = new Color(startColor.r + invertion, startColor.g + invertion, startColor.b + invertion);
+            lfoOffset = Mathf.Sin(time * speed + timeOffset) * amount + offset;
+            cr.insideColor = new Color(startColor.r + lfoOffset, startColor.g + lfoOffset, startColor.b + lfoOffset);
 
             time += Time.deltaTime;
             yield return null;

@@ -86,15 +86,15 @@ public class LIGHTNING : MonoBehaviour
 
         if (ChosenPillar.Count != 0)
         {
-            foreach (GameObject gameObject in ChosenPillar)
+            foreach (GameObject strikePart in ChosenPillar)
             {
-                if (gameObject.GetComponent<BoxCollider>() != null)
+                if (strikePart.GetComponent<BoxCollider>() != null)
                 {
-                    gameObject.GetComponent<BoxCollider>().enabled = true;
+                    strikePart.GetComponent<BoxCollider>().enabled = true;
                 }
                 else
                 {
-                    gameObject.SetActive(true);
+                    strikePart.SetActive(true);
                 }
             }
         }
@@ -108,15 +108,15 @@ public class LIGHTNING : MonoBehaviour
     {
         if (ChosenPillar.Count != 0)
         {
-            foreach (GameObject gameObject in ChosenPillar)
+            foreach (GameObject strikePart in ChosenPillar)
             {
-                if (gameObject.GetComponent<BoxCollider>() != null)
+                if (strikePart.GetComponent<BoxCollider>() != null)
                 {
-                    gameObject.GetComponent<BoxCollider>().enabled = false;
+                    strikePart.GetComponent<BoxCollider>().enabled = false;
                 }
                 else
                 {
-                    gameObject.SetActive(false);
+                    strikePart.SetActive(false);
                 }
 
             }

@@ -652,9 +652,9 @@ public class MainMenu : MonoBehaviour
         var qualityLevelIdname = "persistent_MenuSetting_GraphicsQuality";
         var qualityIdName = "persistent_MenuSetting_" + QualitySettings.names[qualityLevel];
 
-        var s1 = LocalizationMaster.GetTextForId(qualityLevelIdname);
-        var s2 = LocalizationMaster.GetTextForId(qualityIdName);
-        buttonSettingsGraphicsQualityText.text = s1 + ": " + s2;
+        var label = LocalizationMaster.GetTextForId(qualityLevelIdname);
+        var qualityName = LocalizationMaster.GetTextForId(qualityIdName);
+        buttonSettingsGraphicsQualityText.text = label + ": " + qualityName;
     }
 
     void UpdateBackText()

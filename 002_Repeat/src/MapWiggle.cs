@@ -17,8 +17,8 @@ public class MapWiggle : MonoBehaviour
 
     private IEnumerator WiggleCoroutine()
     {
-        float xy = 5;
-        Quaternion targetRot = Quaternion.Euler(Random.Range(-xy, xy), Random.Range(-xy, xy), Random.Range(-xy, xy));
+        float maxAngle = 5;
+        Quaternion targetRot = Quaternion.Euler(Random.Range(-maxAngle, maxAngle), Random.Range(-maxAngle, maxAngle), Random.Range(-maxAngle, maxAngle));
         Quaternion startRot = transform.localRotation;
 
         float t = 0f;

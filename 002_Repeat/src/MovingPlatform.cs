@@ -140,7 +140,7 @@ public class MovingPlatform : ButtonControllable
             float alpha = Mathf.PingPong(currentAlphaTotal, 1);
 
             //If stepsize is bigger than alpha, set Alpha to 0/1
-            if (alpha <= addValue + 0 || alpha >= 1 - addValue)
+            if (alpha <= addValue || alpha >= 1 - addValue)
             {
                 //If difference is significant
                 if (Mathf.Abs(alpha - waitStateEnterAlpha) > addValue)
@@ -226,15 +226,15 @@ public class MovingPlatform : ButtonControllable
         }
     }
 
-    void EnterWaitState(float modAlpha)
+    void EnterWaitState(float alpha)
     {
         state = State.Waiting;
         currentAlphaTotal = Mathf.Round(currentAlphaTotal);
 
         currentWaitingTime = 0;
-        waitStateEnterAlpha = modAlpha;
+        waitStateEnterAlpha = alpha;
 
-        if (modAlpha > 0.5f)
+        if (alpha > 0.5f)
         {
             platform.transform.position = endPoint.transform.position;
         }
@@ -346,14 +346,14 @@ public class MovingPlatform : ButtonControllable
     private float GetDistanceMultiplier()
     {
         RaycastHit[] hits = Physics.RaycastAll(platform.transform.position, GetMoveDirection(), 15f);
-        float distMod = 1000;
+        float closestHitDistance = 1000;
         foreach (RaycastHit hit in hits)
         {
             if (!hit.transform.IsChildOf(transform))
             {
-                if (hit.distance < distMod)
+                if (hit.distance < closestHitDistance)
                 {
-                    distMod = hit.distance;
+                    closestHitDistance = hit.distance;
                 }
             }
         }
@@ -363,14 +363,14 @@ public class MovingPlatform : ButtonControllable
         {
             if (!hit.transform.IsChildOf(transform))
             {
-                if (hit.distance < distMod)
+                if (hit.distance < closestHitDistance)
                 {
-                    distMod = hit.distance;
+                    closestHitDistance = hit.distance;
                 }
             }
         }
 
-        distMod -= distanceToEdge;
-        return UtilityCurves.GetMovingObjCurve().Evaluate(distMod);
+        closestHitDistance -= distanceToEdge;
+        return UtilityCurves.GetMovingObjCurve().Evaluate(closestHitDistance);
     }
 }

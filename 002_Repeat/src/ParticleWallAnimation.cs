@@ -79,7 +79,7 @@ public class ParticleWallAnimation : MonoBehaviour
                 pOrigPos = p.position;
 
             p.position = Vector3.Lerp(pOrigPos, particleSystemTransform.worldToLocalMatrix.MultiplyPoint(targetPosition.position), tc);
-            p.startSize = 1 * Mathf.Clamp01((1 - pfactor) / 1) * 1.25f;
+            p.startSize = Mathf.Clamp01(1 - pfactor) * 1.25f;
             c[i] = p;
             particleData[i] = pOrigPos;
         }

@@ -344,7 +344,7 @@ public class PlayerAudio : MonoBehaviour
             rms += meterInfo.rmslevel[i] * meterInfo.rmslevel[i];
         }
 
-        rms = Mathf.Sqrt(rms / (float) meterInfo.numchannels);
+        rms = Mathf.Sqrt(rms / meterInfo.numchannels);
         float rmsDB = rms > 0 ? 20 * Mathf.Log10(rms * Mathf.Sqrt(2f)) : -80f;
 
         if (rmsDB > 10)
@@ -566,10 +566,10 @@ public class PlayerAudio : MonoBehaviour
         {
             return;
         }
-        float normalY = controller.transform.InverseTransformPoint(col.contacts[0].point).y;
+        float contactLocalY = controller.transform.InverseTransformPoint(col.contacts[0].point).y;
         if (controller.flags.HasFlag(PlayerController.Flags.Grounded))
         {
-            if (normalY > -1)
+            if (contactLocalY > -1)
             {
                 PlayCollisionSound(col.relativeVelocity);
             }

@@ -60,8 +60,7 @@ public class PlayerAudioFootsteps : MonoBehaviour
             if (item.physMat == material)
             {
                 foundMaterial = true;
-                int typeId = item.typeId;
-                smallDropEmitter.SetParameter("FootstepType", typeId);
+                smallDropEmitter.SetParameter("FootstepType", item.typeId);
 
                 smallDropEmitter.Play();
                 break;
@@ -87,8 +86,7 @@ public class PlayerAudioFootsteps : MonoBehaviour
             {
                 foundMaterial = true;
 
-                int typeId = item.typeId;
-                bigDropEmitter.SetParameter("FootstepType", typeId);
+                bigDropEmitter.SetParameter("FootstepType", item.typeId);
                 bigDropEmitter.Play();
                 break;
             }

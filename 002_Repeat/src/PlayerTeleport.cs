@@ -200,14 +200,14 @@ public class PlayerTeleport : MonoBehaviour
     public void TeleportToThis(PlayerTeleport sourceTeleport, PlayerController player)
     {
         enterTrigger.enabled = false;
-        var dirAtDestination = sourceTeleport.transform.InverseTransformPoint(player.transform.position);
+        var offsetFromSource = sourceTeleport.transform.InverseTransformPoint(player.transform.position);
         var orientationAtDestination = sourceTeleport.transform.InverseTransformDirection(player.orientation.forward);
 
         foreach (var item in doors)
         {
             item.transform.localRotation = closedRotation;
         }
-        player.TeleportPlayer(transform.TransformPoint(new Vector3(-dirAtDestination.x, dirAtDestination.y, -dirAtDestination.z)), Quaternion.LookRotation(transform.TransformDirection(orientationAtDestination), Vector3.up) * Quaternion.Euler(0, 180f, 0), false);
+        player.TeleportPlayer(transform.TransformPoint(new Vector3(-offsetFromSource.x, offsetFromSource.y, -offsetFromSource.z)), Quaternion.LookRotation(transform.TransformDirection(orientationAtDestination), Vector3.up) * Quaternion.Euler(0, 180f, 0), false);
         player.states.ReportTeleportUse();
         teleportEmitter.Play();
         teleportWhoosh.Play();

@@ -84,16 +84,16 @@ public class ReactorChandelier : MonoBehaviour
         float t = 0;
         Debug.Log("Chandelier Move started");
 
-        float initSpeed = startSpeed;
+        float currentSpeed = startSpeed;
         if (startPos.y > endPos.y)
         {
             movementEmitter.Play();
         }
         while (t < fallTime)
         {
-            initSpeed = Mathf.Lerp(startSpeed, endSpeed, t / fallTime);
+            currentSpeed = Mathf.Lerp(startSpeed, endSpeed, t / fallTime);
             transform.position = Vector3.Lerp(startPos, endPos, movementCurve.Evaluate(t / fallTime));
-            t += Time.deltaTime * initSpeed;
+            t += Time.deltaTime * currentSpeed;
             yield return null;
         }
         

@@ -25,8 +25,7 @@ public class RopeRenderer : MonoBehaviour
 		if (endTransform != null)
 		{
 			transform.up = (endTransform.position - transform.position);
-			float currentLength = (endTransform.position - transform.position).magnitude;
-			length = currentLength;
+			length = (endTransform.position - transform.position).magnitude;
 			if (updateCable)
 			{
 				cable.pathDirty = true;

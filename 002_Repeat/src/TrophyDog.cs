@@ -72,21 +72,21 @@ public class TrophyDog : MonoBehaviour
 	{
 		// On load, each ring already collected is put straight on its stand without a delivery.
 		// Rings are matched by codename, and only the first match is used.
-		foreach (var rCollected in AchievementSystem.CollectedAchievements)
+		foreach (var collected in AchievementSystem.CollectedAchievements)
 		{
-			foreach (var r in rings)
+			foreach (var ring in rings)
 			{
-				if (r.thisRingAchievement.codename == rCollected.codename)
+				if (ring.thisRingAchievement.codename == collected.codename)
 				{
-					r.attachment.gameObject.SetActive(false);
-					r.attachment.GetComponent<MeshRenderer>().enabled = false;
+					ring.attachment.gameObject.SetActive(false);
+					ring.attachment.GetComponent<MeshRenderer>().enabled = false;
 					// Removing the joint frees the trophy from the dog before it is handed to the
 					// stand.
-					Destroy(r.transform.parent.gameObject.GetComponent<ConfigurableJoint>());
-					var trParent = r.transform.parent;
-					r.targetTrophyBase.SetCollected(r.gameObject);
+					Destroy(ring.transform.parent.gameObject.GetComponent<ConfigurableJoint>());
+					var trParent = ring.transform.parent;
+					ring.targetTrophyBase.SetCollected(ring.gameObject);
 					trParent.gameObject.SetActive(false);
-					Debug.LogError("Collected achiev: " + rCollected.codename);
+					Debug.LogError("Collected achiev: " + collected.codename);
 					break;
 				}
 			}
@@ -308,10 +308,10 @@ public class TrophyDog : MonoBehaviour
 		behaviour = newBehaviour;
 	}
 
-	void ClampVelocity(float velocity)
+	void ClampVelocity(float maxMagnitude)
 	{
 		// Caps the speed at this value. A zero velocity stays zero.
-		r.velocity = Vector3.ClampMagnitude(r.velocity, velocity);
+		r.velocity = Vector3.ClampMagnitude(r.velocity, maxMagnitude);
 	}
 
 	void OnPlayerPorted(Vector3 dir)
@@ -333,15 +333,15 @@ public class TrophyDog : MonoBehaviour
 	{
 		Debug.Log("TrophyDog: Achievement collected: " + data.codename);
 		// Only the first matching ring starts a delivery. No match leaves the dog as it was.
-		foreach (var r in rings)
+		foreach (var ring in rings)
 		{
-			if (r.thisRingAchievement == data)
+			if (ring.thisRingAchievement == data)
 			{
-				targetTrophyBase = r.targetTrophyBase;
+				targetTrophyBase = ring.targetTrophyBase;
 				target = targetTrophyBase.dogPos;
 				behaviour = TrophyDogBehaviour.bringAndDrop;
-				ringObject = r.transform;
-				currentParticleAttachment = r.attachment;
+				ringObject = ring.transform;
+				currentParticleAttachment = ring.attachment;
 				StartCoroutine(BarkCoroutine());
 				targetTrophyBase.ReportCompleted();
 				break;

@@ -7,11 +7,11 @@ public class Walls : MonoBehaviour
     public GameObject[] ForwardBack;
     public GameObject[] UpDown;
 
-    List<GameObject> auxes;
+    List<GameObject> corridorCopies;
 
     void Start()
     {
-        auxes = new List<GameObject>();
+        corridorCopies = new List<GameObject>();
     }
 
     void Update()
@@ -21,9 +21,9 @@ public class Walls : MonoBehaviour
 
     public void Deactivate(SelectedLoop selected)
     {
-        foreach (GameObject aux in auxes)
+        foreach (GameObject copy in corridorCopies)
         {
-            Destroy(aux);
+            Destroy(copy);
         }
 
         switch (selected)
@@ -60,20 +60,20 @@ public class Walls : MonoBehaviour
 
     public void CreateCorridor(SelectedLoop selected)
     {
-        auxes = new List<GameObject>();
+        corridorCopies = new List<GameObject>();
 
         for (int i = 1; i <= 5; i++)
         {
-            GameObject aux3 = Instantiate(gameObject);
-            aux3.transform.position += transform.right * 20 * i;
-            auxes.Add(aux3);
+            GameObject copy = Instantiate(gameObject);
+            copy.transform.position += transform.right * 20 * i;
+            corridorCopies.Add(copy);
         }
 
         for (int i = 1; i <= 5; i++)
         {
-            GameObject aux4 = Instantiate(gameObject);
-            aux4.transform.position += transform.right * -20 * i;
-            auxes.Add(aux4);
+            GameObject copy = Instantiate(gameObject);
+            copy.transform.position += transform.right * -20 * i;
+            corridorCopies.Add(copy);
         }
 
     }

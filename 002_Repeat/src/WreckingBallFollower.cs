@@ -76,9 +76,9 @@ public class WreckingBallFollower : MonoBehaviour
             targetTorque = Vector3.zero;
         }
 
-        Vector3 test = (torque * straightenTorqueForce) + targetTorque;
+        Vector3 totalTorque = (torque * straightenTorqueForce) + targetTorque;
 
-        r.AddTorque(test, ForceMode.Acceleration);
+        r.AddTorque(totalTorque, ForceMode.Acceleration);
     }
 
     IEnumerator AttemptUnstuckCoroutine()

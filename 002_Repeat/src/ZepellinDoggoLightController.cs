@@ -51,8 +51,7 @@ public class ZepellinDoggoLightController : MonoBehaviour
         
         if (mainSpotlight != null && irisAnim != null && laserController != null)
         {
-            float spotLightangle = Mathf.Lerp(spotlightAngleMinMax.x, spotlightAngleMinMax.y, lightVal);
-            mainSpotlight.spotAngle = spotLightangle;
+            mainSpotlight.spotAngle = Mathf.Lerp(spotlightAngleMinMax.x, spotlightAngleMinMax.y, lightVal);
             float current = (laserController.GetLaserEndingPosition() - mainSpotlight.transform.position).magnitude;
             if (spotlightData == null)
             {

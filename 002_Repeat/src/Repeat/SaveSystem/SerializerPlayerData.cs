@@ -13,10 +13,10 @@ namespace Repeat.SaveSystem
 
 			var player = GetPlayer();
 
-			var rotaX = reader.ReadQuaternion();
-			var rotaY = reader.ReadQuaternion();
+			var characterRotation = reader.ReadQuaternion();
+			var cameraRotation = reader.ReadQuaternion();
 
-			player.mouseLook.Init(rotaX, rotaY, true);
+			player.mouseLook.Init(characterRotation, cameraRotation, true);
 			player.transform.localRotation = Quaternion.identity;
 			player.GetComponent<Rigidbody>().velocity        = Vector3.zero;
 			player.GetComponent<Rigidbody>().angularVelocity = Vector3.zero;
