@@ -258,7 +258,7 @@ public class LoopRenderer : MonoBehaviour
 
     void Start()
     {
-        DestroySpawnedCopies();
+        DestroySpawnedCopies(transform);
         reflectionProbes = GetGenericBehaviours<ReflectionProbe, ReflectionProbeInfo>();
         decals = GetGenericBehaviours<DecalProjector, DecalInfo>();
         LocalVolumetricFogs = GetGenericBehaviours<LocalVolumetricFog, LocalVolumetricFogInfo>();
@@ -351,11 +351,11 @@ public class LoopRenderer : MonoBehaviour
         }
     }
 
-    private void DestroySpawnedCopies()
+    internal static void DestroySpawnedCopies(Transform parent)
     {
-        for (var i = transform.childCount - 1; i >= 0; i--)
+        for (var i = parent.childCount - 1; i >= 0; i--)
         {
-            var child = transform.GetChild(i).gameObject;
+            var child = parent.GetChild(i).gameObject;
             if ((child.hideFlags & HideFlags.DontSave) == 0) continue;
             if (Application.isPlaying) Destroy(child);
             else DestroyImmediate(child);

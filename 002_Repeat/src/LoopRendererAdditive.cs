@@ -284,17 +284,6 @@ public class LoopRendererAdditive : MonoBehaviour
         SetEnabledGenericBehaviour<LocalVolumetricFog, LocalVolumetricFogInfo>(LocalVolumetricFogs, loopAxis, false);
     }
 
-    private void DestroySpawnedCopies()
-    {
-        for (var i = transform.childCount - 1; i >= 0; i--)
-        {
-            var child = transform.GetChild(i).gameObject;
-            if ((child.hideFlags & HideFlags.DontSave) == 0) continue;
-            if (Application.isPlaying) Destroy(child);
-            else DestroyImmediate(child);
-        }
-    }
-
     private void OnLoopStateChanged(SelectedLoop direction, Vector3 directionVector)
     {
         if (direction != SelectedLoop.None)
@@ -329,7 +318,7 @@ public class LoopRendererAdditive : MonoBehaviour
 
     private void Start()
     {
-        DestroySpawnedCopies();
+        LoopRenderer.DestroySpawnedCopies(transform);
         // Setup behaviours (Lights and such)
         lights = GetGenericBehaviours<Light, LightInfo>();
         reflectionProbes = GetGenericBehaviours<ReflectionProbe, ReflectionProbeInfo>();
