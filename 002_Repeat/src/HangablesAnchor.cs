@@ -29,11 +29,6 @@ public class HangablesAnchor : MonoBehaviour
 			joint.connectedBody = attached.rigidbody;
         }
 
-        if (joint != null && attached != null)
-        {
-            joint.connectedBody = attached.rigidbody;
-        }
-        
         if (joint != null)
             joint.connectedAnchor = anchorOffset;
         
