@@ -240,7 +240,6 @@ public class WindForce : MonoBehaviour
         if (other.gameObject.layer == LayerMask.NameToLayer("CubeThrowable"))
         {
             throwables.Remove(other.gameObject.GetComponent<Throwable>());
-            throwable = throwables.Count > 0 ? throwables[throwables.Count - 1] : null;
         }
     }
 
