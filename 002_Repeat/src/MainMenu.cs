@@ -578,7 +578,7 @@ public class MainMenu : MonoBehaviour
                 QualitySettings.antiAliasing = 8;
                 break;
             case 8:
-                QualitySettings.antiAliasing = 1;
+                QualitySettings.antiAliasing = 0;
                 break;
         }
 

@@ -132,6 +132,9 @@ public class MenuTests
         Click(menu.buttonSettingsShadowResolution);
         menu.sliderSettingsAudioMasterLevel.value = menu.sliderSettingsAudioMasterLevel.maxValue / 2;
         Assert.Equal("Antialiasing (MSAA): 2x", menu.buttonSettingsMSAA.GetComponentInChildren<TMP_Text>().text);
+        for (int i = 0; i < 3; i++) Click(menu.buttonSettingsMSAA);
+        Assert.Equal(0, QualitySettings.antiAliasing);
+        Click(menu.buttonSettingsMSAA);
         Click(menu.buttonSettingsBack);
         StandIn.RunFor(0.5f);
         Assert.Same(menu.buttonSettings.gameObject, EventSystem.current.currentSelectedGameObject);
