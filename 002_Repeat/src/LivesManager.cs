@@ -76,6 +76,7 @@ public class LivesManager : MonoBehaviour
             onLifeGained?.Invoke(currentLivesCount);
         }
 
+        PlayerPrefs.SetInt(LIVES_COUNT_SAVES_ID, currentLivesCount);
         onLifeCountChanged?.Invoke();
     }
 

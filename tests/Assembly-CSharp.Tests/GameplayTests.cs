@@ -149,6 +149,7 @@ public class GameplayTests
         var helper = Add<LivesHelper>("helper");
         helper.SetCount(0);
         helper.SetCount(0);
+        Assert.Equal(0, PlayerPrefs.GetInt("LivesCount"));
         LivesManager.ReportDeath();
         Assert.True(Game.Logged("GAME OVER"));
         Assert.Equal(new[] { 9, 0, 0 }, lost);
