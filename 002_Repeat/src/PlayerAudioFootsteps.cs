@@ -51,7 +51,6 @@ public class PlayerAudioFootsteps : MonoBehaviour
     
     public void PlaySmallDrop()
     {
-        smallDropEmitter.Play();
         PhysicMaterial material = controller.GetGroundMaterial();
 
         bool foundMaterial = false;
@@ -76,7 +75,6 @@ public class PlayerAudioFootsteps : MonoBehaviour
     public void PlayBigDrop()
     {
         Debug.Log("Play big drop");
-        bigDropEmitter.Play();
         PhysicMaterial material = controller.GetGroundMaterial();
 
         bool foundMaterial = false;

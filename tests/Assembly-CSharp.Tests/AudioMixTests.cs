@@ -304,11 +304,14 @@ public partial class AudioTests
         var pa = Audio(player);
         pa.footsteps.smallDropEmitter = Emitter("event:/drop");
         pa.footsteps.bigDropEmitter = Emitter("event:/bigdrop");
-        pa.footsteps.table.Add(new PhysMatToEmitter { physMat = mud, typeId = 7 });
         var track = Track("event:/music");
         track.voiceProbability = 100;
         StandIn.Step();
 
+        StandIn.RunFor(1.5f);
+        Assert.False(pa.footsteps.smallDropEmitter.IsPlaying());
+        pa.footsteps.table.Add(new PhysMatToEmitter { physMat = mud, typeId = 7 });
+        GameplayTests.Move(player, new Vector3(50, 10, 50));
         StandIn.RunFor(1.5f);
         Assert.True(pa.footsteps.smallDropEmitter.IsPlaying() && !pa.footsteps.bigDropEmitter.IsPlaying());
         Assert.Equal(7f, Param(pa.footsteps.smallDropEmitter, "FootstepType"));
