@@ -676,8 +676,14 @@ namespace Repeat.Core
 				rendererGroup.UnregisterMesh(proxy.mesh);
 				foreach (var material in proxy.materials)
 					rendererGroup.UnregisterMaterial(material);
+				if (group.flags.HasFlag(LODProxyFlags.IsCrossingSeam))
+					rendererGroup.RemoveBatch(proxy.seamBatch);
+				if (group.flags.HasFlag(LODProxyFlags.HasSkinning))
+					Destroy(proxy.skinnedMesh);
 			}
 
+			if (group.flags.HasFlag(LODProxyFlags.IsCrossingSeam))
+				FreeSeamsMemoryForProxy(ref group);
 			group.buffer.Dispose();
 			group.instanceData.Dispose();
 
