@@ -50,7 +50,9 @@ public class RenderTests
             box.AddComponent<MeshFilter>().sharedMesh = mesh;
             box.AddComponent<MeshRenderer>().sharedMaterial = material;
         }
-        world.AddComponent<LoopRendererBRG>().repeatTimes = 2;
+        world.GetComponentInChildren<MeshRenderer>(true).lightmapIndex = 0;
+        var brg = world.AddComponent<LoopRendererBRG>();
+        brg.repeatTimes = 2;
         world.SetActive(true);
         var cam = new GameObject("cam").AddComponent<Camera>();
         cam.transform.position = new Vector3(5, 5, -5);
@@ -64,6 +66,15 @@ public class RenderTests
         Graphics.drawn.Clear();
         cam.Render();
         Assert.Equal(new[] { -5f, 5f, 15f }, Graphics.drawn.Select(d => d.matrix.GetColumn(3).x).OrderBy(x => x));
+        Assert.All(Graphics.drawn, d => Assert.True(d.material.IsKeywordEnabled("LIGHTMAP_ON")));
+
+        brg.enabled = false;
+        brg.enabled = true;
+        StandIn.Step();
+        Graphics.drawn.Clear();
+        cam.Render();
+        Assert.Equal(3, Graphics.drawn.Count);
+        Assert.All(Graphics.drawn, d => Assert.True(d.material.IsKeywordEnabled("LIGHTMAP_ON")));
     }
 
     [Fact]

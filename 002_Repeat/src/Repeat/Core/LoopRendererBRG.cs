@@ -1205,7 +1205,6 @@ namespace Repeat.Core
 			UnityEngine.Debug.Log("[LoopRendererBRG] Enable");
 
 			GenerateLightmapResources();
-			CreateLightmapMaterialsForRegisteredMeshes();
 
 			if (!loopCube)
 			{
@@ -1251,6 +1250,7 @@ namespace Repeat.Core
 			}
 
 			GatherSceneAndRegisterMeshes();
+			CreateLightmapMaterialsForRegisteredMeshes();
 
 			UnityEngine.Debug.LogFormat($"[LoopRendererBRG] Static: Mesh({staticMeshRenderers.Length}) LODGroup({staticLodGroups.Length})");
 			LightProbes.tetrahedralizationCompleted += OnTetrahedralizationCompleted;
