@@ -55,12 +55,7 @@ public class Cable : MonoBehaviour
         {
             Bounds b;
             Matrix4x4 localToWorld = transform.localToWorldMatrix;
-            Vector3 e = cachedMesh.bounds.extents;
-            Vector3 worldExtents = new Vector3(
-                Mathf.Abs(localToWorld.m00) * e.x + Mathf.Abs(localToWorld.m01) * e.y + Mathf.Abs(localToWorld.m02) * e.z,
-                Mathf.Abs(localToWorld.m10) * e.x + Mathf.Abs(localToWorld.m11) * e.y + Mathf.Abs(localToWorld.m12) * e.z,
-                Mathf.Abs(localToWorld.m20) * e.x + Mathf.Abs(localToWorld.m21) * e.y + Mathf.Abs(localToWorld.m22) * e.z);
-            b = new Bounds(localToWorld.MultiplyPoint(cachedMesh.bounds.center), worldExtents * 2f);
+            b = BoundsUtility.TransformBounds(cachedMesh.bounds, localToWorld);
             loopRenderer.RenderLoopedInstnaces(RenderInLoop, null, transform.localToWorldMatrix, b);
         }
         
