@@ -302,9 +302,9 @@ public class CraneVehicleController : MonoBehaviour
 
             player.OnPlayerEdgeCross.Invoke(myDirection);
 
-            Vector3 wrapSteps = new Vector3(Mathf.Round(myDirection.x / LoopCube.CurrentSize.x), Mathf.Round(myDirection.y / LoopCube.CurrentSize.y), Mathf.Round(myDirection.z / LoopCube.CurrentSize.z));
-            Shader.SetGlobalVector("_RepeatPlayerOffset", Shader.GetGlobalVector("_RepeatPlayerOffset") + Vector4.Scale(LoopCube.CurrentSize, wrapSteps));
-            OnPlayerWrapped.Invoke(Vector4.Scale(LoopCube.CurrentSize, wrapSteps));
+            Vector3 wrapOffset = LoopCube.WrapOffset(myDirection, LoopCube.CurrentSize);
+            Shader.SetGlobalVector("_RepeatPlayerOffset", Shader.GetGlobalVector("_RepeatPlayerOffset") + (Vector4)wrapOffset);
+            OnPlayerWrapped.Invoke(wrapOffset);
         }
     }
 

@@ -13,6 +13,14 @@ public class LoopCube : MonoBehaviour
     /// </summary>
     public static Vector3 CurrentSize => instance.loopSize;
 
+    /// <summary>
+    /// The part of a wrap's move made of whole loops: one loop size on each axis crossed, so (-100, 0, 0) in a cube of 100 gives (-100, 0, 0).
+    /// </summary>
+    public static Vector3 WrapOffset(Vector3 delta, Vector3 size)
+    {
+        return Vector3.Scale(size, new Vector3(Mathf.Round(delta.x / size.x), Mathf.Round(delta.y / size.y), Mathf.Round(delta.z / size.z)));
+    }
+
     [Header("Settings")]
     public Vector3 loopSize;
 

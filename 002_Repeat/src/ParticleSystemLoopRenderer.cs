@@ -59,7 +59,7 @@ public class ParticleSystemLoopRenderer : MonoBehaviour
         if (!isStatic) return;
 
         int count = targetSystem.GetParticles(particles);
-        Vector3 translate = Vector3.Scale(new Vector3(Mathf.Round(direction.x / LoopCube.CurrentSize.x), Mathf.Round(direction.y / LoopCube.CurrentSize.y), Mathf.Round(direction.z / LoopCube.CurrentSize.z)), LoopCube.CurrentSize);
+        Vector3 translate = LoopCube.WrapOffset(direction, LoopCube.CurrentSize);
         for (int i = 0; i < count; ++i)
         {
             particles[i].position -= translate;

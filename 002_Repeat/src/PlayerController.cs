@@ -479,7 +479,7 @@ public class PlayerController : MonoBehaviour
         transform.position = wrapped;
         Vector3 delta = position - wrapped;
         OnPlayerEdgeCross.Invoke(delta);
-        Shader.SetGlobalVector("_RepeatPlayerOffset", Shader.GetGlobalVector("_RepeatPlayerOffset") + Vector4.Scale(size, new Vector3(Mathf.Round(delta.x / size.x), Mathf.Round(delta.y / size.y), Mathf.Round(delta.z / size.z))));
+        Shader.SetGlobalVector("_RepeatPlayerOffset", Shader.GetGlobalVector("_RepeatPlayerOffset") + (Vector4)LoopCube.WrapOffset(delta, size));
     }
 
     void StartButtSlam()

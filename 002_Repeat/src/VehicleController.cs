@@ -189,7 +189,7 @@ public class VehicleController : MonoBehaviour
             player.OnPlayerEdgeCross.Invoke(delta);
 
             // The offset moves by one loop size on each axis wrapped. A delta of (-100, 0, 0) adds (-loopSize.x, 0, 0).
-            var newOffset = Shader.GetGlobalVector("_RepeatPlayerOffset") + Vector4.Scale(loopCube.loopSize, new Vector3(Mathf.Round(delta.x / loopCube.loopSize.x), Mathf.Round(delta.y / loopCube.loopSize.y), Mathf.Round(delta.z / loopCube.loopSize.z)));
+            var newOffset = Shader.GetGlobalVector("_RepeatPlayerOffset") + (Vector4)LoopCube.WrapOffset(delta, loopCube.loopSize);
 
             Shader.SetGlobalVector("_RepeatPlayerOffset", newOffset);
         }
